@@ -908,23 +908,23 @@ namespace InstantHR
 
 		private void mnuCareer_Click(object sender, System.EventArgs e)
 		{
-			OpenSelection(PersonTabEnum.Job);	
+			OpenSelection(PersonTabEnum.Career);	
 		}
 
 		private void mnuOrganization_Click(object sender, System.EventArgs e)
 		{
 			// Career and Organization both open the Job tab.
-			OpenSelection(PersonTabEnum.Job);	
+			OpenSelection(PersonTabEnum.Career);	
 		}
 
 		private void mnuCOBRA_Click(object sender, System.EventArgs e)
 		{
-			OpenSelection(PersonTabEnum.Health);
+			OpenSelection(PersonTabEnum.COBRA);
 		}
 
 		private void mnuTimecards_Click(object sender, System.EventArgs e)
 		{
-			OpenSelection(PersonTabEnum.Timecard);
+			OpenSelection(PersonTabEnum.Timecards);
 		}
 
 		private void mnuEquipment_Click(object sender, System.EventArgs e)
@@ -939,12 +939,12 @@ namespace InstantHR
 
 		private void mnuReviews_Click(object sender, System.EventArgs e)
 		{
-			OpenSelection(PersonTabEnum.Review);
+			OpenSelection(PersonTabEnum.Reviews);
 		}
 
 		private void mnuPreviousEmployers_Click(object sender, System.EventArgs e)
 		{
-			OpenSelection(PersonTabEnum.Prior);
+			OpenSelection(PersonTabEnum.Employers);
 		}
 
 		private void mnuDegrees_Click(object sender, System.EventArgs e)
@@ -954,12 +954,12 @@ namespace InstantHR
 
 		private void mnuSuccession_Click(object sender, System.EventArgs e)
 		{
-			OpenSelection(PersonTabEnum.Succession);
+			OpenSelection(PersonTabEnum.Successor);
 		}
 
 		private void mnuTests_Click(object sender, System.EventArgs e)
 		{
-			OpenSelection(PersonTabEnum.Test);
+			OpenSelection(PersonTabEnum.TestsAndTraining);
 		}
 
 		private void mnuSecurity_Click(object sender, System.EventArgs e)
@@ -970,12 +970,12 @@ namespace InstantHR
 
 		private void mnuEmergencyContacts_Click(object sender, System.EventArgs e)
 		{
-			OpenSelection(PersonTabEnum.Emergency);
+			OpenSelection(PersonTabEnum.PersonalContact);
 		}
 
 		private void mnuSkills_Click(object sender, System.EventArgs e)
 		{
-			OpenSelection(PersonTabEnum.Skill);
+			OpenSelection(PersonTabEnum.Experience);
 		}
 
 		private void mnuOther_Click(object sender, System.EventArgs e)
@@ -985,7 +985,7 @@ namespace InstantHR
 
 		private void mnuExit_Click(object sender, System.EventArgs e)
 		{
-			OpenSelection(PersonTabEnum.Exit);
+			OpenSelection(PersonTabEnum.Preemployment);
 		}
 
 		private void OpenSelection(PersonTabEnum tab)

@@ -329,17 +329,17 @@ namespace InstantHR
 
 		private void OpenCompensationTabForPerson(int personID)
 		{
-			m_fnOpenPersonGotoTab(personID,PersonTabEnum.Compensation);
+			m_fnOpenPersonGotoTab(personID,PersonTabEnum.Benefits);
 		}
 
 		private void OpenPerformanceTabForPerson(int personID)
 		{
-			m_fnOpenPersonGotoTab(personID,PersonTabEnum.Review);
+			m_fnOpenPersonGotoTab(personID,PersonTabEnum.Reviews);
 		}
 
 		private void OpenSuccessionTabForPerson(int personID)
 		{
-			m_fnOpenPersonGotoTab(personID,PersonTabEnum.Succession);
+			m_fnOpenPersonGotoTab(personID,PersonTabEnum.Successor);
 		}
 
 		private void OpenCareerTabForPerson(int personID)

@@ -431,7 +431,7 @@ namespace InstantHR
             this.tbMailMerge = new System.Windows.Forms.ToolBarButton();
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
             this.splitter1 = new System.Windows.Forms.Splitter();
-            this.ctlPeopleExplorer1 = new ApexHRClasses.ctlPeopleExplorer();
+            this.ctlPeopleExplorer1 = new ctlPeopleExplorer();
             this.SuspendLayout();
             // 
             // mnuMain

@@ -66,7 +66,7 @@ namespace InstantHR {
             if (!nPersonID.IsNull) {
                 // The new person opens on the first tab with hiring turned on. The explorer is
                 // then requeried so the new row appears in it.
-                this.OpenPerson(nPersonID.ID, PersonTabEnum.Person, true);
+                this.OpenPerson(nPersonID.ID, PersonTabEnum.General, true);
                 ctlPeopleExplorer1.Requery();
             }
         }
@@ -104,7 +104,7 @@ namespace InstantHR {
         /// </summary>
         /// <param name="personID">The person</param>
         public void OpenPersonCOBRA(int personID) {
-            OpenPerson(personID, PersonTabEnum.Cobra, false);
+            OpenPerson(personID, PersonTabEnum.COBRA, false);
         }
 
         /// <summary>
@@ -112,7 +112,7 @@ namespace InstantHR {
         /// </summary>
         /// <param name="personID">The person</param>
         public void OpenPerson(int personID) {
-            OpenPerson(personID, PersonTabEnum.Person, false);
+            OpenPerson(personID, PersonTabEnum.General, false);
         }
 
         /// <summary>
@@ -129,7 +129,7 @@ namespace InstantHR {
         /// </summary>
         /// <param name="personID">The person</param>
         private void OpenPersonTimecards(int personID) {
-            OpenPerson(personID, PersonTabEnum.Timecard, false);
+            OpenPerson(personID, PersonTabEnum.Timecards, false);
         }
 
         /// <summary>

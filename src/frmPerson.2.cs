@@ -237,7 +237,7 @@ namespace InstantHR
 			this.ctlNumber.Name = "ctlNumber";
 			this.ctlNumber.Size = new System.Drawing.Size(232, 48);
 			this.ctlNumber.TabIndex = 53;
-			this.ctlNumber.RaisedDirty += new System.EventHandler(this.HandleDirty);
+			this.ctlNumber.DirtyRaised += new System.EventHandler(this.HandleDirty);
 			// 
 			// ctlHomeContact1
 			// 
@@ -622,7 +622,7 @@ namespace InstantHR
 			this.ctlCOBRA.Size = new System.Drawing.Size(664, 362);
 			this.ctlCOBRA.TabIndex = 0;
 			this.ctlCOBRA.VisibleChanged += new System.EventHandler(this.ctlCOBRA_VisibleChanged);
-			this.ctlCOBRA.RaisedDirty += new System.EventHandler(this.HandleDirty);
+			this.ctlCOBRA.DirtyRaised += new System.EventHandler(this.HandleDirty);
 			// 
 			// tpTimecards
 			// 

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 
 using ApexBaseClasses;
 using ApexBOs;
-using ApexCtls;
 using ApexHRClasses;
 using ApexBaseCtls;
 using ApexCompanyCtls;

@@ -7,7 +7,6 @@ namespace InstantHR
 	using ApexBaseCtls;
 	using ApexReports;
 	using ApexSelectBoxes;
-	using ApexCtls;
 	using ApexPeopleCtls;
 	using ApexBenefits;
 	using ApexBOs;

@@ -1,0 +1,148 @@
+-- InstantHR database schema: every table the program uses, and the rows it needs to start.
+-- The SQL Server stand-in (stubs/SqlClient) runs this whole script, in one transaction, on SQLite
+-- when it makes a new database. Standard types only (INT, VARCHAR(n), DATETIME, BIT, DECIMAL(19,4)).
+-- ID INTEGER PRIMARY KEY is SQLite's automatic id (on SQL Server: INT IDENTITY PRIMARY KEY).
+-- No GO separators, no SQL Server-only functions: SQLite reads this as it stands.
+
+-- The one company that the program's settings belong to.
+CREATE TABLE Company
+(
+	ID INTEGER PRIMARY KEY,
+	Company VARCHAR(100),
+	Product VARCHAR(50),
+	Currency VARCHAR(10),
+	[Key] VARCHAR(50),
+	ShowWizardOnStartup BIT,
+	Address1 VARCHAR(100),
+	Address2 VARCHAR(100),
+	City VARCHAR(50),
+	State VARCHAR(50),
+	Zip VARCHAR(20),
+	Country VARCHAR(50),
+	Phone VARCHAR(30),
+	HRFolder VARCHAR(260),
+	Reminders BIT,
+	ReminderDays INT
+);
+
+INSERT INTO Company (Company, Product, Currency, [Key], ShowWizardOnStartup, Address1, Address2, City, State, Zip, Country, Phone, HRFolder, Reminders, ReminderDays)
+VALUES ('My Company', 'HR', '$', '', 0, '', '', '', '', '', '', '', '', 0, 0);
+
+-- One row a person, with every single-valued field. RoleMask: 1 employee, 2 applicant,
+-- 4 recruiter, 8 physician. A null date is an empty date.
+CREATE TABLE People
+(
+	ID INTEGER PRIMARY KEY,
+	Title VARCHAR(20) DEFAULT '',
+	FirstName VARCHAR(50) DEFAULT '',
+	MiddleName VARCHAR(50) DEFAULT '',
+	LastName VARCHAR(50) DEFAULT '',
+	Suffix VARCHAR(20) DEFAULT '',
+	Credentials VARCHAR(50) DEFAULT '',
+	ListAs VARCHAR(200) DEFAULT '',
+	FullName VARCHAR(200) DEFAULT '',
+	RoleMask INT DEFAULT 0,
+	Male BIT DEFAULT 0,
+	WorkEmail VARCHAR(100) DEFAULT '',
+	WorkPhone VARCHAR(30) DEFAULT '',
+	Extension VARCHAR(10) DEFAULT '',
+	WorkPhoneNote VARCHAR(100) DEFAULT '',
+	WorkFax VARCHAR(30) DEFAULT '',
+	TollFreePhone VARCHAR(30) DEFAULT '',
+	MobilePhone VARCHAR(30) DEFAULT '',
+	HomeOfficePhone VARCHAR(30) DEFAULT '',
+	Pager VARCHAR(30) DEFAULT '',
+	Note VARCHAR(2000) DEFAULT '',
+	WorkAddress VARCHAR(100) DEFAULT '',
+	WorkAddress2 VARCHAR(100) DEFAULT '',
+	WorkCity VARCHAR(50) DEFAULT '',
+	WorkState VARCHAR(50) DEFAULT '',
+	WorkZip VARCHAR(20) DEFAULT '',
+	WorkCountry VARCHAR(50) DEFAULT '',
+	HomeEmail VARCHAR(100) DEFAULT '',
+	HomePhone VARCHAR(30) DEFAULT '',
+	HomeFax VARCHAR(30) DEFAULT '',
+	HomeAddress VARCHAR(100) DEFAULT '',
+	HomeAddress2 VARCHAR(100) DEFAULT '',
+	HomeCity VARCHAR(50) DEFAULT '',
+	HomeState VARCHAR(50) DEFAULT '',
+	HomeZip VARCHAR(20) DEFAULT '',
+	HomeCountry VARCHAR(50) DEFAULT '',
+	SSN VARCHAR(20) DEFAULT '',
+	DOB DATETIME,
+	RaceID INT DEFAULT 0,
+	MaritalStatusID INT DEFAULT 0,
+	Spouse VARCHAR(100) DEFAULT '',
+	Children VARCHAR(200) DEFAULT '',
+	Dependents INT DEFAULT 0,
+	Smoker BIT DEFAULT 0,
+	Disabled BIT DEFAULT 0,
+	DriverLicense VARCHAR(50) DEFAULT '',
+	DriverLicenseState VARCHAR(50) DEFAULT '',
+	DriverLicenseExpires DATETIME,
+	CommercialDriverLicense BIT DEFAULT 0,
+	InsuranceExpires DATETIME,
+	I9StatusID INT DEFAULT 0,
+	RenewI9Status DATETIME,
+	CountryOfCitizenship VARCHAR(50) DEFAULT '',
+	Visa VARCHAR(50) DEFAULT '',
+	VisaExpires DATETIME,
+	Passport VARCHAR(50) DEFAULT '',
+	PassportExpires DATETIME,
+	MilitaryServiceMask INT DEFAULT 0,
+	ActiveEmployee BIT DEFAULT 0,
+	Hired BIT DEFAULT 0,
+	EmployeeNumber VARCHAR(50) DEFAULT '',
+	DepartmentID INT DEFAULT 0,
+	DivisionID INT DEFAULT 0,
+	ShiftID INT DEFAULT 0,
+	LocationID INT DEFAULT 0,
+	ManagerID INT,
+	SeniorityBegins DATETIME,
+	TerminationReason VARCHAR(500) DEFAULT '',
+	Rehire BIT DEFAULT 0,
+	NextPerformanceReview DATETIME,
+	Salaried BIT DEFAULT 0,
+	OTPayMultiplier DECIMAL(19,4) DEFAULT 1.5,
+	HolidayPayMultiplier DECIMAL(19,4) DEFAULT 1,
+	WeekendPayMultiplier DECIMAL(19,4) DEFAULT 1,
+	OTBasis INT DEFAULT 0,
+	FilingStatusID INT DEFAULT 0,
+	FITExemptions INT DEFAULT 0,
+	DirectDeposit BIT DEFAULT 0,
+	FirstPayrollPayment DECIMAL(19,4) DEFAULT 0,
+	Account VARCHAR(100) DEFAULT ''
+);
+
+-- Saved tabular reports. Template 1 is the roster, which the people grid also starts with.
+CREATE TABLE ReportTemplates
+(
+	ID INTEGER PRIMARY KEY,
+	Template VARCHAR(100),
+	ManagerID INT,
+	NoManager BIT DEFAULT 0,
+	DepartmentID INT,
+	DivisionID INT,
+	ShiftID INT,
+	LocationID INT
+);
+
+-- The people fields (PeopleFieldEnum values) that each saved tabular report shows.
+CREATE TABLE ReportTemplateFields
+(
+	TemplateID INT,
+	FieldID INT
+);
+
+INSERT INTO ReportTemplates (ID, Template) VALUES (1, 'Roster');
+INSERT INTO ReportTemplateFields (TemplateID, FieldID) VALUES (1, 8);
+INSERT INTO ReportTemplateFields (TemplateID, FieldID) VALUES (1, 9);
+INSERT INTO ReportTemplateFields (TemplateID, FieldID) VALUES (1, 59);
+
+-- Saved export interfaces, listed under the Export menus.
+CREATE TABLE Exports
+(
+	ID INTEGER PRIMARY KEY,
+	Interface VARCHAR(100),
+	ShowFilter BIT DEFAULT 0
+);

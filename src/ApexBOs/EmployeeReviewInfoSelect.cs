@@ -1,0 +1,9 @@
+using System;
+
+namespace ApexBOs
+{
+	public class EmployeeReviewInfoSelect
+	{
+		public DateTime NextPerformanceReview = DateTime.Today;
+	}
+}

@@ -1,0 +1,138 @@
+using System;
+using System.Collections;
+using System.Drawing;
+using System.Windows.Forms;
+using ApexBaseClasses;
+
+namespace ApexBaseCtls
+{
+	/// <summary>
+	/// The base of the people grid's column styles. Each cell holds a PossibleReadOnlyCell. A
+	/// cell whose person is locked, or whose behaviour is not Normal, refuses edits with a message;
+	/// an edited cell is added to AddToListOnChange, and the first edit raises BeganEdit.
+	/// </summary>
+	public class DataGridAxColumnStyle : DataGridTextBoxColumn
+	{
+		private ArrayList m_rgLockedByPersonForm = new ArrayList();
+		private ArrayList m_rgLockedByGrid = new ArrayList();
+		private string m_tLockedWarning = "";
+		private ArrayList m_rgChanged;
+		private EventHandler m_fnBeganEdit;
+
+		public DataGridAxColumnStyle(string headerText)
+		{
+			HeaderText = headerText;
+		}
+
+		public event EventHandler BeganEdit
+		{
+			add { m_fnBeganEdit += value; }
+			remove { m_fnBeganEdit -= value; }
+		}
+
+		public ArrayList AddToListOnChange
+		{
+			get { return m_rgChanged; }
+			set { m_rgChanged = value; }
+		}
+
+		public void EnableCells(ArrayList lockedByPersonForm, ArrayList lockedByGrid, string lockedWarning)
+		{
+			m_rgLockedByPersonForm = lockedByPersonForm;
+			m_rgLockedByGrid = lockedByGrid;
+			m_tLockedWarning = lockedWarning;
+		}
+
+		protected ArrayList LockedByGrid
+		{
+			get { return m_rgLockedByGrid; }
+		}
+
+		protected PossibleReadOnlyCell GetCell(CurrencyManager source, int rowNum)
+		{
+			return GetColumnValueAtRow(source, rowNum) as PossibleReadOnlyCell;
+		}
+
+		/// <summary>
+		/// Whether the cell may be edited; says why not when it may not.
+		/// </summary>
+		protected bool MayEdit(PossibleReadOnlyCell oCell)
+		{
+			if (oCell == null || oCell.Behavior == CellBehaviorEnum.Null)
+			{
+				return false;
+			}
+			if (m_rgLockedByPersonForm.Contains(oCell.RowID))
+			{
+				StandardMsgs.Warn(DataGridTableStyle.DataGrid, m_tLockedWarning, "Close Person");
+				return false;
+			}
+			if (oCell.Behavior == CellBehaviorEnum.ReadOnly)
+			{
+				StandardMsgs.Warn(DataGridTableStyle.DataGrid, oCell.MessageOnWriteAttempt, "Read Only");
+				return false;
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// Records a new value in the cell, lists the cell as changed and raises BeganEdit.
+		/// </summary>
+		protected void SetCellValue(PossibleReadOnlyCell oCell, object value)
+		{
+			oCell.Value = value;
+			if (m_rgChanged != null && !m_rgChanged.Contains(oCell))
+			{
+				m_rgChanged.Add(oCell);
+			}
+			if (!m_rgLockedByGrid.Contains(oCell.RowID))
+			{
+				m_rgLockedByGrid.Add(oCell.RowID);
+			}
+			if (m_fnBeganEdit != null)
+			{
+				m_fnBeganEdit(this, EventArgs.Empty);
+			}
+		}
+
+		protected override void Edit(CurrencyManager source, int rowNum, Rectangle bounds, bool readOnly, string instantText, bool cellIsVisible)
+		{
+			PossibleReadOnlyCell oCell = GetCell(source, rowNum);
+			if (!MayEdit(oCell))
+			{
+				return;
+			}
+			base.Edit(source, rowNum, bounds, readOnly, instantText, cellIsVisible);
+			TextBox.Text = oCell.Value == null || oCell.Value is DBNull ? "" : oCell.Value.ToString();
+		}
+
+		protected override bool Commit(CurrencyManager dataSource, int rowNum)
+		{
+			PossibleReadOnlyCell oCell = GetCell(dataSource, rowNum);
+			string tOld = oCell == null || oCell.Value == null ? "" : oCell.Value.ToString();
+			if (oCell != null && TextBox.Visible && TextBox.Text != tOld)
+			{
+				SetCellValue(oCell, TextBox.Text);
+			}
+			HideEditBox();
+			Invalidate();
+			return true;
+		}
+
+		protected override void Paint(Graphics g, Rectangle bounds, CurrencyManager source, int rowNum, Brush backBrush, Brush foreBrush, bool alignToRight)
+		{
+			PossibleReadOnlyCell oCell = GetCell(source, rowNum);
+			string tText = oCell == null || oCell.Value == null || oCell.Value is DBNull ? (oCell == null ? NullText : oCell.NullText) : FormatValue(oCell.Value);
+			g.FillRectangle(backBrush, bounds);
+			g.DrawString(tText, DataGridTableStyle.DataGrid.Font, foreBrush, new RectangleF(bounds.X + 2, bounds.Y + 2, bounds.Width - 2, bounds.Height - 2));
+		}
+
+		/// <summary>
+		/// The text a cell shows for its value.
+		/// </summary>
+		protected virtual string FormatValue(object value)
+		{
+			return value.ToString();
+		}
+	}
+}

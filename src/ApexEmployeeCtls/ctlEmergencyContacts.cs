@@ -1,0 +1,53 @@
+using System;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using ApexBaseClasses;
+using ApexBOs;
+
+namespace ApexEmployeeCtls
+{
+	/// <summary>
+	/// The employee's emergency contacts (Emergency Contacts tab).
+	/// </summary>
+	public class ctlEmergencyContacts : UserControl
+	{
+		private int m_iSelectedIndex = -1;
+		private NullableID m_nEmployeeID = new NullableID();
+
+		public ctlEmergencyContacts()
+		{
+		}
+
+		/// <summary>
+		/// The selected entry; -1 for none.
+		/// </summary>
+		public int SelectedIndex
+		{
+			get { return m_iSelectedIndex; }
+			set { m_iSelectedIndex = value; }
+		}
+
+		/// <summary>
+		/// The employee whose entries are loaded; null when none is. Never null itself.
+		/// </summary>
+		public NullableID EmployeeID
+		{
+			get { return m_nEmployeeID; }
+		}
+
+		public void Init(SqlConnection connection)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SetPermission(ReadWriteCreateDeleteEnum permission)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void Requery(int employeeID)
+		{
+			throw new NotImplementedException();
+		}
+	}
+}

@@ -1,0 +1,85 @@
+using System;
+using System.Data.SqlClient;
+using ApexBaseClasses;
+using ApexBaseCtls;
+using ApexBOs;
+
+namespace ApexEmployeeCtls
+{
+	/// <summary>
+	/// The employee's status history (Career tab).
+	/// </summary>
+	public class ctlStatusHistory : ctlAxGrid
+	{
+		private NullableID m_nEmployeeID = new NullableID();
+		private bool m_fTerminated;
+		private bool m_fDirty;
+
+		public event EventHandler DirtyRaised;
+		public event EventHandler TerminatedChanged;
+
+		public ctlStatusHistory()
+		{
+		}
+
+		/// <summary>
+		/// The person whose rows are loaded; null when none is. Never null itself.
+		/// </summary>
+		public NullableID EmployeeID
+		{
+			get { return m_nEmployeeID; }
+		}
+
+		/// <summary>
+		/// True when the latest status ends employment.
+		/// </summary>
+		public bool Terminated
+		{
+			get { return m_fTerminated; }
+		}
+
+		/// <summary>
+		/// True once rows were changed and not yet saved.
+		/// </summary>
+		public bool Dirty
+		{
+			get { return m_fDirty; }
+		}
+
+		public void Init(SqlConnection connection)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void SetPermission(ReadWriteCreateDeleteEnum permission)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void Requery(int employeeID)
+		{
+			throw new NotImplementedException();
+		}
+
+		public void Requery()
+		{
+			throw new NotImplementedException();
+		}
+
+		/// <summary>
+		/// Writes the changed rows inside the caller's transaction.
+		/// </summary>
+		public void Save(SqlTransaction transaction)
+		{
+			throw new NotImplementedException();
+		}
+
+		/// <summary>
+		/// Marks the rows clean after the transaction commits.
+		/// </summary>
+		public void AcceptChanges()
+		{
+			throw new NotImplementedException();
+		}
+	}
+}

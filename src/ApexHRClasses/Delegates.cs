@@ -1,0 +1,4 @@
+namespace ApexHRClasses
+{
+	public delegate void IntPersonTabDelegate(int personID, PersonTabEnum tab);
+}

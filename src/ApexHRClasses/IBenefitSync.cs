@@ -1,0 +1,9 @@
+namespace ApexHRClasses
+{
+	/// <summary>
+	/// The benefits grid, as a person window holds it.
+	/// </summary>
+	public interface IBenefitSync
+	{
+	}
+}

@@ -1,0 +1,13 @@
+using System.Data.SqlClient;
+
+namespace ApexHRClasses
+{
+	/// <summary>
+	/// The People Explorer, as a person window tells it of a saved or deleted person.
+	/// </summary>
+	public interface IPeopleExplorer
+	{
+		void Update(SqlConnection openConnection, int personID, string listAs, int departmentID, int locationID);
+		void DeleteAndRefresh(int personID);
+	}
+}

@@ -1,0 +1,14 @@
+namespace ApexHRClasses
+{
+	public enum PeriodOptionEnum
+	{
+		All,
+		ThisWeek,
+		LastWeek,
+		ThisMonth,
+		LastMonth,
+		ThisYear,
+		LastYear,
+		Custom
+	}
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using ApexBaseClasses;
+
+namespace ApexReports
+{
+	/// <summary>
+	/// One section of the employee profile, for one employee.
+	/// </summary>
+	public class frmFilterEmployeeSub : System.Windows.Forms.Form
+	{
+		public frmFilterEmployeeSub()
+		{
+		}
+
+		public DialogResult ShowDialog(IWin32Window owner, SqlConnection connection, NullableID personID, EmployeeProfileReportSectionEnum sectionMask, string caption)
+		{
+			throw new NotImplementedException();
+		}
+	}
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Data.SqlClient;
+using ApexBaseCtls;
+
+namespace ApexSelectBoxes
+{
+	/// <summary>
+	/// Picks an applicant's recruitment stage.
+	/// </summary>
+	public class ctlSelectApplicantStage : ctlAxCombo
+	{
+		public ctlSelectApplicantStage()
+		{
+		}
+
+		/// <summary>
+		/// Fills the stages on the caller's open connection.
+		/// </summary>
+		public void Requery(SqlConnection openConnection)
+		{
+			throw new NotImplementedException();
+		}
+	}
+}

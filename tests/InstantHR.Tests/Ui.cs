@@ -1,0 +1,123 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace InstantHR.Tests
+{
+	/// <summary>
+	/// Drives the program's windows as a user would: acts on a window once it shows, finds
+	/// controls by name and menu items by caption. A failure inside an action closes the open
+	/// windows, so the test ends, and is thrown again by ThrowIfFailed.
+	/// </summary>
+	public static class Ui
+	{
+		private static Exception s_oFailure;
+
+		/// <summary>
+		/// A new, empty data folder for this test (INSTANTHR_DATA).
+		/// </summary>
+		public static string NewDataFolder()
+		{
+			string tFolder = Path.Combine(Path.GetTempPath(), "InstantHR.Tests", Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(tFolder);
+			Environment.SetEnvironmentVariable("INSTANTHR_DATA", tFolder);
+			s_oFailure = null;
+			return tFolder;
+		}
+
+		/// <summary>
+		/// Runs act, from the message loop, on the next window of type T that shows.
+		/// </summary>
+		public static void WhenShown<T>(Action<T> act) where T : Form
+		{
+			ArrayList rgKnown = new ArrayList(Application.OpenForms);
+			Timer oTimer = new Timer();
+			DateTime dtGiveUp = DateTime.Now.AddSeconds(30);
+			oTimer.Interval = 50;
+			oTimer.Tick += delegate
+			{
+				foreach (Form oForm in Application.OpenForms)
+				{
+					if (oForm is T && oForm.Visible && !rgKnown.Contains(oForm))
+					{
+						oTimer.Stop();
+						Run(delegate { act((T) oForm); });
+						return;
+					}
+				}
+				if (DateTime.Now > dtGiveUp)
+				{
+					oTimer.Stop();
+					Run(delegate { throw new TimeoutException(typeof(T).Name + " never showed."); });
+				}
+			};
+			oTimer.Start();
+		}
+
+		private static void Run(MethodInvoker act)
+		{
+			try
+			{
+				act();
+			}
+			catch (Exception ex)
+			{
+				if (s_oFailure == null)
+				{
+					s_oFailure = ex;
+				}
+				foreach (Form oForm in new ArrayList(Application.OpenForms))
+				{
+					oForm.Close();
+				}
+			}
+		}
+
+		public static void ThrowIfFailed()
+		{
+			if (s_oFailure != null)
+			{
+				Exception oFailure = s_oFailure;
+				s_oFailure = null;
+				throw new Exception("A window action failed: " + oFailure.Message, oFailure);
+			}
+		}
+
+		/// <summary>
+		/// The control of that name under root.
+		/// </summary>
+		public static T Find<T>(Control root, string name) where T : Control
+		{
+			Control[] rgFound = root.Controls.Find(name, true);
+			Assert.True(rgFound.Length > 0, "No control " + name + " on " + root.Name);
+			return (T) rgFound[0];
+		}
+
+		/// <summary>
+		/// The menu item reached through the captions given, '&' ignored.
+		/// </summary>
+		public static MenuItem Menu(Form form, params string[] captions)
+		{
+			Menu oMenu = form.Menu;
+			foreach (string tCaption in captions)
+			{
+				MenuItem oFound = null;
+				foreach (MenuItem oItem in oMenu.MenuItems)
+				{
+					if (oItem.Text.Replace("&", "") == tCaption)
+					{
+						oFound = oItem;
+						break;
+					}
+				}
+				Assert.True(oFound != null, "No menu item " + tCaption);
+				oMenu = oFound;
+			}
+			return (MenuItem) oMenu;
+		}
+	}
+}
