@@ -146,3 +146,26 @@ CREATE TABLE Exports
 	Interface VARCHAR(100),
 	ShowFilter BIT DEFAULT 0
 );
+
+-- Security: a login in a group gets the group's rights; a login in no group has every right.
+-- ObjectID is a PermissionObjectEnum, PermissionAttributeRWEnum, PermissionAttributeRWCDEnum or
+-- PermissionAttributeREnum value; Rights holds the bits Read 1, Write 2, Create 4, Delete 8.
+CREATE TABLE SecurityGroups
+(
+	ID INTEGER PRIMARY KEY,
+	Name VARCHAR(100)
+);
+
+CREATE TABLE SecurityGroupPermissions
+(
+	GroupID INT,
+	ObjectID INT,
+	Rights INT
+);
+
+CREATE TABLE Logins
+(
+	Login VARCHAR(100),
+	GroupID INT,
+	PersonID INT
+);
