@@ -204,3 +204,15 @@ INSERT INTO Periods (Name) VALUES ('Two Weeks');
 INSERT INTO Periods (Name) VALUES ('Half Month');
 INSERT INTO Periods (Name) VALUES ('Month');
 INSERT INTO Periods (Name) VALUES ('Year');
+
+-- PERSON: an employee's status history and position history, keyed by the person. A status
+-- that is not Active ends employment (the hire wizard offers the active ones, termination
+-- records the first that is not).
+CREATE TABLE EmploymentStatuses (ID INTEGER PRIMARY KEY, Name VARCHAR(100), Active BIT DEFAULT 1);
+CREATE TABLE EmployeeStatusHistory (ID INTEGER PRIMARY KEY, PersonID INT, Date DATETIME, StatusID INT, Note VARCHAR(200) DEFAULT '');
+CREATE TABLE EmployeePositions (ID INTEGER PRIMARY KEY, PersonID INT, Date DATETIME, PositionID INT, Pay DECIMAL(19,4) DEFAULT 0, PeriodID INT, Note VARCHAR(200) DEFAULT '');
+
+INSERT INTO EmploymentStatuses (Name, Active) VALUES ('Full-time', 1);
+INSERT INTO EmploymentStatuses (Name, Active) VALUES ('Part-time', 1);
+INSERT INTO EmploymentStatuses (Name, Active) VALUES ('Temporary', 1);
+INSERT INTO EmploymentStatuses (Name, Active) VALUES ('Terminated', 0);

@@ -731,7 +731,7 @@ namespace InstantHR
 
 				// Runs after the commit and outside the transaction, so a failure here rethrows
 				// with the data already saved and the dirty flags below still set.
-				if (this.ctlName1.Dirty || this.ctlOrganization1.Dirty)
+				if (this.ctlName1.Dirty || this.ctlOrganization1.Dirty || m_fDirtyActiveEmployee)
 				{
 					// assuming we have rights to view People
 					m_oPeopleExplorer.Update(m_oGlobal.Connection, m_iPersonID,

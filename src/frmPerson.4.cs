@@ -69,6 +69,18 @@ namespace InstantHR
                 m_oGridLock.UnlockRowInGrid(m_iPersonID);
 			}
         }
+
+		/// <summary>
+		/// When the main window closes, a person window that hid itself above lets it close.
+		/// </summary>
+		protected override void OnFormClosing(FormClosingEventArgs e)
+		{
+			if (e.CloseReason == CloseReason.MdiFormClosing && !Visible)
+			{
+				e.Cancel = false;
+			}
+			base.OnFormClosing(e);
+		}
 		//===============================================
 		private class PersonXObjects
 		{
@@ -523,6 +535,7 @@ namespace InstantHR
                         // The org record is read again after the dialog so the status header shows
                         // the state the dialog saved.
                         employeeX = Employees.SelectOrg(m_oGlobal.Connection, m_iPersonID);
+                        m_oPeopleExplorer.Update(m_oGlobal.Connection, m_iPersonID, m_tListAs, employeeX.DepartmentID, employeeX.LocationID);
                     }
                     finally 
                     {
@@ -575,6 +588,8 @@ namespace InstantHR
                         tabControl1.SelectedTab = tpCobra;
                     }
                     ctlEmploymentStatus1.Requery(employeeX.Status, employeeX.Hired);
+                    // The active box and the organisation show what the wizard saved.
+                    Requery();
                 }
             }
 		}
@@ -639,11 +654,13 @@ namespace InstantHR
                 {
                     EmployeeOrgSelect employeeX = Employees.SelectOrg(m_oGlobal.Connection, m_iPersonID);
                     ctlEmploymentStatus1.Requery(employeeX.Status, employeeX.Hired);
+                    m_oPeopleExplorer.Update(m_oGlobal.Connection, m_iPersonID, m_tListAs, employeeX.DepartmentID, employeeX.LocationID);
                 }
                 finally 
                 {
                     m_oGlobal.Connection.Close();
                 }				
+                Requery();
             }
 		}
         //----------------------------------------------------------------------------------------

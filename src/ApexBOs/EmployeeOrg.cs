@@ -20,7 +20,7 @@ namespace ApexBOs
 
 		public void Update(SqlTransaction transaction, int personID)
 		{
-			throw new NotImplementedException();
+			PeopleFields.Write(transaction, personID, this);
 		}
 	}
 }

@@ -7,7 +7,7 @@ namespace ApexBOs
 	{
 		public void Update(SqlTransaction transaction, int personID)
 		{
-			throw new NotImplementedException();
+			PeopleFields.Write(transaction, personID, this);
 		}
 	}
 }

@@ -10,7 +10,7 @@ namespace ApexBOs
 
 		public void Update(SqlTransaction transaction, int personID)
 		{
-			throw new NotImplementedException();
+			Data.Execute(transaction, "UPDATE People SET TerminationReason = @Reason, Rehire = @Rehire WHERE ID = @ID", "@Reason", Reason, "@Rehire", Rehire, "@ID", personID);
 		}
 	}
 }

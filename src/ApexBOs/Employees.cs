@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Data.SqlClient;
 using ApexBaseClasses;
 
@@ -52,27 +53,103 @@ namespace ApexBOs
 
 		public static EmployeeOrgSelect SelectOrg(SqlConnection connection, int personID)
 		{
-			throw new NotImplementedException();
+			EmployeeOrgSelect oOrg = new EmployeeOrgSelect();
+			PeopleFields.Read(connection, personID, oOrg);
+			DataTable oLast = Data.Table(connection, "SELECT h.StatusID, s.Name FROM EmployeeStatusHistory h INNER JOIN EmploymentStatuses s ON s.ID = h.StatusID WHERE h.PersonID = @ID ORDER BY h.Date DESC, h.ID DESC", "@ID", personID);
+			if (oLast.Rows.Count > 0)
+			{
+				oOrg.LastStatusID.ID = Convert.ToInt32(oLast.Rows[0][0]);
+				oOrg.Status = Convert.ToString(oLast.Rows[0][1]);
+			}
+			oLast = Data.Table(connection, "SELECT p.PositionID, j.Name FROM EmployeePositions p INNER JOIN Positions j ON j.ID = p.PositionID WHERE p.PersonID = @ID ORDER BY p.Date DESC, p.ID DESC", "@ID", personID);
+			if (oLast.Rows.Count > 0)
+			{
+				oOrg.LastPositionID.ID = Convert.ToInt32(oLast.Rows[0][0]);
+				oOrg.LastPosition = Convert.ToString(oLast.Rows[0][1]);
+			}
+			return oOrg;
 		}
 
 		public static EmployeeAccount SelectAccount(SqlConnection connection, int personID)
 		{
-			throw new NotImplementedException();
+			EmployeeAccount oAccount = new EmployeeAccount();
+			PeopleFields.Read(connection, personID, oAccount);
+			return oAccount;
 		}
 
 		public static EmployeeReviewInfoSelect SelectReview(SqlConnection connection, int personID)
 		{
-			throw new NotImplementedException();
+			EmployeeReviewInfoSelect oReview = new EmployeeReviewInfoSelect();
+			PeopleFields.Read(connection, personID, oReview);
+			return oReview;
 		}
 
 		public static EmployeeTermination SelectTermination(SqlConnection connection, int personID)
 		{
-			throw new NotImplementedException();
+			EmployeeTermination oTermination = new EmployeeTermination();
+			oTermination.Reason = Convert.ToString(Data.Scalar(connection, "SELECT TerminationReason FROM People WHERE ID = @ID", "@ID", personID));
+			oTermination.Rehire = Convert.ToBoolean(Data.Scalar(connection, "SELECT Rehire FROM People WHERE ID = @ID", "@ID", personID));
+			return oTermination;
 		}
 
 		public static EmployeePayStepSelect SelectPayStep(SqlConnection connection, int personID)
 		{
-			throw new NotImplementedException();
+			EmployeePayStepSelect oPay = new EmployeePayStepSelect();
+			PeopleFields.Read(connection, personID, oPay);
+			return oPay;
+		}
+
+		/// <summary>
+		/// True when the employee's latest status is one that ends employment.
+		/// </summary>
+		public static bool IsTerminated(SqlConnection connection, int personID)
+		{
+			DataTable oLast = Data.Table(connection, "SELECT s.Active FROM EmployeeStatusHistory h INNER JOIN EmploymentStatuses s ON s.ID = h.StatusID WHERE h.PersonID = @ID ORDER BY h.Date DESC, h.ID DESC", "@ID", personID);
+			return oLast.Rows.Count > 0 && !Convert.ToBoolean(oLast.Rows[0][0]);
+		}
+
+		/// <summary>
+		/// The statuses that keep (active true) or end (false) employment.
+		/// </summary>
+		public static ListItem[] ListStatuses(SqlConnection connection, bool active)
+		{
+			return Data.ListItems(connection, "SELECT ID, Name FROM EmploymentStatuses WHERE Active = @Active ORDER BY ID", "@Active", active);
+		}
+
+		/// <summary>
+		/// Makes the person a hired, active employee from the date in the department, with a
+		/// status row and a position row.
+		/// </summary>
+		public static void Hire(SqlTransaction transaction, int personID, DateTime date, int statusID, int departmentID, int positionID, decimal pay, int periodID)
+		{
+			Data.Execute(transaction, "UPDATE People SET RoleMask = RoleMask | 1, Hired = 1, ActiveEmployee = 1, SeniorityBegins = @Date, DepartmentID = @DepartmentID WHERE ID = @ID",
+				"@Date", date, "@DepartmentID", departmentID, "@ID", personID);
+			AddStatus(transaction, personID, date, statusID, "Hired");
+			AddPosition(transaction, personID, date, positionID, pay, periodID, "Hired");
+		}
+
+		/// <summary>
+		/// Ends the employment on the date: the reason and rehire flag, inactive, and a status row
+		/// with the first status that ends employment.
+		/// </summary>
+		public static void Terminate(SqlTransaction transaction, int personID, DateTime date, string reason, bool rehire)
+		{
+			Data.Execute(transaction, "UPDATE People SET ActiveEmployee = 0, TerminationReason = @Reason, Rehire = @Rehire WHERE ID = @ID",
+				"@Reason", reason, "@Rehire", rehire, "@ID", personID);
+			int nStatusID = Convert.ToInt32(Data.Scalar(transaction, "SELECT MIN(ID) FROM EmploymentStatuses WHERE Active = 0"));
+			AddStatus(transaction, personID, date, nStatusID, reason);
+		}
+
+		public static void AddStatus(SqlTransaction transaction, int personID, DateTime date, int statusID, string note)
+		{
+			Data.Execute(transaction, "INSERT INTO EmployeeStatusHistory (PersonID, Date, StatusID, Note) VALUES (@ID, @Date, @StatusID, @Note)",
+				"@ID", personID, "@Date", date, "@StatusID", statusID, "@Note", note);
+		}
+
+		public static void AddPosition(SqlTransaction transaction, int personID, DateTime date, int positionID, decimal pay, int periodID, string note)
+		{
+			Data.Execute(transaction, "INSERT INTO EmployeePositions (PersonID, Date, PositionID, Pay, PeriodID, Note) VALUES (@ID, @Date, @PositionID, @Pay, @PeriodID, @Note)",
+				"@ID", personID, "@Date", date, "@PositionID", positionID, "@Pay", pay, "@PeriodID", periodID, "@Note", note);
 		}
 	}
 }

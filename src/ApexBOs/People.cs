@@ -47,7 +47,15 @@ namespace ApexBOs
 
 		public static bool GetListAsFullNameRoleMask(SqlConnection connection, int personID, ref string listAs, ref string fullName, ref PersonRoleEnum roleMask)
 		{
-			throw new NotImplementedException();
+			PersonSelect oPerson = SelectWork(connection, personID);
+			if (oPerson == null)
+			{
+				return false;
+			}
+			listAs = oPerson.ListAs;
+			fullName = oPerson.FullName;
+			roleMask = oPerson.RoleMask;
+			return true;
 		}
 
 		public static bool DoesPersonExist(SqlConnection connection, int personID)
@@ -57,17 +65,21 @@ namespace ApexBOs
 
 		public static void Delete(SqlConnection connection, int personID)
 		{
-			throw new NotImplementedException();
+			Data.Execute(connection, "DELETE FROM EmployeeStatusHistory WHERE PersonID = @ID", "@ID", personID);
+			Data.Execute(connection, "DELETE FROM EmployeePositions WHERE PersonID = @ID", "@ID", personID);
+			Data.Execute(connection, "DELETE FROM People WHERE ID = @ID", "@ID", personID);
 		}
 
 		public static PersonSelect SelectWork(SqlConnection connection, int personID)
 		{
-			throw new NotImplementedException();
+			PersonSelect oPerson = new PersonSelect();
+			return PeopleFields.Read(connection, personID, oPerson) ? oPerson : null;
 		}
 
 		public static PersonHome SelectHome(SqlConnection connection, int personID)
 		{
-			throw new NotImplementedException();
+			PersonHome oHome = new PersonHome();
+			return PeopleFields.Read(connection, personID, oHome) ? oHome : null;
 		}
 
 		public static PersonFindItem[] Find(SqlConnection connection, string first, string last)

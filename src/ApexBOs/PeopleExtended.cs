@@ -7,7 +7,8 @@ namespace ApexBOs
 	{
 		public static PersonExtendedSelect Select(SqlConnection connection, int personID)
 		{
-			throw new NotImplementedException();
+			PersonExtendedSelect oPerson = new PersonExtendedSelect();
+			return PeopleFields.Read(connection, personID, oPerson) ? oPerson : null;
 		}
 	}
 }

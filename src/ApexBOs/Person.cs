@@ -34,7 +34,9 @@ namespace ApexBOs
 
 		public void Update(SqlTransaction transaction, int personID)
 		{
-			throw new NotImplementedException();
+			PeopleFields.Write(transaction, personID, this);
+			Data.Execute(transaction, "UPDATE People SET ListAs = @ListAs, FullName = @FullName WHERE ID = @ID",
+				"@ListAs", People.GetListAs(FirstName, MiddleName, LastName, Suffix), "@FullName", People.GetFullName(FirstName, MiddleName, LastName, Suffix), "@ID", personID);
 		}
 	}
 }

@@ -12,7 +12,7 @@ namespace ApexBOs
 
 		public void Update(SqlTransaction transaction)
 		{
-			throw new NotImplementedException();
+			PeopleFields.Write(transaction, PersonID, this);
 		}
 	}
 }

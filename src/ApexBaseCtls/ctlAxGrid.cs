@@ -1,7 +1,11 @@
 using System;
+using System.Collections;
 using System.Data;
+using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
+using ApexBaseClasses;
+using ApexBOs;
 
 namespace ApexBaseCtls
 {
@@ -9,6 +13,9 @@ namespace ApexBaseCtls
 	/// A caption over a DataGrid that shows one DataTable. Subclasses add columns with their
 	/// styles, add rows, then Bind. The column at RowHeaderColumnIndex is shown first, read-only,
 	/// as the row's name.
+	/// A list of one person's rows (the person window's list tabs) names its table, key column
+	/// and columns (ListOf, AddListColumn); the grid then loads the person's rows (Requery),
+	/// tracks the user's changes (Dirty, DirtyRaised) and writes them (Save, AcceptChanges).
 	/// </summary>
 	public class ctlAxGrid : UserControl
 	{
@@ -24,6 +31,18 @@ namespace ApexBaseCtls
 		private int m_iRowHeaderWidth = 35;
 		private bool m_fRowHeaderRightAlign;
 		private EventHandler m_fnInterceptDeleteKey;
+		private string m_tListTable;
+		private string m_tKeyColumn;
+		private ArrayList m_rgListColumns = new ArrayList();
+		private SqlConnection m_oConnection;
+		private NullableID m_nID = new NullableID();
+		private bool m_fDirty;
+		private bool m_fQuiet;
+
+		/// <summary>
+		/// Raised when the user changes, adds or deletes a row of a person's list.
+		/// </summary>
+		public event EventHandler DirtyRaised;
 
 		public ctlAxGrid()
 		{
@@ -303,6 +322,239 @@ namespace ApexBaseCtls
 				return true;
 			}
 			return base.ProcessCmdKey(ref msg, keyData);
+		}
+
+		/// <summary>
+		/// The grid lists the rows of table whose keyColumn holds the person's ID; each has an
+		/// integer ID column.
+		/// </summary>
+		protected void ListOf(string table, string keyColumn)
+		{
+			m_tListTable = table;
+			m_tKeyColumn = keyColumn;
+		}
+
+		/// <summary>
+		/// A column of the list: string, DateTime, decimal, int or bool.
+		/// </summary>
+		protected void AddListColumn(string name, string caption, Type type)
+		{
+			m_rgListColumns.Add(new object[] {name, caption, type});
+		}
+
+		/// <summary>
+		/// A column holding the ID of an entry of the lookup table (ID, Name), shown by name.
+		/// </summary>
+		protected void AddListColumn(string name, string caption, string lookupTable)
+		{
+			m_rgListColumns.Add(new object[] {name, caption, lookupTable});
+		}
+
+		public void Init(SqlConnection connection)
+		{
+			m_oConnection = connection;
+		}
+
+		/// <summary>
+		/// The shared connection, closed between calls.
+		/// </summary>
+		protected SqlConnection Connection
+		{
+			get { return m_oConnection; }
+		}
+
+		/// <summary>
+		/// The person whose rows are loaded; null when none is. Never null itself.
+		/// </summary>
+		public NullableID PersonID
+		{
+			get { return m_nID; }
+		}
+
+		/// <summary>
+		/// The same as PersonID, for the lists of an employee.
+		/// </summary>
+		public NullableID EmployeeID
+		{
+			get { return m_nID; }
+		}
+
+		/// <summary>
+		/// True once rows were changed and not yet saved.
+		/// </summary>
+		public bool Dirty
+		{
+			get { return m_fDirty; }
+			set { m_fDirty = value; }
+		}
+
+		/// <summary>
+		/// Without Read the rows are hidden, without Write they are read-only; Create and Delete
+		/// allow adding and deleting rows.
+		/// </summary>
+		public void SetPermission(ReadWriteCreateDeleteEnum permission)
+		{
+			PermissionDenied = (permission & ReadWriteCreateDeleteEnum.Read) == 0;
+			ReadOnly = (permission & ReadWriteCreateDeleteEnum.Write) == 0;
+			AllowNew = (permission & ReadWriteCreateDeleteEnum.Create) != 0;
+			AllowDelete = (permission & ReadWriteCreateDeleteEnum.Delete) != 0;
+		}
+
+		public void Requery(int personID)
+		{
+			m_nID.ID = personID;
+			Requery();
+		}
+
+		/// <summary>
+		/// Loads the person's rows again, dropping unsaved changes. A list with no table named
+		/// yet loads nothing.
+		/// </summary>
+		public virtual void Requery()
+		{
+			if (m_tListTable == null)
+			{
+				return;
+			}
+			NewTable();
+			Columns.Add("ID", typeof(int));
+			string tSelect = "ID";
+			ArrayList rgLookups = new ArrayList();
+			foreach (object[] rgColumn in m_rgListColumns)
+			{
+				DataGridColumnStyle oStyle;
+				Type oType = rgColumn[2] as Type;
+				if (oType == null)
+				{
+					oType = typeof(int);
+					oStyle = new DataGridLookupColumn();
+					rgLookups.Add(new object[] {oStyle, rgColumn[2]});
+				}
+				else if (oType == typeof(bool))
+				{
+					oStyle = new DataGridBoolColumn();
+					((DataGridBoolColumn) oStyle).AllowNull = false;
+				}
+				else
+				{
+					oStyle = new DataGridTextBoxColumn();
+					((DataGridTextBoxColumn) oStyle).Format = oType == typeof(DateTime) ? "d" : "";
+				}
+				Columns.Add((string) rgColumn[0], oType);
+				oStyle.MappingName = (string) rgColumn[0];
+				oStyle.HeaderText = (string) rgColumn[1];
+				oStyle.Width = oType == typeof(string) ? 2 * dataGrid1.PreferredColumnWidth : dataGrid1.PreferredColumnWidth;
+				ColumnStyles.Add(oStyle);
+				tSelect += ", " + rgColumn[0];
+			}
+			if (!m_nID.IsNull)
+			{
+				m_oConnection.Open();
+				try
+				{
+					foreach (object[] rgLookup in rgLookups)
+					{
+						((DataGridLookupColumn) rgLookup[0]).SetItems(Lookups.List(m_oConnection, (string) rgLookup[1]));
+					}
+					DataTable oRows = Data.Table(m_oConnection, "SELECT " + tSelect + " FROM " + m_tListTable + " WHERE " + m_tKeyColumn + " = @ID ORDER BY " + Columns[Columns.Count > 1 ? 1 : 0].ColumnName + ", ID", "@ID", m_nID.ID);
+					foreach (DataRow oRow in oRows.Rows)
+					{
+						Rows.Add(oRow.ItemArray);
+					}
+				}
+				finally
+				{
+					m_oConnection.Close();
+				}
+			}
+			Table.AcceptChanges();
+			Table.ColumnChanged += new DataColumnChangeEventHandler(HandleColumnChanged);
+			Table.RowChanged += new DataRowChangeEventHandler(HandleRowChanged);
+			Table.RowDeleted += new DataRowChangeEventHandler(HandleRowChanged);
+			Bind();
+			m_fDirty = false;
+		}
+
+		/// <summary>
+		/// Inserts, updates and deletes the changed rows inside the caller's transaction. A new
+		/// row takes the ID it was given.
+		/// </summary>
+		public void Save(SqlTransaction transaction)
+		{
+			if (m_tListTable == null)
+			{
+				return;
+			}
+			m_fQuiet = true;
+			try
+			{
+				foreach (DataRow oRow in Rows)
+				{
+					ArrayList rgArgs = new ArrayList();
+					string tNames = m_tKeyColumn, tValues = "@" + m_tKeyColumn, tSets = "";
+					rgArgs.Add("@" + m_tKeyColumn);
+					rgArgs.Add(m_nID.ID);
+					if (oRow.RowState == DataRowState.Deleted)
+					{
+						Data.Execute(transaction, "DELETE FROM " + m_tListTable + " WHERE ID = @ID", "@ID", oRow["ID", DataRowVersion.Original]);
+						continue;
+					}
+					foreach (object[] rgColumn in m_rgListColumns)
+					{
+						string tName = (string) rgColumn[0];
+						tNames += ", " + tName;
+						tValues += ", @" + tName;
+						tSets += (tSets.Length == 0 ? "" : ", ") + tName + " = @" + tName;
+						rgArgs.Add("@" + tName);
+						rgArgs.Add(oRow[tName]);
+					}
+					if (oRow.RowState == DataRowState.Added)
+					{
+						oRow["ID"] = Data.Insert(transaction, "INSERT INTO " + m_tListTable + " (" + tNames + ") VALUES (" + tValues + ")", rgArgs.ToArray());
+					}
+					else if (oRow.RowState == DataRowState.Modified)
+					{
+						rgArgs.Add("@ID");
+						rgArgs.Add(oRow["ID"]);
+						Data.Execute(transaction, "UPDATE " + m_tListTable + " SET " + tSets + " WHERE ID = @ID", rgArgs.ToArray());
+					}
+				}
+			}
+			finally
+			{
+				m_fQuiet = false;
+			}
+		}
+
+		/// <summary>
+		/// Marks the rows clean after the transaction commits.
+		/// </summary>
+		public void AcceptChanges()
+		{
+			Table.AcceptChanges();
+			m_fDirty = false;
+		}
+
+		private void HandleColumnChanged(object sender, DataColumnChangeEventArgs e)
+		{
+			MarkDirty();
+		}
+
+		private void HandleRowChanged(object sender, DataRowChangeEventArgs e)
+		{
+			MarkDirty();
+		}
+
+		private void MarkDirty()
+		{
+			if (!m_fQuiet)
+			{
+				m_fDirty = true;
+				if (DirtyRaised != null)
+				{
+					DirtyRaised(this, EventArgs.Empty);
+				}
+			}
 		}
 	}
 }

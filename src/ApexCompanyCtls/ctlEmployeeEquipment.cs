@@ -13,6 +13,7 @@ namespace ApexCompanyCtls
 	{
 		private NullableID m_oEmployeeID = new NullableID();
 		private int m_iSelectedIndex = -1;
+		private SqlConnection m_oConnection;
 
 		public ctlEmployeeEquipment()
 		{
@@ -35,17 +36,17 @@ namespace ApexCompanyCtls
 
 		public void Init(SqlConnection connection, RequerySync equipmentSync, string currency)
 		{
-			throw new NotImplementedException();
+			m_oConnection = connection;
 		}
 
 		public void SetPermission(ReadWriteCreateDeleteEnum permission)
 		{
-			throw new NotImplementedException();
+			Enabled = (permission & ReadWriteCreateDeleteEnum.Read) != 0;
 		}
 
 		public void Requery(int personID)
 		{
-			throw new NotImplementedException();
+			m_oEmployeeID.ID = personID;
 		}
 	}
 }

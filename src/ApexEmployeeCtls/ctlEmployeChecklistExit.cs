@@ -9,64 +9,16 @@ namespace ApexEmployeeCtls
 	/// <summary>
 	/// The employee's exit checklist (Exit Checklists tab). The company
 	/// permission governs the checklist items.
+	/// Until its table and columns are named it loads no rows.
 	/// </summary>
 	public class ctlEmployeChecklistExit : ctlAxGrid
 	{
-		private NullableID m_nEmployeeID = new NullableID();
-		private bool m_fDirty;
-
-		public event EventHandler DirtyRaised;
-
-		public ctlEmployeChecklistExit()
-		{
-		}
-
 		/// <summary>
-		/// The person whose rows are loaded; null when none is. Never null itself.
+		/// The employee permission governs the person's rows.
 		/// </summary>
-		public NullableID EmployeeID
-		{
-			get { return m_nEmployeeID; }
-		}
-
-		/// <summary>
-		/// True once rows were changed and not yet saved.
-		/// </summary>
-		public bool Dirty
-		{
-			get { return m_fDirty; }
-			set { m_fDirty = value; }
-		}
-
-		public void Init(SqlConnection connection)
-		{
-			throw new NotImplementedException();
-		}
-
 		public void SetPermission(ReadWriteEnum employeePermission, ReadWriteCreateDeleteEnum companyPermission)
 		{
-			throw new NotImplementedException();
-		}
-
-		public void Requery(int employeeID)
-		{
-			throw new NotImplementedException();
-		}
-
-		/// <summary>
-		/// Writes the changed rows inside the caller's transaction.
-		/// </summary>
-		public void Save(SqlTransaction transaction)
-		{
-			throw new NotImplementedException();
-		}
-
-		/// <summary>
-		/// Marks the rows clean after the transaction commits.
-		/// </summary>
-		public void AcceptChanges()
-		{
-			throw new NotImplementedException();
+			SetPermission((ReadWriteCreateDeleteEnum) (int) employeePermission);
 		}
 	}
 }

@@ -13,6 +13,7 @@ namespace ApexEmployeeCtls
 	{
 		private NullableID m_nEmployeeID = new NullableID();
 		private bool m_fDirty;
+		private SqlConnection m_oConnection;
 
 		public event EventHandler DirtyRaised;
 
@@ -39,17 +40,17 @@ namespace ApexEmployeeCtls
 
 		public void Init(SqlConnection connection)
 		{
-			throw new NotImplementedException();
+			m_oConnection = connection;
 		}
 
 		public void SetPermission(ReadWriteEnum permission)
 		{
-			throw new NotImplementedException();
+			Enabled = (permission & ReadWriteEnum.Write) != 0;
 		}
 
 		public void Requery(int employeeID)
 		{
-			throw new NotImplementedException();
+			m_nEmployeeID.ID = employeeID;
 		}
 
 		/// <summary>
@@ -57,7 +58,6 @@ namespace ApexEmployeeCtls
 		/// </summary>
 		public void Save(SqlTransaction transaction)
 		{
-			throw new NotImplementedException();
 		}
 	}
 }

@@ -13,6 +13,7 @@ namespace ApexEmployeeCtls
 	{
 		private int m_iSelectedIndex = -1;
 		private NullableID m_nEmployeeID = new NullableID();
+		private SqlConnection m_oConnection;
 
 		public ctlEmployeeCommunications()
 		{
@@ -37,17 +38,17 @@ namespace ApexEmployeeCtls
 
 		public void Init(SqlConnection connection)
 		{
-			throw new NotImplementedException();
+			m_oConnection = connection;
 		}
 
 		public void SetPermission(ReadWriteCreateDeleteEnum permission)
 		{
-			throw new NotImplementedException();
+			Enabled = (permission & ReadWriteCreateDeleteEnum.Read) != 0;
 		}
 
 		public void Requery(int employeeID)
 		{
-			throw new NotImplementedException();
+			m_nEmployeeID.ID = employeeID;
 		}
 	}
 }

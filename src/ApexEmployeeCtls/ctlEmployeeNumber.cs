@@ -1,51 +1,33 @@
 using System;
-using System.Windows.Forms;
-using ApexBOs;
+using ApexBaseCtls;
 
 namespace ApexEmployeeCtls
 {
 	/// <summary>
 	/// The employee's number.
 	/// </summary>
-	public class ctlEmployeeNumber : UserControl
+	public class ctlEmployeeNumber : ctlAxEditor
 	{
-		private string m_tEmployeeNumber = "";
 		private int m_iEmployeeID;
-		private bool m_fDirty;
-
-		public event EventHandler DirtyRaised;
 
 		public ctlEmployeeNumber()
 		{
+			AddText("EmployeeNumber", "Employee #");
 		}
 
 		public string EmployeeNumber
 		{
-			get { return m_tEmployeeNumber; }
-			set { m_tEmployeeNumber = value; }
+			get { return (string) Get("EmployeeNumber"); }
+			set { Set("EmployeeNumber", value); }
 		}
 
 		/// <summary>
-		/// The employee whose number this is.
+		/// The employee whose number is shown.
 		/// </summary>
 		public int EmployeeID
 		{
 			get { return m_iEmployeeID; }
 			set { m_iEmployeeID = value; }
-		}
-
-		/// <summary>
-		/// True once the user changed a value that is not yet saved.
-		/// </summary>
-		public bool Dirty
-		{
-			get { return m_fDirty; }
-			set { m_fDirty = value; }
-		}
-
-		public void SetPermission(ReadWriteEnum permission)
-		{
-			throw new NotImplementedException();
 		}
 	}
 }

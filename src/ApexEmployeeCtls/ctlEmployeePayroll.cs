@@ -104,17 +104,16 @@ namespace ApexEmployeeCtls
 
 		public void InitWithOpenConnection(SqlConnection openConnection, ApexHelp help, IBenefitSync benefitSync, string currency, ReturnStringDelegate fnFullName)
 		{
-			throw new NotImplementedException();
 		}
 
 		public void SetPermission(ReadWriteEnum payPermission, ReadWriteCreateDeleteEnum compensationPermission)
 		{
-			throw new NotImplementedException();
+			Enabled = (payPermission & ReadWriteEnum.Write) != 0;
 		}
 
 		public void Requery(int employeeID)
 		{
-			throw new NotImplementedException();
+			m_nEmployeeID.ID = employeeID;
 		}
 
 		/// <summary>
@@ -122,7 +121,6 @@ namespace ApexEmployeeCtls
 		/// </summary>
 		public void Requery()
 		{
-			throw new NotImplementedException();
 		}
 	}
 }

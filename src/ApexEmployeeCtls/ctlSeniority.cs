@@ -1,41 +1,22 @@
 using System;
-using System.Windows.Forms;
-using ApexBOs;
+using ApexBaseCtls;
 
 namespace ApexEmployeeCtls
 {
 	/// <summary>
 	/// The date the employee's seniority begins.
 	/// </summary>
-	public class ctlSeniority : UserControl
+	public class ctlSeniority : ctlAxEditor
 	{
-		private DateTime m_dtSeniorityBegins = DateTime.Today;
-		private bool m_fDirty;
-
-		public event EventHandler DirtyRaised;
-
 		public ctlSeniority()
 		{
+			AddDate("SeniorityBegins", "Seniority", false);
 		}
 
 		public DateTime SeniorityBegins
 		{
-			get { return m_dtSeniorityBegins; }
-			set { m_dtSeniorityBegins = value; }
-		}
-
-		/// <summary>
-		/// True once the user changed a value that is not yet saved.
-		/// </summary>
-		public bool Dirty
-		{
-			get { return m_fDirty; }
-			set { m_fDirty = value; }
-		}
-
-		public void SetPermission(ReadWriteEnum permission)
-		{
-			throw new NotImplementedException();
+			get { return (DateTime) Get("SeniorityBegins"); }
+			set { Set("SeniorityBegins", value); }
 		}
 	}
 }

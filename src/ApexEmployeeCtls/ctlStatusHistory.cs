@@ -11,23 +11,16 @@ namespace ApexEmployeeCtls
 	/// </summary>
 	public class ctlStatusHistory : ctlAxGrid
 	{
-		private NullableID m_nEmployeeID = new NullableID();
 		private bool m_fTerminated;
-		private bool m_fDirty;
 
-		public event EventHandler DirtyRaised;
 		public event EventHandler TerminatedChanged;
 
 		public ctlStatusHistory()
 		{
-		}
-
-		/// <summary>
-		/// The person whose rows are loaded; null when none is. Never null itself.
-		/// </summary>
-		public NullableID EmployeeID
-		{
-			get { return m_nEmployeeID; }
+			ListOf("EmployeeStatusHistory", "PersonID");
+			AddListColumn("Date", "Date", typeof(DateTime));
+			AddListColumn("StatusID", "Status", "EmploymentStatuses");
+			AddListColumn("Note", "Note", typeof(string));
 		}
 
 		/// <summary>
@@ -39,47 +32,32 @@ namespace ApexEmployeeCtls
 		}
 
 		/// <summary>
-		/// True once rows were changed and not yet saved.
+		/// Loads the rows and tells when the latest status now does or no longer ends employment.
 		/// </summary>
-		public bool Dirty
+		public override void Requery()
 		{
-			get { return m_fDirty; }
-		}
-
-		public void Init(SqlConnection connection)
-		{
-			throw new NotImplementedException();
-		}
-
-		public void SetPermission(ReadWriteCreateDeleteEnum permission)
-		{
-			throw new NotImplementedException();
-		}
-
-		public void Requery(int employeeID)
-		{
-			throw new NotImplementedException();
-		}
-
-		public void Requery()
-		{
-			throw new NotImplementedException();
-		}
-
-		/// <summary>
-		/// Writes the changed rows inside the caller's transaction.
-		/// </summary>
-		public void Save(SqlTransaction transaction)
-		{
-			throw new NotImplementedException();
-		}
-
-		/// <summary>
-		/// Marks the rows clean after the transaction commits.
-		/// </summary>
-		public void AcceptChanges()
-		{
-			throw new NotImplementedException();
+			base.Requery();
+			bool fTerminated = false;
+			if (!EmployeeID.IsNull)
+			{
+				Connection.Open();
+				try
+				{
+					fTerminated = Employees.IsTerminated(Connection, EmployeeID.ID);
+				}
+				finally
+				{
+					Connection.Close();
+				}
+			}
+			if (fTerminated != m_fTerminated)
+			{
+				m_fTerminated = fTerminated;
+				if (TerminatedChanged != null)
+				{
+					TerminatedChanged(this, EventArgs.Empty);
+				}
+			}
 		}
 	}
 }

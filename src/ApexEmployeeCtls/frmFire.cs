@@ -5,10 +5,10 @@ using System.Windows.Forms;
 namespace ApexEmployeeCtls
 {
 	/// <summary>
-	/// The termination wizard. After an OK result the flags tell which of the employee's
-	/// records it changed.
+	/// The termination wizard: the date, the reason and whether to rehire. OK makes the employee
+	/// inactive and records the termination in the status history.
 	/// </summary>
-	public class frmFire : Form
+	public class frmFire : frmEmployeeWizard
 	{
 		private bool m_fCompensation;
 		private bool m_fPosition;
@@ -19,6 +19,9 @@ namespace ApexEmployeeCtls
 
 		public frmFire()
 		{
+			ctlFields.AddDate("Date", "Date", false);
+			ctlFields.AddText("Reason", "Reason");
+			ctlFields.AddCheck("Rehire", "Eligible for rehire");
 		}
 
 		public bool Compensation
@@ -37,7 +40,7 @@ namespace ApexEmployeeCtls
 		}
 
 		/// <summary>
-		/// True when the employee is to be offered COBRA coverage.
+		/// True when the termination calls for COBRA, which is kept elsewhere: never here.
 		/// </summary>
 		public bool COBRA
 		{
@@ -56,7 +59,20 @@ namespace ApexEmployeeCtls
 
 		public DialogResult ShowDialog(IWin32Window owner, SqlConnection connection, int employeeID)
 		{
-			throw new NotImplementedException();
+			return ShowWizard(owner, connection, employeeID, "Terminate");
+		}
+
+		protected override void LoadFields(SqlConnection openConnection)
+		{
+			ctlFields.Set("Date", DateTime.Today);
+		}
+
+		protected override void Apply(SqlTransaction transaction)
+		{
+			m_tReason = (string) ctlFields.Get("Reason");
+			m_fRehire = (bool) ctlFields.Get("Rehire");
+			ApexBOs.Employees.Terminate(transaction, EmployeeID, (DateTime) ctlFields.Get("Date"), m_tReason, m_fRehire);
+			m_fStatus = true;
 		}
 	}
 }

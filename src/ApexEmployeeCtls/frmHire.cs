@@ -2,14 +2,17 @@ using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using ApexBaseClasses;
+using ApexBOs;
 using ApexHRClasses;
 
 namespace ApexEmployeeCtls
 {
 	/// <summary>
-	/// The hiring wizard. Afterwards the flags tell which of the employee's records it changed.
+	/// The hiring wizard: the date of hire, status, department, position and pay. OK makes the
+	/// person a hired, active employee. Afterwards the flags tell which of the employee's records
+	/// it changed; leave plans and compensation are not among them.
 	/// </summary>
-	public class frmHire : Form
+	public class frmHire : frmEmployeeWizard
 	{
 		private bool m_fDirtyCompensation;
 		private bool m_fDirtyPositionLeaveStatusAccount;
@@ -18,6 +21,12 @@ namespace ApexEmployeeCtls
 
 		public frmHire()
 		{
+			ctlFields.AddDate("DateOfHire", "Date of Hire", false);
+			ctlFields.AddCombo("StatusID", "Status");
+			ctlFields.AddCombo("DepartmentID", "Department");
+			ctlFields.AddCombo("PositionID", "Position");
+			ctlFields.AddNumber("Pay", "Pay", 2);
+			ctlFields.AddCombo("PeriodID", "Per");
 		}
 
 		public bool DirtyCompensation
@@ -45,7 +54,8 @@ namespace ApexEmployeeCtls
 
 		public DialogResult ShowDialog(IWin32Window owner, SqlConnection connection, string fullName, string currency, string account, int employeeID, RequerySync leaveSync, RequerySync leavePlanSync, ApexHelp help, UserSettings userSettings)
 		{
-			throw new NotImplementedException();
+			m_tAccount = account;
+			return ShowWizard(owner, connection, employeeID, "Hire");
 		}
 
 		/// <summary>
@@ -53,7 +63,28 @@ namespace ApexEmployeeCtls
 		/// </summary>
 		public DialogResult ShowDialog(IWin32Window owner, SqlConnection connection, string currency, int employeeID, RequerySync leaveSync, RequerySync leavePlanSync, ApexHelp help, UserSettings userSettings)
 		{
-			throw new NotImplementedException();
+			return ShowWizard(owner, connection, employeeID, "Hire");
+		}
+
+		/// <summary>
+		/// The lists, with the first status and period and the employee's department chosen.
+		/// </summary>
+		protected override void LoadFields(SqlConnection openConnection)
+		{
+			ctlFields.Fill("StatusID", Employees.ListStatuses(openConnection, true), false);
+			ctlFields.Fill("DepartmentID", Lookups.List(openConnection, "Departments"), true);
+			ctlFields.Fill("PositionID", Lookups.List(openConnection, "Positions"), true);
+			ctlFields.Fill("PeriodID", Periods.ListAsListItems(openConnection), false);
+			ctlFields.Set("DateOfHire", DateTime.Today);
+			ctlFields.Set("DepartmentID", Employees.SelectOrg(openConnection, EmployeeID).DepartmentID);
+		}
+
+		protected override void Apply(SqlTransaction transaction)
+		{
+			m_dtDateOfHire = (DateTime) ctlFields.Get("DateOfHire");
+			Employees.Hire(transaction, EmployeeID, m_dtDateOfHire, (int) ctlFields.Get("StatusID"), (int) ctlFields.Get("DepartmentID"),
+				(int) ctlFields.Get("PositionID"), (decimal) ctlFields.Get("Pay"), (int) ctlFields.Get("PeriodID"));
+			m_fDirtyPositionLeaveStatusAccount = true;
 		}
 	}
 }

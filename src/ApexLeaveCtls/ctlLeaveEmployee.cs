@@ -45,22 +45,20 @@ namespace ApexLeaveCtls
 
 		public void InitWithOpenConnection(Global global, ReturnDateTimeDelegate fnSeniority, ReturnBoolDelegate fnCleanSeniority, ReturnStringDelegate fnFullName)
 		{
-			throw new NotImplementedException();
 		}
 
 		public void SetPermission(ReadWriteCreateDeleteEnum detailPermission, bool summaryPermission)
 		{
-			throw new NotImplementedException();
+			Enabled = (detailPermission & ReadWriteCreateDeleteEnum.Read) != 0;
 		}
 
 		public void Requery(int personID, DateTime seniorityBegins)
 		{
-			throw new NotImplementedException();
+			m_oEmployeeID.ID = personID;
 		}
 
 		public void Requery()
 		{
-			throw new NotImplementedException();
 		}
 
 		public bool IsFMLASelected()
@@ -78,7 +76,6 @@ namespace ApexLeaveCtls
 		/// </summary>
 		public void Unsubscribe()
 		{
-			throw new NotImplementedException();
 		}
 	}
 }

@@ -1,6 +1,6 @@
 using System;
 using System.Data.SqlClient;
-using System.Windows.Forms;
+using ApexBaseCtls;
 using ApexBOs;
 
 namespace ApexPeopleCtls
@@ -8,75 +8,59 @@ namespace ApexPeopleCtls
 	/// <summary>
 	/// The person's home address.
 	/// </summary>
-	public class ctlHomeAddress : UserControl
+	public class ctlHomeAddress : ctlAxEditor
 	{
-		private string m_tHomeAddress = "";
-		private string m_tHomeAddress2 = "";
-		private string m_tHomeCity = "";
-		private string m_tHomeState = "";
-		private string m_tHomeZip = "";
-		private string m_tHomeCountry = "";
-		private bool m_fDirty;
-
-		public event EventHandler DirtyRaised;
-
 		public ctlHomeAddress()
 		{
+			AddText("HomeAddress", "Home Address");
+			AddText("HomeAddress2", "");
+			AddText("HomeCity", "City");
+			AddText("HomeState", "State");
+			AddText("HomeZip", "Zip");
+			AddText("HomeCountry", "Country");
 		}
 
 		public string HomeAddress
 		{
-			get { return m_tHomeAddress; }
-			set { m_tHomeAddress = value; }
+			get { return (string) Get("HomeAddress"); }
+			set { Set("HomeAddress", value); }
 		}
 
 		public string HomeAddress2
 		{
-			get { return m_tHomeAddress2; }
-			set { m_tHomeAddress2 = value; }
+			get { return (string) Get("HomeAddress2"); }
+			set { Set("HomeAddress2", value); }
 		}
 
 		public string HomeCity
 		{
-			get { return m_tHomeCity; }
-			set { m_tHomeCity = value; }
+			get { return (string) Get("HomeCity"); }
+			set { Set("HomeCity", value); }
 		}
 
 		public string HomeState
 		{
-			get { return m_tHomeState; }
-			set { m_tHomeState = value; }
+			get { return (string) Get("HomeState"); }
+			set { Set("HomeState", value); }
 		}
 
 		public string HomeZip
 		{
-			get { return m_tHomeZip; }
-			set { m_tHomeZip = value; }
+			get { return (string) Get("HomeZip"); }
+			set { Set("HomeZip", value); }
 		}
 
 		public string HomeCountry
 		{
-			get { return m_tHomeCountry; }
-			set { m_tHomeCountry = value; }
+			get { return (string) Get("HomeCountry"); }
+			set { Set("HomeCountry", value); }
 		}
 
 		/// <summary>
-		/// True once the user changed a value that is not yet saved.
+		/// The fields are free text: there is no list to load.
 		/// </summary>
-		public bool Dirty
-		{
-			get { return m_fDirty; }
-			set { m_fDirty = value; }
-		}
-
 		public void InitWithOpenConnection(SqlConnection openConnection)
 		{
-			throw new NotImplementedException();
-		}
-
-		public void SetPermission(ReadWriteEnum permission)
-		{
-			throw new NotImplementedException();
 		}
 	}
 }

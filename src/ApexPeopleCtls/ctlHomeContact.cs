@@ -1,55 +1,36 @@
 using System;
-using System.Windows.Forms;
-using ApexBOs;
+using ApexBaseCtls;
 
 namespace ApexPeopleCtls
 {
 	/// <summary>
-	/// The person's home phone, home fax and home e-mail.
+	/// The person's home phone, fax and e-mail.
 	/// </summary>
-	public class ctlHomeContact : UserControl
+	public class ctlHomeContact : ctlAxEditor
 	{
-		private string m_tHomePhone = "";
-		private string m_tHomeFax = "";
-		private string m_tEmail = "";
-		private bool m_fDirty;
-
-		public event EventHandler DirtyRaised;
-
 		public ctlHomeContact()
 		{
+			AddText("HomePhone", "Home Phone");
+			AddText("HomeFax", "Home Fax");
+			AddText("Email", "Home E-mail");
 		}
 
 		public string HomePhone
 		{
-			get { return m_tHomePhone; }
-			set { m_tHomePhone = value; }
+			get { return (string) Get("HomePhone"); }
+			set { Set("HomePhone", value); }
 		}
 
 		public string HomeFax
 		{
-			get { return m_tHomeFax; }
-			set { m_tHomeFax = value; }
+			get { return (string) Get("HomeFax"); }
+			set { Set("HomeFax", value); }
 		}
 
 		public string Email
 		{
-			get { return m_tEmail; }
-			set { m_tEmail = value; }
-		}
-
-		/// <summary>
-		/// True once the user changed a value that is not yet saved.
-		/// </summary>
-		public bool Dirty
-		{
-			get { return m_fDirty; }
-			set { m_fDirty = value; }
-		}
-
-		public void SetPermission(ReadWriteEnum permission)
-		{
-			throw new NotImplementedException();
+			get { return (string) Get("Email"); }
+			set { Set("Email", value); }
 		}
 	}
 }

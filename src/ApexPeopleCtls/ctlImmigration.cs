@@ -1,110 +1,89 @@
 using System;
 using System.Data.SqlClient;
-using System.Windows.Forms;
+using ApexBaseCtls;
 using ApexBOs;
 
 namespace ApexPeopleCtls
 {
 	/// <summary>
-	/// The person's citizenship, passport, visa and Form I-9 status.
+	/// The person's Form I-9 status, visa, citizenship and passport.
 	/// </summary>
-	public class ctlImmigration : UserControl
+	public class ctlImmigration : ctlAxEditor
 	{
-		private int m_iI9StatusID;
-		private DateTime m_dtRenewI9Status;
-		private bool m_fRenewI9StatusIsNull = true;
-		private string m_tCountry = "";
-		private string m_tVisa = "";
-		private DateTime m_dtVisaExpires;
-		private bool m_fVisaExpiresIsNull = true;
-		private string m_tPassport = "";
-		private DateTime m_dtPassportExpires;
-		private bool m_fPassportExpiresIsNull = true;
-		private bool m_fDirty;
-
-		public event EventHandler DirtyRaised;
-
 		public ctlImmigration()
 		{
+			AddCombo("I9StatusID", "I-9 Status");
+			AddDate("RenewI9Status", "Renew I-9", true);
+			AddText("Visa", "Visa");
+			AddDate("VisaExpires", "Visa Expires", true);
+			AddText("Country", "Citizenship");
+			AddText("Passport", "Passport");
+			AddDate("PassportExpires", "Passport Expires", true);
 		}
 
 		public int I9StatusID
 		{
-			get { return m_iI9StatusID; }
-			set { m_iI9StatusID = value; }
+			get { return (int) Get("I9StatusID"); }
+			set { Set("I9StatusID", value); }
 		}
 
 		public DateTime RenewI9Status
 		{
-			get { return m_dtRenewI9Status; }
-			set { m_dtRenewI9Status = value; }
+			get { return (DateTime) Get("RenewI9Status"); }
+			set { Set("RenewI9Status", value); }
 		}
 
 		public bool RenewI9StatusIsNull
 		{
-			get { return m_fRenewI9StatusIsNull; }
-			set { m_fRenewI9StatusIsNull = value; }
-		}
-
-		public string Country
-		{
-			get { return m_tCountry; }
-			set { m_tCountry = value; }
+			get { return IsNull("RenewI9Status"); }
+			set { SetNull("RenewI9Status", value); }
 		}
 
 		public string Visa
 		{
-			get { return m_tVisa; }
-			set { m_tVisa = value; }
+			get { return (string) Get("Visa"); }
+			set { Set("Visa", value); }
 		}
 
 		public DateTime VisaExpires
 		{
-			get { return m_dtVisaExpires; }
-			set { m_dtVisaExpires = value; }
+			get { return (DateTime) Get("VisaExpires"); }
+			set { Set("VisaExpires", value); }
 		}
 
 		public bool VisaExpiresIsNull
 		{
-			get { return m_fVisaExpiresIsNull; }
-			set { m_fVisaExpiresIsNull = value; }
+			get { return IsNull("VisaExpires"); }
+			set { SetNull("VisaExpires", value); }
+		}
+
+		public string Country
+		{
+			get { return (string) Get("Country"); }
+			set { Set("Country", value); }
 		}
 
 		public string Passport
 		{
-			get { return m_tPassport; }
-			set { m_tPassport = value; }
+			get { return (string) Get("Passport"); }
+			set { Set("Passport", value); }
 		}
 
 		public DateTime PassportExpires
 		{
-			get { return m_dtPassportExpires; }
-			set { m_dtPassportExpires = value; }
+			get { return (DateTime) Get("PassportExpires"); }
+			set { Set("PassportExpires", value); }
 		}
 
 		public bool PassportExpiresIsNull
 		{
-			get { return m_fPassportExpiresIsNull; }
-			set { m_fPassportExpiresIsNull = value; }
-		}
-
-		/// <summary>
-		/// True once the user changed a value that is not yet saved.
-		/// </summary>
-		public bool Dirty
-		{
-			get { return m_fDirty; }
-			set { m_fDirty = value; }
+			get { return IsNull("PassportExpires"); }
+			set { SetNull("PassportExpires", value); }
 		}
 
 		public void InitWithOpenConnection(SqlConnection openConnection)
 		{
-			throw new NotImplementedException();
-		}
-
-		public void SetPermission(ReadWriteEnum permission)
-		{
-			throw new NotImplementedException();
+			Fill("I9StatusID", Lookups.List(openConnection, "I9Statuses"), true);
 		}
 	}
 }

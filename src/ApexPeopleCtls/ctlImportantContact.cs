@@ -1,62 +1,43 @@
 using System;
-using System.Windows.Forms;
-using ApexBOs;
+using ApexBaseCtls;
 
 namespace ApexPeopleCtls
 {
 	/// <summary>
 	/// The person's work phone, extension, phone note and work e-mail.
 	/// </summary>
-	public class ctlImportantContact : UserControl
+	public class ctlImportantContact : ctlAxEditor
 	{
-		private string m_tWorkPhone = "";
-		private string m_tExtension = "";
-		private string m_tWorkPhoneNote = "";
-		private string m_tWorkEmail = "";
-		private bool m_fDirty;
-
-		public event EventHandler DirtyRaised;
-
 		public ctlImportantContact()
 		{
+			AddText("WorkPhone", "Work Phone");
+			AddText("Extension", "Extension");
+			AddText("WorkPhoneNote", "Phone Note");
+			AddText("WorkEmail", "Work E-mail");
 		}
 
 		public string WorkPhone
 		{
-			get { return m_tWorkPhone; }
-			set { m_tWorkPhone = value; }
+			get { return (string) Get("WorkPhone"); }
+			set { Set("WorkPhone", value); }
 		}
 
 		public string Extension
 		{
-			get { return m_tExtension; }
-			set { m_tExtension = value; }
+			get { return (string) Get("Extension"); }
+			set { Set("Extension", value); }
 		}
 
 		public string WorkPhoneNote
 		{
-			get { return m_tWorkPhoneNote; }
-			set { m_tWorkPhoneNote = value; }
+			get { return (string) Get("WorkPhoneNote"); }
+			set { Set("WorkPhoneNote", value); }
 		}
 
 		public string WorkEmail
 		{
-			get { return m_tWorkEmail; }
-			set { m_tWorkEmail = value; }
-		}
-
-		/// <summary>
-		/// True once the user changed a value that is not yet saved.
-		/// </summary>
-		public bool Dirty
-		{
-			get { return m_fDirty; }
-			set { m_fDirty = value; }
-		}
-
-		public void SetPermission(ReadWriteEnum permission)
-		{
-			throw new NotImplementedException();
+			get { return (string) Get("WorkEmail"); }
+			set { Set("WorkEmail", value); }
 		}
 	}
 }

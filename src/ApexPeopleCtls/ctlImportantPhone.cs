@@ -1,69 +1,50 @@
 using System;
-using System.Windows.Forms;
-using ApexBOs;
+using ApexBaseCtls;
 
 namespace ApexPeopleCtls
 {
 	/// <summary>
-	/// The person's other phones: mobile, pager, home office, toll-free and work fax.
+	/// The person's other phones: mobile, home office, pager, toll-free and work fax.
 	/// </summary>
-	public class ctlImportantPhone : UserControl
+	public class ctlImportantPhone : ctlAxEditor
 	{
-		private string m_tMobilePhone = "";
-		private string m_tPager = "";
-		private string m_tHomeOfficePhone = "";
-		private string m_tTollFreePhone = "";
-		private string m_tWorkFax = "";
-		private bool m_fDirty;
-
-		public event EventHandler DirtyRaised;
-
 		public ctlImportantPhone()
 		{
+			AddText("MobilePhone", "Mobile");
+			AddText("HomeOfficePhone", "Home Office");
+			AddText("Pager", "Pager");
+			AddText("TollFreePhone", "Toll-free");
+			AddText("WorkFax", "Work Fax");
 		}
 
 		public string MobilePhone
 		{
-			get { return m_tMobilePhone; }
-			set { m_tMobilePhone = value; }
-		}
-
-		public string Pager
-		{
-			get { return m_tPager; }
-			set { m_tPager = value; }
+			get { return (string) Get("MobilePhone"); }
+			set { Set("MobilePhone", value); }
 		}
 
 		public string HomeOfficePhone
 		{
-			get { return m_tHomeOfficePhone; }
-			set { m_tHomeOfficePhone = value; }
+			get { return (string) Get("HomeOfficePhone"); }
+			set { Set("HomeOfficePhone", value); }
+		}
+
+		public string Pager
+		{
+			get { return (string) Get("Pager"); }
+			set { Set("Pager", value); }
 		}
 
 		public string TollFreePhone
 		{
-			get { return m_tTollFreePhone; }
-			set { m_tTollFreePhone = value; }
+			get { return (string) Get("TollFreePhone"); }
+			set { Set("TollFreePhone", value); }
 		}
 
 		public string WorkFax
 		{
-			get { return m_tWorkFax; }
-			set { m_tWorkFax = value; }
-		}
-
-		/// <summary>
-		/// True once the user changed a value that is not yet saved.
-		/// </summary>
-		public bool Dirty
-		{
-			get { return m_fDirty; }
-			set { m_fDirty = value; }
-		}
-
-		public void SetPermission(ReadWriteEnum permission)
-		{
-			throw new NotImplementedException();
+			get { return (string) Get("WorkFax"); }
+			set { Set("WorkFax", value); }
 		}
 	}
 }

@@ -1,6 +1,6 @@
 using System;
 using System.Data.SqlClient;
-using System.Windows.Forms;
+using ApexBaseCtls;
 using ApexBOs;
 
 namespace ApexPeopleCtls
@@ -8,82 +8,64 @@ namespace ApexPeopleCtls
 	/// <summary>
 	/// The person's driver licence and its insurance.
 	/// </summary>
-	public class ctlLicense : UserControl
+	public class ctlLicense : ctlAxEditor
 	{
-		private string m_tLicenseNumber = "";
-		private string m_tState = "";
-		private DateTime m_dtLicenseExpires;
-		private bool m_fLicenseExpiresIsNull = true;
-		private DateTime m_dtInsuranceExpires;
-		private bool m_fInsuranceExpiresIsNull = true;
-		private bool m_fCDL;
-		private bool m_fDirty;
-
-		public event EventHandler DirtyRaised;
-
 		public ctlLicense()
 		{
+			AddText("LicenseNumber", "License");
+			AddText("State", "State");
+			AddDate("LicenseExpires", "Expires", true);
+			AddDate("InsuranceExpires", "Insurance Expires", true);
+			AddCheck("CDL", "Commercial Driver License");
 		}
 
 		public string LicenseNumber
 		{
-			get { return m_tLicenseNumber; }
-			set { m_tLicenseNumber = value; }
+			get { return (string) Get("LicenseNumber"); }
+			set { Set("LicenseNumber", value); }
 		}
 
 		public string State
 		{
-			get { return m_tState; }
-			set { m_tState = value; }
+			get { return (string) Get("State"); }
+			set { Set("State", value); }
 		}
 
 		public DateTime LicenseExpires
 		{
-			get { return m_dtLicenseExpires; }
-			set { m_dtLicenseExpires = value; }
+			get { return (DateTime) Get("LicenseExpires"); }
+			set { Set("LicenseExpires", value); }
 		}
 
 		public bool LicenseExpiresIsNull
 		{
-			get { return m_fLicenseExpiresIsNull; }
-			set { m_fLicenseExpiresIsNull = value; }
+			get { return IsNull("LicenseExpires"); }
+			set { SetNull("LicenseExpires", value); }
 		}
 
 		public DateTime InsuranceExpires
 		{
-			get { return m_dtInsuranceExpires; }
-			set { m_dtInsuranceExpires = value; }
+			get { return (DateTime) Get("InsuranceExpires"); }
+			set { Set("InsuranceExpires", value); }
 		}
 
 		public bool InsuranceExpiresIsNull
 		{
-			get { return m_fInsuranceExpiresIsNull; }
-			set { m_fInsuranceExpiresIsNull = value; }
+			get { return IsNull("InsuranceExpires"); }
+			set { SetNull("InsuranceExpires", value); }
 		}
 
 		public bool CDL
 		{
-			get { return m_fCDL; }
-			set { m_fCDL = value; }
+			get { return (bool) Get("CDL"); }
+			set { Set("CDL", value); }
 		}
 
 		/// <summary>
-		/// True once the user changed a value that is not yet saved.
+		/// The fields are free text: there is no list to load.
 		/// </summary>
-		public bool Dirty
-		{
-			get { return m_fDirty; }
-			set { m_fDirty = value; }
-		}
-
 		public void InitWithOpenConnection(SqlConnection openConnection)
 		{
-			throw new NotImplementedException();
-		}
-
-		public void SetPermission(ReadWriteEnum permission)
-		{
-			throw new NotImplementedException();
 		}
 	}
 }

@@ -1,41 +1,50 @@
 using System;
-using System.Windows.Forms;
+using ApexBaseClasses;
+using ApexBaseCtls;
 using ApexBOs;
 
 namespace ApexPeopleCtls
 {
 	/// <summary>
-	/// The person's military service, one bit a kind of service.
+	/// The person's military service: a check box for each kind.
 	/// </summary>
-	public class ctlMilitary : UserControl
+	public class ctlMilitary : ctlAxEditor
 	{
-		private MilitaryServiceEnum m_eMilitaryMask = MilitaryServiceEnum.None;
-		private bool m_fDirty;
-
-		public event EventHandler DirtyRaised;
-
 		public ctlMilitary()
 		{
+			foreach (MilitaryServiceEnum eService in Enum.GetValues(typeof(MilitaryServiceEnum)))
+			{
+				if (eService != MilitaryServiceEnum.None)
+				{
+					AddCheck(eService.ToString(), StringUtilities.FormatObjectName(eService.ToString()).Trim());
+				}
+			}
 		}
 
 		public MilitaryServiceEnum MilitaryMask
 		{
-			get { return m_eMilitaryMask; }
-			set { m_eMilitaryMask = value; }
-		}
-
-		/// <summary>
-		/// True once the user changed a value that is not yet saved.
-		/// </summary>
-		public bool Dirty
-		{
-			get { return m_fDirty; }
-			set { m_fDirty = value; }
-		}
-
-		public void SetPermission(ReadWriteEnum permission)
-		{
-			throw new NotImplementedException();
+			get
+			{
+				MilitaryServiceEnum eMask = MilitaryServiceEnum.None;
+				foreach (MilitaryServiceEnum eService in Enum.GetValues(typeof(MilitaryServiceEnum)))
+				{
+					if (eService != MilitaryServiceEnum.None && (bool) Get(eService.ToString()))
+					{
+						eMask |= eService;
+					}
+				}
+				return eMask;
+			}
+			set
+			{
+				foreach (MilitaryServiceEnum eService in Enum.GetValues(typeof(MilitaryServiceEnum)))
+				{
+					if (eService != MilitaryServiceEnum.None)
+					{
+						Set(eService.ToString(), (value & eService) != 0);
+					}
+				}
+			}
 		}
 	}
 }

@@ -1,6 +1,6 @@
 using System;
 using System.Data.SqlClient;
-using System.Windows.Forms;
+using ApexBaseCtls;
 using ApexBOs;
 
 namespace ApexPeopleCtls
@@ -8,75 +8,59 @@ namespace ApexPeopleCtls
 	/// <summary>
 	/// The person's name: title, first, middle, last, suffix and credentials.
 	/// </summary>
-	public class ctlName : UserControl
+	public class ctlName : ctlAxEditor
 	{
-		private string m_tTitle = "";
-		private string m_tFirst = "";
-		private string m_tMiddle = "";
-		private string m_tLast = "";
-		private string m_tSuffix = "";
-		private string m_tCredentials = "";
-		private bool m_fDirty;
-
-		public event EventHandler DirtyRaised;
-
 		public ctlName()
 		{
+			AddText("Title", "Title");
+			AddText("First", "First");
+			AddText("Middle", "Middle");
+			AddText("Last", "Last");
+			AddText("Suffix", "Suffix");
+			AddText("Credentials", "Credentials");
 		}
 
 		public string Title
 		{
-			get { return m_tTitle; }
-			set { m_tTitle = value; }
+			get { return (string) Get("Title"); }
+			set { Set("Title", value); }
 		}
 
 		public string First
 		{
-			get { return m_tFirst; }
-			set { m_tFirst = value; }
+			get { return (string) Get("First"); }
+			set { Set("First", value); }
 		}
 
 		public string Middle
 		{
-			get { return m_tMiddle; }
-			set { m_tMiddle = value; }
+			get { return (string) Get("Middle"); }
+			set { Set("Middle", value); }
 		}
 
 		public string Last
 		{
-			get { return m_tLast; }
-			set { m_tLast = value; }
+			get { return (string) Get("Last"); }
+			set { Set("Last", value); }
 		}
 
 		public string Suffix
 		{
-			get { return m_tSuffix; }
-			set { m_tSuffix = value; }
+			get { return (string) Get("Suffix"); }
+			set { Set("Suffix", value); }
 		}
 
 		public string Credentials
 		{
-			get { return m_tCredentials; }
-			set { m_tCredentials = value; }
+			get { return (string) Get("Credentials"); }
+			set { Set("Credentials", value); }
 		}
 
 		/// <summary>
-		/// True once the user changed a value that is not yet saved.
+		/// The fields are free text: there is no list to load.
 		/// </summary>
-		public bool Dirty
-		{
-			get { return m_fDirty; }
-			set { m_fDirty = value; }
-		}
-
 		public void InitWithOpenConnection(SqlConnection openConnection)
 		{
-			throw new NotImplementedException();
-		}
-
-		public void SetPermission(ReadWriteEnum permission)
-		{
-			throw new NotImplementedException();
 		}
 	}
 }

@@ -1,7 +1,7 @@
 using System;
 using System.Data.SqlClient;
-using System.Windows.Forms;
 using ApexBaseClasses;
+using ApexBaseCtls;
 using ApexBOs;
 using ApexHRClasses;
 
@@ -10,65 +10,51 @@ namespace ApexPeopleCtls
 	/// <summary>
 	/// The employee's department, division, location, shift and manager.
 	/// </summary>
-	public class ctlOrganization : UserControl
+	public class ctlOrganization : ctlAxEditor
 	{
-		private int m_iDepartmentID;
-		private int m_iDivisionID;
-		private int m_iLocationID;
-		private int m_iShiftID;
-		private NullableID m_nManagerID = new NullableID();
-		private bool m_fDirty;
-
-		public event EventHandler DirtyRaised;
-
 		public ctlOrganization()
 		{
+			AddCombo("DepartmentID", "Department");
+			AddCombo("DivisionID", "Division");
+			AddCombo("LocationID", "Location");
+			AddCombo("ShiftID", "Shift");
+			AddCombo("ManagerID", "Manager");
 		}
 
 		public int DepartmentID
 		{
-			get { return m_iDepartmentID; }
-			set { m_iDepartmentID = value; }
+			get { return (int) Get("DepartmentID"); }
+			set { Set("DepartmentID", value); }
 		}
 
 		public int DivisionID
 		{
-			get { return m_iDivisionID; }
-			set { m_iDivisionID = value; }
+			get { return (int) Get("DivisionID"); }
+			set { Set("DivisionID", value); }
 		}
 
 		public int LocationID
 		{
-			get { return m_iLocationID; }
-			set { m_iLocationID = value; }
+			get { return (int) Get("LocationID"); }
+			set { Set("LocationID", value); }
 		}
 
 		public int ShiftID
 		{
-			get { return m_iShiftID; }
-			set { m_iShiftID = value; }
+			get { return (int) Get("ShiftID"); }
+			set { Set("ShiftID", value); }
 		}
 
 		/// <summary>
-		/// The manager chosen; null for none. Never null itself.
+		/// The manager chosen; null for none.
 		/// </summary>
 		public NullableID ManagerID
 		{
-			get { return m_nManagerID; }
-		}
-
-		/// <summary>
-		/// True once the user changed a value that is not yet saved.
-		/// </summary>
-		public bool Dirty
-		{
-			get { return m_fDirty; }
-			set { m_fDirty = value; }
-		}
-
-		public void SetPermission(ReadWriteEnum permission)
-		{
-			throw new NotImplementedException();
+			get
+			{
+				int nManagerID = (int) Get("ManagerID");
+				return new NullableID(nManagerID == 0, nManagerID);
+			}
 		}
 
 		/// <summary>
@@ -76,7 +62,12 @@ namespace ApexPeopleCtls
 		/// </summary>
 		public void Requery(SqlConnection openConnection, NullableID managerID, RequerySyncs syncs)
 		{
-			throw new NotImplementedException();
+			Fill("DepartmentID", Lookups.List(openConnection, "Departments"), true);
+			Fill("DivisionID", Lookups.List(openConnection, "Divisions"), true);
+			Fill("LocationID", Lookups.List(openConnection, "Locations"), true);
+			Fill("ShiftID", Lookups.List(openConnection, "Shifts"), true);
+			Fill("ManagerID", Employees.List(openConnection, true), true);
+			Set("ManagerID", managerID.IsNull ? 0 : managerID.ID);
 		}
 	}
 }

@@ -16,6 +16,7 @@ namespace ApexPeopleCtls
 		private NullableID m_nPersonID = new NullableID();
 		private bool m_fDirtyNote;
 		private bool m_fDirty;
+		private SqlConnection m_oConnection;
 
 		public event EventHandler DirtyRaised;
 
@@ -57,17 +58,17 @@ namespace ApexPeopleCtls
 
 		public void Init(SqlConnection connection)
 		{
-			throw new NotImplementedException();
+			m_oConnection = connection;
 		}
 
 		public void SetPermission(ReadWriteEnum workPermission, ReadWriteEnum customPermission)
 		{
-			throw new NotImplementedException();
+			Enabled = (workPermission & ReadWriteEnum.Write) != 0;
 		}
 
 		public void Requery(int personID)
 		{
-			throw new NotImplementedException();
+			m_nPersonID.ID = personID;
 		}
 
 		/// <summary>
@@ -75,7 +76,6 @@ namespace ApexPeopleCtls
 		/// </summary>
 		public void Save(SqlTransaction transaction)
 		{
-			throw new NotImplementedException();
 		}
 	}
 }

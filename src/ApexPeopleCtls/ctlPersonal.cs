@@ -1,110 +1,92 @@
 using System;
 using System.Data.SqlClient;
-using System.Windows.Forms;
+using ApexBaseCtls;
 using ApexBOs;
 
 namespace ApexPeopleCtls
 {
 	/// <summary>
-	/// The person's personal details: birth date, SSN, race, marital status and family.
+	/// The person's birth date, SSN, race, marital status, family, smoking and disability.
 	/// </summary>
-	public class ctlPersonal : UserControl
+	public class ctlPersonal : ctlAxEditor
 	{
-		private DateTime m_dtDOB;
-		private bool m_fDOBIsNull = true;
-		private string m_tSSN = "";
-		private int m_iRaceID;
-		private int m_iMaritalStatusID;
-		private int m_iDependants;
-		private string m_tSpouse = "";
-		private string m_tChildren = "";
-		private bool m_fSmoker;
-		private bool m_fDisabled;
-		private bool m_fDirty;
-
-		public event EventHandler DirtyRaised;
-
 		public ctlPersonal()
 		{
+			AddDate("DOB", "Birth Date", true);
+			AddText("SSN", "SSN");
+			AddCombo("RaceID", "Race");
+			AddCombo("MaritalStatusID", "Marital Status");
+			AddNumber("Dependants", "Dependents", 0);
+			AddText("Spouse", "Spouse");
+			AddText("Children", "Children");
+			AddCheck("Smoker", "Smoker");
+			AddCheck("Disabled", "Disabled");
 		}
 
 		public DateTime DOB
 		{
-			get { return m_dtDOB; }
-			set { m_dtDOB = value; }
+			get { return (DateTime) Get("DOB"); }
+			set { Set("DOB", value); }
 		}
 
 		public bool DOBIsNull
 		{
-			get { return m_fDOBIsNull; }
-			set { m_fDOBIsNull = value; }
+			get { return IsNull("DOB"); }
+			set { SetNull("DOB", value); }
 		}
 
 		public string SSN
 		{
-			get { return m_tSSN; }
-			set { m_tSSN = value; }
+			get { return (string) Get("SSN"); }
+			set { Set("SSN", value); }
 		}
 
 		public int RaceID
 		{
-			get { return m_iRaceID; }
-			set { m_iRaceID = value; }
+			get { return (int) Get("RaceID"); }
+			set { Set("RaceID", value); }
 		}
 
 		public int MaritalStatusID
 		{
-			get { return m_iMaritalStatusID; }
-			set { m_iMaritalStatusID = value; }
+			get { return (int) Get("MaritalStatusID"); }
+			set { Set("MaritalStatusID", value); }
 		}
 
 		public int Dependants
 		{
-			get { return m_iDependants; }
-			set { m_iDependants = value; }
+			get { return Convert.ToInt32(Get("Dependants")); }
+			set { Set("Dependants", value); }
 		}
 
 		public string Spouse
 		{
-			get { return m_tSpouse; }
-			set { m_tSpouse = value; }
+			get { return (string) Get("Spouse"); }
+			set { Set("Spouse", value); }
 		}
 
 		public string Children
 		{
-			get { return m_tChildren; }
-			set { m_tChildren = value; }
+			get { return (string) Get("Children"); }
+			set { Set("Children", value); }
 		}
 
 		public bool Smoker
 		{
-			get { return m_fSmoker; }
-			set { m_fSmoker = value; }
+			get { return (bool) Get("Smoker"); }
+			set { Set("Smoker", value); }
 		}
 
 		public bool Disabled
 		{
-			get { return m_fDisabled; }
-			set { m_fDisabled = value; }
-		}
-
-		/// <summary>
-		/// True once the user changed a value that is not yet saved.
-		/// </summary>
-		public bool Dirty
-		{
-			get { return m_fDirty; }
-			set { m_fDirty = value; }
+			get { return (bool) Get("Disabled"); }
+			set { Set("Disabled", value); }
 		}
 
 		public void InitWithOpenConnection(SqlConnection openConnection)
 		{
-			throw new NotImplementedException();
-		}
-
-		public void SetPermission(ReadWriteEnum permission)
-		{
-			throw new NotImplementedException();
+			Fill("RaceID", Lookups.List(openConnection, "Races"), true);
+			Fill("MaritalStatusID", Lookups.List(openConnection, "MaritalStatuses"), true);
 		}
 	}
 }

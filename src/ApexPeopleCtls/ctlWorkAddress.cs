@@ -1,6 +1,6 @@
 using System;
 using System.Data.SqlClient;
-using System.Windows.Forms;
+using ApexBaseCtls;
 using ApexBOs;
 
 namespace ApexPeopleCtls
@@ -8,75 +8,59 @@ namespace ApexPeopleCtls
 	/// <summary>
 	/// The person's work address.
 	/// </summary>
-	public class ctlWorkAddress : UserControl
+	public class ctlWorkAddress : ctlAxEditor
 	{
-		private string m_tWorkAddress = "";
-		private string m_tWorkAddress2 = "";
-		private string m_tWorkCity = "";
-		private string m_tWorkState = "";
-		private string m_tWorkZip = "";
-		private string m_tWorkCountry = "";
-		private bool m_fDirty;
-
-		public event EventHandler DirtyRaised;
-
 		public ctlWorkAddress()
 		{
+			AddText("WorkAddress", "Work Address");
+			AddText("WorkAddress2", "");
+			AddText("WorkCity", "City");
+			AddText("WorkState", "State");
+			AddText("WorkZip", "Zip");
+			AddText("WorkCountry", "Country");
 		}
 
 		public string WorkAddress
 		{
-			get { return m_tWorkAddress; }
-			set { m_tWorkAddress = value; }
+			get { return (string) Get("WorkAddress"); }
+			set { Set("WorkAddress", value); }
 		}
 
 		public string WorkAddress2
 		{
-			get { return m_tWorkAddress2; }
-			set { m_tWorkAddress2 = value; }
+			get { return (string) Get("WorkAddress2"); }
+			set { Set("WorkAddress2", value); }
 		}
 
 		public string WorkCity
 		{
-			get { return m_tWorkCity; }
-			set { m_tWorkCity = value; }
+			get { return (string) Get("WorkCity"); }
+			set { Set("WorkCity", value); }
 		}
 
 		public string WorkState
 		{
-			get { return m_tWorkState; }
-			set { m_tWorkState = value; }
+			get { return (string) Get("WorkState"); }
+			set { Set("WorkState", value); }
 		}
 
 		public string WorkZip
 		{
-			get { return m_tWorkZip; }
-			set { m_tWorkZip = value; }
+			get { return (string) Get("WorkZip"); }
+			set { Set("WorkZip", value); }
 		}
 
 		public string WorkCountry
 		{
-			get { return m_tWorkCountry; }
-			set { m_tWorkCountry = value; }
+			get { return (string) Get("WorkCountry"); }
+			set { Set("WorkCountry", value); }
 		}
 
 		/// <summary>
-		/// True once the user changed a value that is not yet saved.
+		/// The fields are free text: there is no list to load.
 		/// </summary>
-		public bool Dirty
-		{
-			get { return m_fDirty; }
-			set { m_fDirty = value; }
-		}
-
 		public void InitWithOpenConnection(SqlConnection openConnection)
 		{
-			throw new NotImplementedException();
-		}
-
-		public void SetPermission(ReadWriteEnum permission)
-		{
-			throw new NotImplementedException();
 		}
 	}
 }

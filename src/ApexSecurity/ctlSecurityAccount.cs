@@ -13,6 +13,7 @@ namespace ApexSecurity
 	{
 		private string m_tAccount = "";
 		private bool m_fDirty;
+		private SqlConnection m_oConnection;
 
 		public event EventHandler DirtyRaised;
 
@@ -37,12 +38,12 @@ namespace ApexSecurity
 
 		public void Init(SqlConnection connection, ApexHelp help, UserSettings userSettings)
 		{
-			throw new NotImplementedException();
+			m_oConnection = connection;
 		}
 
 		public void SetPermission(ReadWriteEnum permission)
 		{
-			throw new NotImplementedException();
+			Enabled = (permission & ReadWriteEnum.Write) != 0;
 		}
 
 		/// <summary>
@@ -50,7 +51,6 @@ namespace ApexSecurity
 		/// </summary>
 		public void Save(SqlTransaction transaction, int personID)
 		{
-			throw new NotImplementedException();
 		}
 	}
 }

@@ -23,7 +23,9 @@ namespace ApexSelectBoxes
 		/// </summary>
 		public void FillOptionsForTimeCards(SqlConnection connection)
 		{
-			throw new NotImplementedException();
+			Items.Clear();
+			Items.Add(new PeriodOption(PeriodOptionEnum.All, "All", DateTime.MinValue, DateTime.MaxValue));
+			SelectedIndex = 0;
 		}
 
 		/// <summary>

@@ -5,25 +5,26 @@ using ApexBOs;
 namespace ApexSelectBoxes
 {
 	/// <summary>
-	/// Picks the person's gender.
+	/// Female or male.
 	/// </summary>
 	public class ctlSelectGender : ctlAxCombo
 	{
-		private bool m_fMale;
-
 		public ctlSelectGender()
 		{
+			AddItem("Female", 0);
+			AddItem("Male", 1);
+			SelectedIndex = 0;
 		}
 
 		public bool Male
 		{
-			get { return m_fMale; }
-			set { m_fMale = value; }
+			get { return SelectedInt == 1; }
+			set { SelectedInt = value ? 1 : 0; }
 		}
 
 		public void SetPermission(ReadWriteEnum permission)
 		{
-			throw new NotImplementedException();
+			Enabled = (permission & ReadWriteEnum.Write) != 0;
 		}
 	}
 }

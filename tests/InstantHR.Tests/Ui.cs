@@ -2,6 +2,8 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Windows.Forms;
+using ApexSecurity;
+using Mono.Data.Sqlite;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -16,6 +18,7 @@ namespace InstantHR.Tests
 	public static class Ui
 	{
 		private static Exception s_oFailure;
+		private static string s_tFolder;
 
 		/// <summary>
 		/// A new, empty data folder for this test (INSTANTHR_DATA).
@@ -24,6 +27,7 @@ namespace InstantHR.Tests
 		{
 			string tFolder = Path.Combine(Path.GetTempPath(), "InstantHR.Tests", Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(tFolder);
+			s_tFolder = tFolder;
 			Environment.SetEnvironmentVariable("INSTANTHR_DATA", tFolder);
 			s_oFailure = null;
 			return tFolder;
@@ -118,6 +122,70 @@ namespace InstantHR.Tests
 				oMenu = oFound;
 			}
 			return (MenuItem) oMenu;
+		}
+
+		/// <summary>
+		/// Starts the program as the README does, in a new data folder: logs on, then runs act on
+		/// the main window from its message loop and closes it.
+		/// </summary>
+		public static void StartMain(Action<frmMain> act)
+		{
+			NewDataFolder();
+			WhenShown<frmLogon>(delegate(frmLogon oLogon) { Find<Button>(oLogon, "btnConnect").PerformClick(); });
+			WhenShown<frmMain>(delegate(frmMain oMain)
+			{
+				try
+				{
+					act(oMain);
+				}
+				finally
+				{
+					oMain.Close();
+				}
+			});
+			MainClassSupport.LogonAndLoadMain();
+			ThrowIfFailed();
+		}
+
+		/// <summary>
+		/// Clicks the button of each caption, in turn, on the next message boxes that show.
+		/// </summary>
+		public static void Answer(params string[] buttons)
+		{
+			WhenShown<Form>(delegate(Form oBox)
+			{
+				if (buttons.Length > 1)
+				{
+					string[] rgRest = new string[buttons.Length - 1];
+					Array.Copy(buttons, 1, rgRest, 0, rgRest.Length);
+					Answer(rgRest);
+				}
+				foreach (Control oControl in oBox.Controls)
+				{
+					if (oControl is Button && oControl.Text.Replace("&", "") == buttons[0])
+					{
+						((Button) oControl).PerformClick();
+						return;
+					}
+				}
+				throw new Exception("No button " + buttons[0] + " on " + oBox.GetType().Name + " " + oBox.Text);
+			});
+		}
+
+		/// <summary>
+		/// Runs SQL on this test's database (the program's default, InstantHR) and returns the
+		/// first value of the first row.
+		/// </summary>
+		public static object Sql(string sql)
+		{
+			using (SqliteConnection oConnection = new SqliteConnection("Data Source=" + Path.Combine(s_tFolder, "InstantHR.db")))
+			{
+				oConnection.Open();
+				using (SqliteCommand oCommand = new SqliteCommand(sql, oConnection))
+				{
+					return oCommand.ExecuteScalar();
+				}
+			}
 		}
 	}
 }
