@@ -156,6 +156,7 @@ namespace InstantHR
 		private System.Windows.Forms.Button btnFind;
 		private System.Windows.Forms.ColumnHeader colSSN;
 		private System.Windows.Forms.ColumnHeader colDOB;
+		private System.Windows.Forms.ColumnHeader colRoles;
 		private bool m_fShowAdvanced;
 		private System.Windows.Forms.ListView lvPeople;
 		private System.Windows.Forms.ColumnHeader colName;
@@ -229,6 +230,7 @@ namespace InstantHR
 			this.colName = new System.Windows.Forms.ColumnHeader();
 			this.colDOB = new System.Windows.Forms.ColumnHeader();
 			this.colSSN = new System.Windows.Forms.ColumnHeader();
+			this.colRoles = new System.Windows.Forms.ColumnHeader();
 			this.btnFind = new System.Windows.Forms.Button();
 			this.btnClose = new System.Windows.Forms.Button();
 			this.lblTip = new System.Windows.Forms.Label();
@@ -254,7 +256,8 @@ namespace InstantHR
 			this.lvPeople.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
 																					   this.colName,
 																					   this.colDOB,
-																					   this.colSSN});
+																					   this.colSSN,
+																					   this.colRoles});
 			this.lvPeople.FullRowSelect = true;
 			this.lvPeople.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
 			this.lvPeople.HideSelection = false;
@@ -268,7 +271,7 @@ namespace InstantHR
 			// colName
 			// 
 			this.colName.Text = "Name";
-			this.colName.Width = 200;
+			this.colName.Width = 120;
 			// 
 			// colDOB
 			// 
@@ -279,6 +282,11 @@ namespace InstantHR
 			// 
 			this.colSSN.Text = "SSN";
 			this.colSSN.Width = 90;
+			// 
+			// colRoles
+			// 
+			this.colRoles.Text = "Roles";
+			this.colRoles.Width = 100;
 			// 
 			// btnFind
 			// 

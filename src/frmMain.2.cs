@@ -510,12 +510,13 @@ namespace InstantHR
             // 
             this.mnuPurchase.Index = 7;
             this.mnuPurchase.Text = "&Purchase...";
-            this.mnuPurchase.Click += new System.EventHandler(this.mnuAbout_Click);
+            this.mnuPurchase.Click += new System.EventHandler(this.mnuPurchase_Click);
             // 
             // menuItem15
             // 
             this.menuItem15.Index = 8;
             this.menuItem15.Text = "&Exit";
+            this.menuItem15.Click += new System.EventHandler(this.mnuExit_Click);
             // 
             // menuItem1
             // 

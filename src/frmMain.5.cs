@@ -224,6 +224,11 @@ namespace InstantHR
 			ApexHRClasses.Browser.OpenPurchaseUrl(m_oCompanySettings.Key, this.Handle);
 		}
 
+		private void mnuExit_Click(object sender, System.EventArgs e)
+		{
+			Close();
+		}
+
 		private void mnuAbout_Click(object sender, System.EventArgs e)
 		{
 			AssemblyName oAssemblyName = Assembly.GetExecutingAssembly().GetName();

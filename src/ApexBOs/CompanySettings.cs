@@ -1,6 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using ApexHRClasses;
@@ -62,11 +61,13 @@ namespace ApexBOs
 
 		public void CopyPathToClipboard(UserSettings settings, IWin32Window owner)
 		{
+			CheckHRFolder();
 			Clipboard.SetDataObject(HRFolder, true);
 		}
 
 		public void CopyPathToClipboard(UserSettings settings, IWin32Window owner, int personID, string listAs)
 		{
+			CheckHRFolder();
 			Clipboard.SetDataObject(GetPersonFolder(personID, listAs), true);
 		}
 
@@ -75,12 +76,17 @@ namespace ApexBOs
 		/// </summary>
 		private void OpenInViewer(string folder)
 		{
+			CheckHRFolder();
+			Directory.CreateDirectory(folder);
+			Browser.Open(folder);
+		}
+
+		private void CheckHRFolder()
+		{
 			if (HRFolder.Length == 0)
 			{
 				throw new ApexBaseClasses.FriendlyException("No HR folder is set. Set it under Company > Settings.");
 			}
-			Directory.CreateDirectory(folder);
-			Process.Start(folder);
 		}
 	}
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Data;
 using System.Data.SqlClient;
 
 namespace ApexBOs
@@ -9,6 +10,17 @@ namespace ApexBOs
 	/// </summary>
 	public class People
 	{
+		/// <summary>
+		/// The tables of a person's lists, each keyed by PersonID: deleting a person deletes
+		/// their rows. An area that adds such a table adds its name here.
+		/// </summary>
+		private static readonly string[] s_rgPersonTables = new string[] { };
+
+		/// <summary>
+		/// The most people a search returns.
+		/// </summary>
+		private const int MaxFound = 50;
+
 		public static string GetFullName(string first, string middle, string last, string suffix)
 		{
 			return Join(" ", first, middle, last, suffix);
@@ -55,9 +67,29 @@ namespace ApexBOs
 			return Data.Scalar(connection, "SELECT ID FROM People WHERE ID = @ID", "@ID", personID) != null;
 		}
 
+		/// <summary>
+		/// Deletes the person, the rows of the person's lists, and the links to the person from
+		/// logins and managed employees (SQLite may give a later person the same ID).
+		/// </summary>
 		public static void Delete(SqlConnection connection, int personID)
 		{
-			throw new NotImplementedException();
+			SqlTransaction oTransaction = connection.BeginTransaction();
+			try
+			{
+				foreach (string tTable in s_rgPersonTables)
+				{
+					Data.Execute(oTransaction, "DELETE FROM " + tTable + " WHERE PersonID = @ID", "@ID", personID);
+				}
+				Data.Execute(oTransaction, "UPDATE Logins SET PersonID = NULL WHERE PersonID = @ID", "@ID", personID);
+				Data.Execute(oTransaction, "UPDATE People SET ManagerID = NULL WHERE ManagerID = @ID", "@ID", personID);
+				Data.Execute(oTransaction, "DELETE FROM People WHERE ID = @ID", "@ID", personID);
+				oTransaction.Commit();
+			}
+			catch
+			{
+				oTransaction.Rollback();
+				throw;
+			}
 		}
 
 		public static PersonSelect SelectWork(SqlConnection connection, int personID)
@@ -72,12 +104,37 @@ namespace ApexBOs
 
 		public static PersonFindItem[] Find(SqlConnection connection, string first, string last)
 		{
-			throw new NotImplementedException();
+			return Find(connection, first, last, "", true, DateTime.Today);
 		}
 
+		/// <summary>
+		/// Up to 50 people, by list-as name, whose first and last names and SSN begin with the
+		/// text given and, unless dobIsNull, who were born on dob.
+		/// </summary>
 		public static PersonFindItem[] Find(SqlConnection connection, string first, string last, string ssn, bool dobIsNull, DateTime dob)
 		{
-			throw new NotImplementedException();
+			ArrayList rgFound = new ArrayList();
+			using (IDataReader oReader = Data.Reader(connection, "SELECT ID, ListAs, DOB, SSN, RoleMask FROM People WHERE COALESCE(FirstName, '') LIKE @First AND COALESCE(LastName, '') LIKE @Last AND COALESCE(SSN, '') LIKE @SSN AND (@AnyDOB = 1 OR (DOB >= @From AND DOB < @To)) ORDER BY ListAs",
+				"@First", first.Trim() + "%", "@Last", last.Trim() + "%", "@SSN", ssn.Trim() + "%",
+				"@AnyDOB", dobIsNull, "@From", dob.Date, "@To", dob.Date.AddDays(1)))
+			{
+				while (rgFound.Count < MaxFound && oReader.Read())
+				{
+					PersonFindItem oItem = new PersonFindItem();
+					oItem.PersonID = Convert.ToInt32(oReader.GetValue(0));
+					oItem.ListAs = Convert.ToString(oReader.GetValue(1));
+					oItem.DOBIsNull = oReader.IsDBNull(2);
+					if (!oItem.DOBIsNull)
+					{
+						oItem.DOB = Convert.ToDateTime(oReader.GetValue(2));
+					}
+					oItem.SSN = Convert.ToString(oReader.GetValue(3));
+					int iRoles = oReader.IsDBNull(4) ? 0 : Convert.ToInt32(oReader.GetValue(4));
+					oItem.Roles = iRoles == 0 ? "" : ((PersonRoleEnum) iRoles).ToString();
+					rgFound.Add(oItem);
+				}
+			}
+			return (PersonFindItem[]) rgFound.ToArray(typeof(PersonFindItem));
 		}
 
 		public static PersonRow SelectAsRow(SqlConnection connection, int personID)

@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Forms;
 
 namespace ApexHRClasses
 {
@@ -8,15 +9,23 @@ namespace ApexHRClasses
 	public class ApexHelp
 	{
 		private IntPtr m_hWindow;
+		private frmHelp m_oHelpWindow;
 
 		public ApexHelp(IntPtr windowHandle)
 		{
 			m_hWindow = windowHandle;
 		}
 
+		/// <summary>
+		/// Shows the help window, one for this owner, at the topic's section.
+		/// </summary>
 		public void ShowHelp(HelpTopicEnum topic)
 		{
-			throw new NotImplementedException();
+			if (m_oHelpWindow == null || m_oHelpWindow.IsDisposed)
+			{
+				m_oHelpWindow = new frmHelp();
+			}
+			m_oHelpWindow.Show(Control.FromHandle(m_hWindow), topic);
 		}
 	}
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Windows.Forms;
+using ApexSecurity;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -75,6 +76,31 @@ namespace InstantHR.Tests
 					oForm.Close();
 				}
 			}
+		}
+
+		/// <summary>
+		/// Starts the program through its own start path, frmLogon answered with Connect, and
+		/// runs act on the shown main window from its message loop; the main window closes after.
+		/// </summary>
+		public static void StartMain(Action<frmMain> act)
+		{
+			WhenShown<frmLogon>(delegate(frmLogon oLogon) { Find<Button>(oLogon, "btnConnect").PerformClick(); });
+			WhenShown<frmMain>(delegate(frmMain oMain)
+			{
+				try
+				{
+					act(oMain);
+				}
+				finally
+				{
+					if (!oMain.IsDisposed)
+					{
+						oMain.Close();
+					}
+				}
+			});
+			MainClassSupport.LogonAndLoadMain();
+			ThrowIfFailed();
 		}
 
 		public static void ThrowIfFailed()
