@@ -41,7 +41,7 @@ namespace ApexHRClasses
 			this.txtHelp.Name = "txtHelp";
 			this.txtHelp.ReadOnly = true;
 			this.txtHelp.ScrollBars = ScrollBars.Vertical;
-			this.ClientSize = new System.Drawing.Size(520, 420);
+			this.ClientSize = new System.Drawing.Size(600, 440);
 			this.Controls.Add(this.txtHelp);
 			this.Name = "frmHelp";
 			this.ShowInTaskbar = false;
