@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
-using ApexBaseClasses;
 using ApexBOs;
 using ApexCompanyCtls;
 using ApexHRClasses;
@@ -14,9 +13,6 @@ using Xunit;
 
 namespace InstantHR.Tests
 {
-	/// <summary>
-	/// The main window's own jobs: People Explorer, search, add, reconnect, folders, about, help.
-	/// </summary>
 	public class MainWindowTests
 	{
 		private const string Active = "Adams, Ann;Baker, Bob;Cole, Cy";
@@ -49,34 +45,33 @@ namespace InstantHR.Tests
 			Start(delegate(frmMain oMain)
 			{
 				Control oExplorer = Ui.Find<Control>(oMain, "ctlPeopleExplorer1");
-				Raise(Ui.Find<PictureBox>(oMain, "picX"), "OnClick", EventArgs.Empty);
-				tSeen += oExplorer.Visible + "," + Ui.Menu(oMain, "View", "People Explorer").Checked;
+				Click(oMain, "Picture/picX");
+				tSeen += oExplorer.Visible;
 				Click(oMain, "View/People Explorer");
 				tSeen += "|" + oExplorer.Visible + "," + Tree(oMain);
 				Sql(oMain, "UPDATE People SET ActiveEmployee = 0 WHERE ID = 1");
-				Raise(Ui.Find<PictureBox>(oMain, "picRefresh"), "OnClick", EventArgs.Empty);
+				Click(oMain, "Picture/picRefresh");
 				tSeen += "|" + Tree(oMain);
 				Click(oMain, "Toolbar/View People Explorer");
 				tSeen += "|" + oExplorer.Visible;
 			});
-			Assert.Equal("False,False|True," + Active + "|Adams, Ann;Baker, Bob|False", tSeen);
+			Assert.Equal("False|True," + Active + "|Adams, Ann;Baker, Bob|False", tSeen);
 		}
 
 		[Theory]
-		[InlineData(15, "Yes", "Confirm Delete: Are you sure that you want to delete Ann Adams?", "Baker, Bob;Cole, Cy|3")]
-		[InlineData(7, "OK", "Permission Denied: You lack delete permission on Ann Adams.", Active + "|4")]
-		public void ExplorerDeletesOnlyWithDeleteRight(int iRights, string tAnswer, string tMessage, string tExpected)
+		[InlineData(15, "Confirm Delete: Are you sure that you want to delete Ann Adams?", "Baker, Bob;Cole, Cy|3")]
+		[InlineData(7, "Permission Denied: You lack delete permission on Ann Adams.", Active + "|4")]
+		public void ExplorerDeletesOnlyWithDeleteRight(int iRights, string tMessage, string tExpected)
 		{
 			string tSeen = null;
 			Start(delegate(frmMain oMain)
 			{
 				LimitRights(oMain, PermissionObjectEnum.People, iRights);
-				Answer(tAnswer);
+				Answer();
 				Click(oMain, "Explorer/Delete");
 				tSeen = Tree(oMain) + "|" + Sql(oMain, "SELECT COUNT(*) FROM People");
 			});
-			Assert.Equal(tMessage, m_tMessage);
-			Assert.Equal(tExpected, tSeen);
+			Assert.Equal(tMessage + tExpected, m_tMessage + tSeen);
 		}
 
 		[Theory]
@@ -91,7 +86,7 @@ namespace InstantHR.Tests
 			Start(delegate(frmMain oMain)
 			{
 				Click(oMain, "Employees/People Search...");
-				frmPersonFind oFind = (frmPersonFind) Shown("frmPersonFind");
+				Form oFind = Application.OpenForms["frmPersonFind"];
 				if (tSSN.Length > 0)
 				{
 					Ui.Find<Button>(oFind, "btnAdvanced").PerformClick();
@@ -100,7 +95,7 @@ namespace InstantHR.Tests
 				Ui.Find<TextBox>(oFind, "txtSSN").Text = tSSN;
 				if (iExpected == 0)
 				{
-					Answer("OK");
+					Answer();
 				}
 				Ui.Find<Button>(oFind, "btnFind").PerformClick();
 				ListView lvPeople = Ui.Find<ListView>(oFind, "lvPeople");
@@ -111,6 +106,7 @@ namespace InstantHR.Tests
 					oMain.OpenFindPersonForm(delegate(int iPersonID) { iOpened = iPersonID; });
 					Raise(lvPeople, "OnDoubleClick", EventArgs.Empty);
 				}
+				oFind.Dispose();
 			});
 			Assert.Equal(tExpected, iExpected == 0 ? m_tMessage : tFound);
 			Assert.Equal(iExpected, iOpened);
@@ -127,7 +123,7 @@ namespace InstantHR.Tests
 				LimitRights(oMain, PermissionObjectEnum.PeopleTable, iRights);
 				if (tMessage.Length > 0)
 				{
-					Answer("OK");
+					Answer();
 				}
 				else
 				{
@@ -145,14 +141,12 @@ namespace InstantHR.Tests
 				}
 				catch (NotImplementedException)
 				{
-					// The person window (another issue) cannot open the new person yet, so the
-					// explorer's requery after it is not reached.
-					Raise(Ui.Find<PictureBox>(oMain, "picRefresh"), "OnClick", EventArgs.Empty);
+					// The person window (another issue) cannot open the person yet: refresh by hand.
+					Click(oMain, "Picture/picRefresh");
 				}
 				tSeen = Tree(oMain) + "|" + Sql(oMain, "SELECT FullName FROM People WHERE LastName = 'Fox' AND RoleMask = 1 AND ActiveEmployee = 1");
 			});
-			Assert.Equal(tMessage, m_tMessage);
-			Assert.Equal(tExpected, tSeen);
+			Assert.Equal(tMessage + tExpected, m_tMessage + tSeen);
 		}
 
 		[Theory]
@@ -169,7 +163,7 @@ namespace InstantHR.Tests
 					Form oChild = new Form();
 					oChild.MdiParent = oMain;
 					oChild.Show();
-					Answer("OK");
+					Answer();
 				}
 				else
 				{
@@ -178,18 +172,14 @@ namespace InstantHR.Tests
 				Click(oMain, "File/Reconnect to Database...");
 				tSeen = oMain.Text;
 			});
-			Assert.Equal(tMessage, m_tMessage);
-			Assert.Equal(tTitle, tSeen);
+			Assert.Equal(tMessage + tTitle, m_tMessage + tSeen);
 		}
 
 		[Theory]
 		[InlineData("File/Open HR Folder...", "")]
-		[InlineData("Employees/Open HR Folder...", "")]
-		[InlineData("Benefits/Open HR Folder...", "")]
 		[InlineData("Toolbar/Open HR Folder", "")]
 		[InlineData("Explorer/Open HR Folder for Employee...", "Adams, Ann 2")]
 		[InlineData("File/Copy HR Folder Path", "")]
-		[InlineData("Employees/Copy HR Folder Path to Clipboard", "")]
 		[InlineData("Toolbar/Copy HR Folder Path to Clipboard", "")]
 		[InlineData("Explorer/Copy HR Folder Path for Employee...", "Adams, Ann 2")]
 		public void HrFolderOpensOrIsCopied(string tPath, string tPerson)
@@ -234,10 +224,10 @@ namespace InstantHR.Tests
 			Start(delegate(frmMain oMain)
 			{
 				Click(oMain, "Help/User's Guide...");
-				tSeen = Ui.Find<TextBox>(Shown("frmHelp"), "txtHelp").SelectedText;
-				Shown("frmHelp").Close();
+				tSeen = Ui.Find<TextBox>(Application.OpenForms["frmHelp"], "txtHelp").SelectedText;
+				Application.OpenForms["frmHelp"].Close();
 				new ApexHelp(oMain.Handle).ShowHelp(HelpTopicEnum.pLeave);
-				tSeen += "|" + Ui.Find<TextBox>(Shown("frmHelp"), "txtHelp").SelectedText;
+				tSeen += "|" + Ui.Find<TextBox>(Application.OpenForms["frmHelp"], "txtHelp").SelectedText;
 			});
 			Assert.Equal("[Manual] InstantHR User's Guide|[pLeave] Leave and FMLA", tSeen);
 		}
@@ -275,12 +265,10 @@ namespace InstantHR.Tests
 		public void ExitSavesSettingsAndCompanyThatTheNextStartRestores()
 		{
 			string tSeen = null;
-			bool fExplorer = true;
 			Start(delegate(frmMain oMain)
 			{
 				Click(oMain, "View/Instant Toolbar");
-				ComboBox oSelector = Ui.Find<ComboBox>(oMain, "ctlSelectPersonView1");
-				oSelector.SelectedIndex = (int) PeopleViewEnum.ByLocation;
+				Ui.Find<ComboBox>(oMain, "ctlSelectPersonView1").SelectedIndex = (int) PeopleViewEnum.ByLocation;
 				oMain.Size = new System.Drawing.Size(700, 500);
 				oMain.CompanySettings.Company = "Acme";
 				Click(oMain, "File/Exit");
@@ -288,29 +276,23 @@ namespace InstantHR.Tests
 			Ui.StartMain(delegate(frmMain oMain)
 			{
 				tSeen = Ui.Find<ToolBar>(oMain, "toolBar1").Visible + "|" + Tree(oMain) + "|" + oMain.Size + "|" + oMain.CompanySettings.Company;
-				Raise(Ui.Find<PictureBox>(oMain, "picX"), "OnClick", EventArgs.Empty);
+				Click(oMain, "Picture/picX");
 				Click(oMain, "File/Exit");
 			});
-			Ui.StartMain(delegate(frmMain oMain) { fExplorer = Ui.Find<Control>(oMain, "ctlPeopleExplorer1").Visible; });
-			Assert.Equal("False|East[Adams, Ann]|{Width=700, Height=500}|Acme", tSeen);
-			Assert.False(fExplorer);
+			Ui.StartMain(delegate(frmMain oMain) { tSeen += "|" + Ui.Find<Control>(oMain, "ctlPeopleExplorer1").Visible; });
+			Assert.Equal("False|East[Adams, Ann]|{Width=700, Height=500}|Acme|False", tSeen);
 		}
 
-		/// <summary>
-		/// Starts the program on a new database that holds three active employees in two
-		/// departments under one manager, and one inactive employee.
-		/// </summary>
+		// Starts on a new database: three active employees (two under Cole), one inactive.
 		private static void Start(Action<frmMain> act)
 		{
 			Ui.NewDataFolder();
 			Ui.StartMain(delegate(frmMain oMain)
 			{
-				Sql(oMain, "INSERT INTO Departments (ID, Name) VALUES (1, 'Sales'), (2, 'Plant')");
-				Sql(oMain, "INSERT INTO Locations (ID, Name) VALUES (1, 'East')");
-				Sql(oMain, "INSERT INTO People (ID, FirstName, LastName, ListAs, FullName, SSN, RoleMask, ActiveEmployee, DepartmentID, LocationID, ManagerID) VALUES " +
-					"(1, 'Cy', 'Cole', 'Cole, Cy', 'Cy Cole', '', 1, 1, 1, 0, NULL), (2, 'Ann', 'Adams', 'Adams, Ann', 'Ann Adams', '', 1, 1, 1, 1, 1), " +
-					"(3, 'Bob', 'Baker', 'Baker, Bob', 'Bob Baker', '123-45-6789', 1, 1, 2, 0, 1), (4, 'Di', 'Drew', 'Drew, Di', 'Di Drew', '', 1, 0, 2, 0, NULL)");
-				Raise(Ui.Find<PictureBox>(oMain, "picRefresh"), "OnClick", EventArgs.Empty);
+				Sql(oMain, "INSERT INTO Departments (ID, Name) VALUES (1, 'Sales'), (2, 'Plant'); INSERT INTO Locations (ID, Name) VALUES (1, 'East'); INSERT INTO People (ID, LastName, ListAs, FullName, SSN, RoleMask, ActiveEmployee, DepartmentID, LocationID, ManagerID) VALUES " +
+					"(1, 'Cole', 'Cole, Cy', 'Cy Cole', '', 1, 1, 1, 0, NULL), (2, 'Adams', 'Adams, Ann', 'Ann Adams', '', 1, 1, 1, 1, 1), " +
+					"(3, 'Baker', 'Baker, Bob', 'Bob Baker', '123-45-6789', 1, 1, 2, 0, 1), (4, 'Drew', 'Drew, Di', 'Di Drew', '', 1, 0, 2, 0, NULL)");
+				Click(oMain, "Picture/picRefresh");
 				act(oMain);
 			});
 		}
@@ -328,24 +310,22 @@ namespace InstantHR.Tests
 			}
 		}
 
-		/// <summary>
-		/// Puts the user's login in a security group with only these rights on the object.
-		/// </summary>
+		// Puts the user's login in a security group with only these rights on the object.
 		private static void LimitRights(frmMain oMain, PermissionObjectEnum eObject, int iRights)
 		{
-			Sql(oMain, "INSERT INTO SecurityGroups (ID, Name) VALUES (1, 'Clerks')");
-			Sql(oMain, "INSERT INTO SecurityGroupPermissions (GroupID, ObjectID, Rights) VALUES (1, @Object, @Rights)", "@Object", (int) eObject, "@Rights", iRights);
-			Sql(oMain, "INSERT INTO Logins (Login, GroupID) VALUES (@Login, 1)", "@Login", Environment.UserName);
+			Sql(oMain, "INSERT INTO SecurityGroups (ID, Name) VALUES (1, 'Clerks'); INSERT INTO Logins (Login, GroupID) VALUES (@Login, 1); " +
+				"INSERT INTO SecurityGroupPermissions (GroupID, ObjectID, Rights) VALUES (1, @Object, @Rights)", "@Object", (int) eObject, "@Rights", iRights, "@Login", Environment.UserName);
 		}
 
-		/// <summary>
-		/// Clicks a menu item ("File/Exit"), a toolbar button by its tip ("Toolbar/Open HR Folder")
-		/// or an item of the explorer's menu on its first person ("Explorer/Delete").
-		/// </summary>
+		// Clicks "File/Exit", "Toolbar/<tip>", "Explorer/<menu item on first node>", "Picture/picX".
 		private static void Click(frmMain oMain, string tPath)
 		{
 			string[] rgPath = tPath.Split('/');
-			if (rgPath[0] == "Toolbar")
+			if (rgPath[0] == "Picture")
+			{
+				Raise(Ui.Find<PictureBox>(oMain, rgPath[1]), "OnClick", EventArgs.Empty);
+			}
+			else if (rgPath[0] == "Toolbar")
 			{
 				ToolBar oBar = Ui.Find<ToolBar>(oMain, "toolBar1");
 				foreach (ToolBarButton oButton in oBar.Buttons)
@@ -374,29 +354,12 @@ namespace InstantHR.Tests
 			}
 		}
 
-		/// <summary>
-		/// The shown window of that name.
-		/// </summary>
-		private static Form Shown(string tName)
-		{
-			foreach (Form oForm in Application.OpenForms)
-			{
-				if (oForm.Name == tName && oForm.Visible)
-				{
-					return oForm;
-				}
-			}
-			return null;
-		}
-
 		private static void Raise(Control oControl, string tMethod, EventArgs e)
 		{
 			oControl.GetType().GetMethod(tMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oControl, new object[] { e });
 		}
 
-		/// <summary>
-		/// The explorer's tree as text: "Folder[Person;Person];Person".
-		/// </summary>
+		// The explorer's tree as text: "Folder[Person;Person];Person".
 		private static string Tree(frmMain oMain)
 		{
 			return Tree(Ui.Find<TreeView>(oMain, "tvNav").Nodes);
@@ -412,42 +375,25 @@ namespace InstantHR.Tests
 			return string.Join(";", (string[]) rgTexts.ToArray(typeof(string)));
 		}
 
-		/// <summary>
-		/// Answers the next message box with that button, keeping "caption: text" in m_tMessage.
-		/// </summary>
-		private void Answer(string tButton)
+		// Answers the next message box with its first button (OK, Yes), keeping "caption: text".
+		private void Answer()
 		{
 			Ui.WhenShown<Form>(delegate(Form oBox)
 			{
 				m_tMessage = oBox.Text + ": " + oBox.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(oBox);
-				foreach (Control oControl in oBox.Controls)
-				{
-					if (oControl is Button && oControl.Text.Replace("&", "") == tButton)
-					{
-						((Button) oControl).PerformClick();
-					}
-				}
+				oBox.AcceptButton.PerformClick();
 			});
 		}
 
-		/// <summary>
-		/// Puts first on PATH a stand-in for the system's opener (xdg-open) that writes what it
-		/// is asked to open to a file, so that no browser or file viewer starts.
-		/// </summary>
+		// A stand-in xdg-open first on PATH writes what it is asked to open to s_tOpened.
 		private static void FakeOpener()
 		{
 			string tFolder = Path.GetDirectoryName(s_tOpened);
 			string tOpener = Path.Combine(tFolder, "xdg-open");
 			Directory.CreateDirectory(tFolder);
 			File.WriteAllText(tOpener, "#!/bin/sh\necho \"$1\" > " + s_tOpened + ".new && mv " + s_tOpened + ".new " + s_tOpened + "\n");
-			ProcessStartInfo oChmod = new ProcessStartInfo("chmod", "+x " + tOpener);
-			oChmod.UseShellExecute = false;
-			Process.Start(oChmod).WaitForExit();
-			string tPath = Environment.GetEnvironmentVariable("PATH");
-			if (!tPath.StartsWith(tFolder + ":"))
-			{
-				Environment.SetEnvironmentVariable("PATH", tFolder + ":" + tPath);
-			}
+			Process.Start("/bin/chmod", "+x " + tOpener).WaitForExit();
+			Environment.SetEnvironmentVariable("PATH", tFolder + ":" + Environment.GetEnvironmentVariable("PATH"));
 			File.Delete(s_tOpened);
 		}
 

@@ -80,23 +80,17 @@ namespace InstantHR.Tests
 
 		/// <summary>
 		/// Starts the program through its own start path, frmLogon answered with Connect, and
-		/// runs act on the shown main window from its message loop; the main window closes after.
+		/// runs act on the shown main window from its message loop, then closes it.
 		/// </summary>
 		public static void StartMain(Action<frmMain> act)
 		{
 			WhenShown<frmLogon>(delegate(frmLogon oLogon) { Find<Button>(oLogon, "btnConnect").PerformClick(); });
 			WhenShown<frmMain>(delegate(frmMain oMain)
 			{
-				try
+				act(oMain);
+				if (!oMain.IsDisposed)
 				{
-					act(oMain);
-				}
-				finally
-				{
-					if (!oMain.IsDisposed)
-					{
-						oMain.Close();
-					}
+					oMain.Close();
 				}
 			});
 			MainClassSupport.LogonAndLoadMain();
