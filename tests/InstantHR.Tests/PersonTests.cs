@@ -18,6 +18,7 @@ namespace InstantHR.Tests
 		/// </summary>
 		private static void WithAnn(bool hire, Action<frmMain, frmPerson, int> act)
 		{
+			Ui.NewDataFolder();
 			Ui.StartMain(delegate(frmMain oMain)
 			{
 				Ui.Sql("INSERT INTO Departments (Name) VALUES ('Sales'); INSERT INTO Positions (Name) VALUES ('Clerk'); INSERT INTO Positions (Name) VALUES ('Lead')");

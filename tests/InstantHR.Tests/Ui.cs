@@ -81,6 +81,25 @@ namespace InstantHR.Tests
 			}
 		}
 
+		/// <summary>
+		/// Starts the program through its own start path, frmLogon answered with Connect, and
+		/// runs act on the shown main window from its message loop, then closes it.
+		/// </summary>
+		public static void StartMain(Action<frmMain> act)
+		{
+			WhenShown<frmLogon>(delegate(frmLogon oLogon) { Find<Button>(oLogon, "btnConnect").PerformClick(); });
+			WhenShown<frmMain>(delegate(frmMain oMain)
+			{
+				act(oMain);
+				if (!oMain.IsDisposed)
+				{
+					oMain.Close();
+				}
+			});
+			MainClassSupport.LogonAndLoadMain();
+			ThrowIfFailed();
+		}
+
 		public static void ThrowIfFailed()
 		{
 			if (s_oFailure != null)
@@ -122,29 +141,6 @@ namespace InstantHR.Tests
 				oMenu = oFound;
 			}
 			return (MenuItem) oMenu;
-		}
-
-		/// <summary>
-		/// Starts the program as the README does, in a new data folder: logs on, then runs act on
-		/// the main window from its message loop and closes it.
-		/// </summary>
-		public static void StartMain(Action<frmMain> act)
-		{
-			NewDataFolder();
-			WhenShown<frmLogon>(delegate(frmLogon oLogon) { Find<Button>(oLogon, "btnConnect").PerformClick(); });
-			WhenShown<frmMain>(delegate(frmMain oMain)
-			{
-				try
-				{
-					act(oMain);
-				}
-				finally
-				{
-					oMain.Close();
-				}
-			});
-			MainClassSupport.LogonAndLoadMain();
-			ThrowIfFailed();
 		}
 
 		/// <summary>
