@@ -498,6 +498,8 @@ namespace InstantHR {
                 finally {
                     m_oConnection.Close();
                 }
+                m_oGlobal.CompanySettings = m_oCompanySettings;
+                m_tDatabase = m_oConnection.Database;
                 if (ctlPeopleExplorer1.Visible) {
                     ctlPeopleExplorer1.Requery();
                 }
