@@ -216,3 +216,23 @@ INSERT INTO EmploymentStatuses (Name, Active) VALUES ('Full-time', 1);
 INSERT INTO EmploymentStatuses (Name, Active) VALUES ('Part-time', 1);
 INSERT INTO EmploymentStatuses (Name, Active) VALUES ('Temporary', 1);
 INSERT INTO EmploymentStatuses (Name, Active) VALUES ('Terminated', 0);
+
+-- PERSON-TABS: the person window's list tabs, each a table of rows keyed by the person. The
+-- custom fields for people are defined in PersonCustomFields; a person's values are in
+-- PersonCustomFieldValues. A succession row says that SuccessorID succeeds PersonID. An exit
+-- checklist row records one of the company's ChecklistExitItems for the person.
+CREATE TABLE EmergencyContacts (ID INTEGER PRIMARY KEY, PersonID INT, Name VARCHAR(100), Relationship VARCHAR(50), HomePhone VARCHAR(30), WorkPhone VARCHAR(30), MobilePhone VARCHAR(30));
+CREATE TABLE EmployeeCommunications (ID INTEGER PRIMARY KEY, PersonID INT, Date DATETIME, Type VARCHAR(50), Subject VARCHAR(200), Note VARCHAR(2000));
+CREATE TABLE PersonCustomFields (ID INTEGER PRIMARY KEY, Name VARCHAR(100));
+CREATE TABLE PersonCustomFieldValues (ID INTEGER PRIMARY KEY, PersonID INT, FieldID INT, Value VARCHAR(500));
+CREATE TABLE PersonEmployers (ID INTEGER PRIMARY KEY, PersonID INT, Employer VARCHAR(100), Title VARCHAR(100), Started DATETIME, Ended DATETIME, Note VARCHAR(500));
+CREATE TABLE PersonSkills (ID INTEGER PRIMARY KEY, PersonID INT, SkillID INT, Note VARCHAR(200));
+CREATE TABLE PersonUnions (ID INTEGER PRIMARY KEY, PersonID INT, UnionID INT, Joined DATETIME, Note VARCHAR(200));
+CREATE TABLE EmployeeSuccessors (ID INTEGER PRIMARY KEY, PersonID INT, SuccessorID INT, StageID INT, Note VARCHAR(200));
+CREATE TABLE EmployeeReviews (ID INTEGER PRIMARY KEY, PersonID INT, Date DATETIME, TypeID INT, RatingID INT, Reviewer VARCHAR(100), Note VARCHAR(2000));
+CREATE TABLE PersonTests (ID INTEGER PRIMARY KEY, PersonID INT, Date DATETIME, TestID INT, Score VARCHAR(50), Note VARCHAR(200));
+CREATE TABLE PersonTrainings (ID INTEGER PRIMARY KEY, PersonID INT, Date DATETIME, TrainingID INT, Note VARCHAR(200));
+CREATE TABLE PersonEducation (ID INTEGER PRIMARY KEY, PersonID INT, School VARCHAR(100), Degree VARCHAR(100), Major VARCHAR(100), Graduated DATETIME);
+CREATE TABLE PersonCertifications (ID INTEGER PRIMARY KEY, PersonID INT, CertificationID INT, Certified DATETIME, Expires DATETIME, Note VARCHAR(200));
+CREATE TABLE PersonContinuingEducation (ID INTEGER PRIMARY KEY, PersonID INT, Date DATETIME, Course VARCHAR(100), Credits DECIMAL(19,4), Note VARCHAR(200));
+CREATE TABLE EmployeeChecklistExit (ID INTEGER PRIMARY KEY, PersonID INT, ItemID INT, Done BIT, Date DATETIME, Note VARCHAR(200));

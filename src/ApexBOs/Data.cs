@@ -53,6 +53,33 @@ namespace ApexBOs
 		}
 
 		/// <summary>
+		/// Opens the closed shared connection, runs work in one transaction and commits it (rolls
+		/// it back if work throws), then closes the connection.
+		/// </summary>
+		public static void InTransaction(SqlConnection connection, TransactionDelegate work)
+		{
+			connection.Open();
+			try
+			{
+				SqlTransaction oTransaction = connection.BeginTransaction();
+				try
+				{
+					work(oTransaction);
+					oTransaction.Commit();
+				}
+				catch
+				{
+					oTransaction.Rollback();
+					throw;
+				}
+			}
+			finally
+			{
+				connection.Close();
+			}
+		}
+
+		/// <summary>
 		/// Inserts a row and returns its new ID.
 		/// </summary>
 		public static int Insert(SqlTransaction transaction, string sql, params object[] args)

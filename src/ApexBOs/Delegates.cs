@@ -1,5 +1,12 @@
+using System.Data.SqlClient;
+
 namespace ApexBOs
 {
+	/// <summary>
+	/// Work done inside a transaction (Data.InTransaction).
+	/// </summary>
+	public delegate void TransactionDelegate(SqlTransaction transaction);
+
 	/// <summary>
 	/// Adds a person and returns the new person's ID.
 	/// </summary>

@@ -67,6 +67,12 @@ namespace ApexBOs
 		{
 			Data.Execute(connection, "DELETE FROM EmployeeStatusHistory WHERE PersonID = @ID", "@ID", personID);
 			Data.Execute(connection, "DELETE FROM EmployeePositions WHERE PersonID = @ID", "@ID", personID);
+			foreach (string tTable in new string[] {"EmergencyContacts", "EmployeeCommunications", "PersonCustomFieldValues", "PersonEmployers", "PersonSkills", "PersonUnions",
+				"EmployeeSuccessors", "EmployeeReviews", "PersonTests", "PersonTrainings", "PersonEducation", "PersonCertifications", "PersonContinuingEducation", "EmployeeChecklistExit", "Logins"})
+			{
+				Data.Execute(connection, "DELETE FROM " + tTable + " WHERE PersonID = @ID", "@ID", personID);
+			}
+			Data.Execute(connection, "DELETE FROM EmployeeSuccessors WHERE SuccessorID = @ID", "@ID", personID);
 			Data.Execute(connection, "DELETE FROM People WHERE ID = @ID", "@ID", personID);
 		}
 

@@ -33,7 +33,12 @@ namespace ApexBaseCtls
 		private EventHandler m_fnInterceptDeleteKey;
 		private string m_tListTable;
 		private string m_tKeyColumn;
+		private string m_tChoicesTable;
+		private string m_tChoiceColumn;
 		private ArrayList m_rgListColumns = new ArrayList();
+		private ArrayList m_rgLookups = new ArrayList();
+		private RequerySync m_oChoicesSync;
+		private bool m_fSaveEachChange;
 		private SqlConnection m_oConnection;
 		private NullableID m_nID = new NullableID();
 		private bool m_fDirty;
@@ -54,7 +59,23 @@ namespace ApexBaseCtls
 			dataGrid1.HeaderForeColor = SystemColors.ControlText;
 			Controls.Add(dataGrid1);
 			Controls.Add(lblTitle);
+			dataGrid1.Enter += new EventHandler(dataGrid1_Enter);
 			NewTable();
+		}
+
+		/// <summary>
+		/// In a grid with no rows the cursor starts on the new row without the grid having begun
+		/// it, so Mono's grid would drop what is typed there: the cell is entered again, which
+		/// begins the new row as moving onto it does.
+		/// </summary>
+		private void dataGrid1_Enter(object sender, EventArgs e)
+		{
+			if (dataGrid1.DataSource != null && m_oTable.DefaultView.Count == 0 && m_fAllowNew && !ReadOnly && ColumnStyles.Count > 0)
+			{
+				DataGridCell oCell = dataGrid1.CurrentCell;
+				dataGrid1.EndEdit(ColumnStyles[Math.Min(oCell.ColumnNumber, ColumnStyles.Count - 1)], oCell.RowNumber, true);
+				dataGrid1.CurrentCell = oCell;
+			}
 		}
 
 		public DataGrid DataGrid
@@ -201,6 +222,15 @@ namespace ApexBaseCtls
 		}
 
 		/// <summary>
+		/// The same as CurrentRowIndex, for the lists that are shown as lists of entries.
+		/// </summary>
+		public int SelectedIndex
+		{
+			get { return CurrentRowIndex; }
+			set { CurrentRowIndex = value; }
+		}
+
+		/// <summary>
 		/// The row under the grid's cursor, or null.
 		/// </summary>
 		public DataRow CurrentRow
@@ -335,6 +365,27 @@ namespace ApexBaseCtls
 		}
 
 		/// <summary>
+		/// As ListOf, but the grid shows one row for each entry of choicesTable (ID, Name), by
+		/// name, the row's choiceColumn holding the entry's ID (read-only): the person's values
+		/// where the person has a row, blank where not. A row without an ID is inserted when saved.
+		/// </summary>
+		protected void ListOf(string table, string keyColumn, string choicesTable, string choiceColumn)
+		{
+			ListOf(table, keyColumn);
+			m_tChoicesTable = choicesTable;
+			m_tChoiceColumn = choiceColumn;
+		}
+
+		/// <summary>
+		/// The list is not part of its window's Apply: each added, changed or deleted row is
+		/// written at once, in its own transaction.
+		/// </summary>
+		protected void SaveEachChange()
+		{
+			m_fSaveEachChange = true;
+		}
+
+		/// <summary>
 		/// A column of the list: string, DateTime, decimal, int or bool.
 		/// </summary>
 		protected void AddListColumn(string name, string caption, Type type)
@@ -353,6 +404,30 @@ namespace ApexBaseCtls
 		public void Init(SqlConnection connection)
 		{
 			m_oConnection = connection;
+		}
+
+		/// <summary>
+		/// As Init(connection); when choicesSync signals, the lookup columns reload their choices.
+		/// </summary>
+		public void Init(SqlConnection connection, RequerySync choicesSync)
+		{
+			Init(connection);
+			VoidDelegate fnRequery = new VoidDelegate(RequeryChoices);
+			if (m_oChoicesSync != null)
+			{
+				m_oChoicesSync.Unsubscribe(fnRequery);
+			}
+			m_oChoicesSync = choicesSync;
+			m_oChoicesSync.Subscribe(fnRequery);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && m_oChoicesSync != null)
+			{
+				m_oChoicesSync.Unsubscribe(new VoidDelegate(RequeryChoices));
+			}
+			base.Dispose(disposing);
 		}
 
 		/// <summary>
@@ -380,12 +455,19 @@ namespace ApexBaseCtls
 		}
 
 		/// <summary>
-		/// True once rows were changed and not yet saved.
+		/// True once rows were changed and not yet saved. Setting it false marks the rows saved.
 		/// </summary>
 		public bool Dirty
 		{
 			get { return m_fDirty; }
-			set { m_fDirty = value; }
+			set
+			{
+				if (!value)
+				{
+					AcceptChanges();
+				}
+				m_fDirty = value;
+			}
 		}
 
 		/// <summary>
@@ -418,8 +500,8 @@ namespace ApexBaseCtls
 			}
 			NewTable();
 			Columns.Add("ID", typeof(int));
-			string tSelect = "ID";
-			ArrayList rgLookups = new ArrayList();
+			string tSelect = "t.ID";
+			m_rgLookups.Clear();
 			foreach (object[] rgColumn in m_rgListColumns)
 			{
 				DataGridColumnStyle oStyle;
@@ -428,7 +510,7 @@ namespace ApexBaseCtls
 				{
 					oType = typeof(int);
 					oStyle = new DataGridLookupColumn();
-					rgLookups.Add(new object[] {oStyle, rgColumn[2]});
+					m_rgLookups.Add(new object[] {oStyle, rgColumn[2]});
 				}
 				else if (oType == typeof(bool))
 				{
@@ -440,26 +522,35 @@ namespace ApexBaseCtls
 					oStyle = new DataGridTextBoxColumn();
 					((DataGridTextBoxColumn) oStyle).Format = oType == typeof(DateTime) ? "d" : "";
 				}
-				Columns.Add((string) rgColumn[0], oType);
+				Columns.Add((string) rgColumn[0], oType).DefaultValue = oType == typeof(bool) ? (object) false : DBNull.Value;
 				oStyle.MappingName = (string) rgColumn[0];
 				oStyle.HeaderText = (string) rgColumn[1];
 				oStyle.Width = oType == typeof(string) ? 2 * dataGrid1.PreferredColumnWidth : dataGrid1.PreferredColumnWidth;
+				oStyle.ReadOnly = (string) rgColumn[0] == m_tChoiceColumn;
+				oStyle.NullText = "";
 				ColumnStyles.Add(oStyle);
-				tSelect += ", " + rgColumn[0];
+				tSelect += (string) rgColumn[0] == m_tChoiceColumn ? ", c.ID" : oType == typeof(bool) ? ", COALESCE(t." + rgColumn[0] + ", 0)" : ", t." + rgColumn[0];
+				tSelect += " AS " + rgColumn[0];
+			}
+			string tFrom = m_tListTable + " t WHERE t." + m_tKeyColumn + " = @ID ORDER BY t." + Columns[Columns.Count > 1 ? 1 : 0].ColumnName + ", t.ID";
+			if (m_tChoicesTable != null)
+			{
+				tFrom = m_tChoicesTable + " c LEFT JOIN " + m_tListTable + " t ON t." + m_tChoiceColumn + " = c.ID AND t." + m_tKeyColumn + " = @ID ORDER BY c.Name, c.ID";
 			}
 			if (!m_nID.IsNull)
 			{
 				m_oConnection.Open();
 				try
 				{
-					foreach (object[] rgLookup in rgLookups)
+					FillChoices();
+					using (IDataReader oReader = Data.Reader(m_oConnection, "SELECT " + tSelect + " FROM " + tFrom, "@ID", m_nID.ID))
 					{
-						((DataGridLookupColumn) rgLookup[0]).SetItems(Lookups.List(m_oConnection, (string) rgLookup[1]));
-					}
-					DataTable oRows = Data.Table(m_oConnection, "SELECT " + tSelect + " FROM " + m_tListTable + " WHERE " + m_tKeyColumn + " = @ID ORDER BY " + Columns[Columns.Count > 1 ? 1 : 0].ColumnName + ", ID", "@ID", m_nID.ID);
-					foreach (DataRow oRow in oRows.Rows)
-					{
-						Rows.Add(oRow.ItemArray);
+						while (oReader.Read())
+						{
+							object[] rgValues = new object[oReader.FieldCount];
+							oReader.GetValues(rgValues);
+							Rows.Add(rgValues);
+						}
 					}
 				}
 				finally
@@ -473,6 +564,31 @@ namespace ApexBaseCtls
 			Table.RowDeleted += new DataRowChangeEventHandler(HandleRowChanged);
 			Bind();
 			m_fDirty = false;
+		}
+
+		private void FillChoices()
+		{
+			foreach (object[] rgLookup in m_rgLookups)
+			{
+				((DataGridLookupColumn) rgLookup[0]).SetItems(Lookups.List(m_oConnection, (string) rgLookup[1]));
+			}
+		}
+
+		/// <summary>
+		/// Reloads the choices of the lookup columns (their lists changed).
+		/// </summary>
+		private void RequeryChoices()
+		{
+			m_oConnection.Open();
+			try
+			{
+				FillChoices();
+			}
+			finally
+			{
+				m_oConnection.Close();
+			}
+			dataGrid1.Invalidate();
 		}
 
 		/// <summary>
@@ -508,7 +624,7 @@ namespace ApexBaseCtls
 						rgArgs.Add("@" + tName);
 						rgArgs.Add(oRow[tName]);
 					}
-					if (oRow.RowState == DataRowState.Added)
+					if (oRow.RowState == DataRowState.Added || (oRow.RowState == DataRowState.Modified && oRow["ID"] is DBNull))
 					{
 						oRow["ID"] = Data.Insert(transaction, "INSERT INTO " + m_tListTable + " (" + tNames + ") VALUES (" + tValues + ")", rgArgs.ToArray());
 					}
@@ -540,9 +656,21 @@ namespace ApexBaseCtls
 			MarkDirty();
 		}
 
+		/// <summary>
+		/// A row added, changed or deleted: one that saves each change is written now.
+		/// </summary>
 		private void HandleRowChanged(object sender, DataRowChangeEventArgs e)
 		{
+			if (e.Action == DataRowAction.Commit || m_fQuiet)
+			{
+				return;
+			}
 			MarkDirty();
+			if (m_fSaveEachChange)
+			{
+				Data.InTransaction(m_oConnection, new TransactionDelegate(Save));
+				AcceptChanges();
+			}
 		}
 
 		private void MarkDirty()
@@ -550,10 +678,15 @@ namespace ApexBaseCtls
 			if (!m_fQuiet)
 			{
 				m_fDirty = true;
-				if (DirtyRaised != null)
-				{
-					DirtyRaised(this, EventArgs.Empty);
-				}
+				RaiseDirty();
+			}
+		}
+
+		protected void RaiseDirty()
+		{
+			if (DirtyRaised != null)
+			{
+				DirtyRaised(this, EventArgs.Empty);
 			}
 		}
 	}

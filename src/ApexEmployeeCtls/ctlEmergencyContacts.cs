@@ -1,54 +1,23 @@
 using System;
-using System.Data.SqlClient;
-using System.Windows.Forms;
-using ApexBaseClasses;
-using ApexBOs;
+using ApexBaseCtls;
 
 namespace ApexEmployeeCtls
 {
 	/// <summary>
-	/// The employee's emergency contacts (Emergency Contacts tab).
+	/// The employee's emergency contacts (Emergency Contacts tab). The window's Apply does not
+	/// save them: each change is written at once.
 	/// </summary>
-	public class ctlEmergencyContacts : UserControl
+	public class ctlEmergencyContacts : ctlAxGrid
 	{
-		private int m_iSelectedIndex = -1;
-		private NullableID m_nEmployeeID = new NullableID();
-		private SqlConnection m_oConnection;
-
 		public ctlEmergencyContacts()
 		{
-		}
-
-		/// <summary>
-		/// The selected entry; -1 for none.
-		/// </summary>
-		public int SelectedIndex
-		{
-			get { return m_iSelectedIndex; }
-			set { m_iSelectedIndex = value; }
-		}
-
-		/// <summary>
-		/// The employee whose entries are loaded; null when none is. Never null itself.
-		/// </summary>
-		public NullableID EmployeeID
-		{
-			get { return m_nEmployeeID; }
-		}
-
-		public void Init(SqlConnection connection)
-		{
-			m_oConnection = connection;
-		}
-
-		public void SetPermission(ReadWriteCreateDeleteEnum permission)
-		{
-			Enabled = (permission & ReadWriteCreateDeleteEnum.Read) != 0;
-		}
-
-		public void Requery(int employeeID)
-		{
-			m_nEmployeeID.ID = employeeID;
+			ListOf("EmergencyContacts", "PersonID");
+			AddListColumn("Name", "Name", typeof(string));
+			AddListColumn("Relationship", "Relationship", typeof(string));
+			AddListColumn("HomePhone", "Home Phone", typeof(string));
+			AddListColumn("WorkPhone", "Work Phone", typeof(string));
+			AddListColumn("MobilePhone", "Mobile Phone", typeof(string));
+			SaveEachChange();
 		}
 	}
 }

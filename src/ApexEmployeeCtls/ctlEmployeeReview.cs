@@ -1,16 +1,21 @@
 using System;
-using System.Data.SqlClient;
-using ApexBaseClasses;
 using ApexBaseCtls;
-using ApexBOs;
 
 namespace ApexEmployeeCtls
 {
 	/// <summary>
 	/// The employee's performance reviews (Reviews tab).
-	/// Until its table and columns are named it loads no rows.
 	/// </summary>
 	public class ctlEmployeeReview : ctlAxGrid
 	{
+		public ctlEmployeeReview()
+		{
+			ListOf("EmployeeReviews", "PersonID");
+			AddListColumn("Date", "Date", typeof(DateTime));
+			AddListColumn("TypeID", "Type", "EmployeeReviewTypes");
+			AddListColumn("RatingID", "Rating", "EmployeeReviewRatings");
+			AddListColumn("Reviewer", "Reviewer", typeof(string));
+			AddListColumn("Note", "Notes", typeof(string));
+		}
 	}
 }

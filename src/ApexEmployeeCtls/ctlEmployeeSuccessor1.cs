@@ -1,20 +1,16 @@
 using System;
-using System.Data.SqlClient;
 using ApexBaseClasses;
-using ApexBaseCtls;
-using ApexBOs;
 
 namespace ApexEmployeeCtls
 {
 	/// <summary>
-	/// The people this employee succeeds (Succession tab, "Succeeds").
-	/// Until its table and columns are named it loads no rows.
+	/// The people this employee succeeds (Succession tab, "Succeeds"): the same succession rows
+	/// as ctlEmployeeSuccessor, seen from the successor's side.
 	/// </summary>
-	public class ctlEmployeeSuccessor1 : ctlAxGrid
+	public class ctlEmployeeSuccessor1 : ctlEmployeeSuccessor
 	{
-		public void Init(SqlConnection connection, RequerySync stagesSync)
+		public ctlEmployeeSuccessor1() : base("SuccessorID", "PersonID", "Employee")
 		{
-			Init(connection);
 		}
 
 		/// <summary>

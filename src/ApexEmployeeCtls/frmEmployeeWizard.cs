@@ -62,25 +62,7 @@ namespace ApexEmployeeCtls
 
 		private void btnOK_Click(object sender, EventArgs e)
 		{
-			m_oConnection.Open();
-			try
-			{
-				SqlTransaction oTransaction = m_oConnection.BeginTransaction();
-				try
-				{
-					Apply(oTransaction);
-					oTransaction.Commit();
-				}
-				catch
-				{
-					oTransaction.Rollback();
-					throw;
-				}
-			}
-			finally
-			{
-				m_oConnection.Close();
-			}
+			Data.InTransaction(m_oConnection, new TransactionDelegate(Apply));
 			DialogResult = DialogResult.OK;
 		}
 

@@ -1,16 +1,21 @@
 using System;
-using System.Data.SqlClient;
-using ApexBaseClasses;
 using ApexBaseCtls;
-using ApexBOs;
 
 namespace ApexPeopleCtls
 {
 	/// <summary>
 	/// The person's previous employers (Previous Employers tab).
-	/// Until its table and columns are named it loads no rows.
 	/// </summary>
 	public class ctlEmployers : ctlAxGrid
 	{
+		public ctlEmployers()
+		{
+			ListOf("PersonEmployers", "PersonID");
+			AddListColumn("Employer", "Employer", typeof(string));
+			AddListColumn("Title", "Job Title", typeof(string));
+			AddListColumn("Started", "Started", typeof(DateTime));
+			AddListColumn("Ended", "Ended", typeof(DateTime));
+			AddListColumn("Note", "Reason for Leaving", typeof(string));
+		}
 	}
 }

@@ -1,20 +1,20 @@
 using System;
-using System.Data.SqlClient;
-using ApexBaseClasses;
 using ApexBaseCtls;
-using ApexBOs;
 
 namespace ApexPeopleCtls
 {
 	/// <summary>
 	/// The person's certifications (Degrees, Certifications & Continuing Ed tab).
-	/// Until its table and columns are named it loads no rows.
 	/// </summary>
 	public class ctlPersonCertification : ctlAxGrid
 	{
-		public void Init(SqlConnection connection, RequerySync certificationSync)
+		public ctlPersonCertification()
 		{
-			Init(connection);
+			ListOf("PersonCertifications", "PersonID");
+			AddListColumn("CertificationID", "Certification", "Certifications");
+			AddListColumn("Certified", "Certified", typeof(DateTime));
+			AddListColumn("Expires", "Expires", typeof(DateTime));
+			AddListColumn("Note", "Note", typeof(string));
 		}
 	}
 }

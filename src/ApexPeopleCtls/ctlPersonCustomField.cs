@@ -1,41 +1,56 @@
 using System;
-using System.Data.SqlClient;
 using System.Windows.Forms;
-using ApexBaseClasses;
+using ApexBaseCtls;
 using ApexBOs;
 
 namespace ApexPeopleCtls
 {
 	/// <summary>
-	/// The person's note and the company's custom fields for people. The note is
-	/// saved with the person's record; the custom fields save themselves.
+	/// The person's note and the company's custom fields for people: one row for each field
+	/// defined, with this person's value. The note is saved with the person's record; the
+	/// custom fields save themselves.
 	/// </summary>
-	public class ctlPersonCustomField : UserControl
+	public class ctlPersonCustomField : ctlAxGrid
 	{
-		private string m_tNote = "";
-		private NullableID m_nPersonID = new NullableID();
+		private Label lblNote = new Label();
+		private TextBox txtNote = new TextBox();
 		private bool m_fDirtyNote;
-		private bool m_fDirty;
-		private SqlConnection m_oConnection;
-
-		public event EventHandler DirtyRaised;
+		private bool m_fSettingNote;
 
 		public ctlPersonCustomField()
 		{
+			ListOf("PersonCustomFieldValues", "PersonID", "PersonCustomFields", "FieldID");
+			AddListColumn("FieldID", "Field", "PersonCustomFields");
+			AddListColumn("Value", "Value", typeof(string));
+			Caption = "Custom Fields";
+			txtNote.Name = "txtNote";
+			txtNote.Multiline = true;
+			txtNote.ScrollBars = ScrollBars.Vertical;
+			txtNote.Dock = DockStyle.Top;
+			txtNote.Height = 96;
+			txtNote.TextChanged += new EventHandler(txtNote_TextChanged);
+			lblNote.Text = "Note";
+			lblNote.Dock = DockStyle.Top;
+			lblNote.Height = 16;
+			Controls.Add(txtNote);
+			Controls.Add(lblNote);
 		}
 
 		public string Note
 		{
-			get { return m_tNote; }
-			set { m_tNote = value; }
-		}
-
-		/// <summary>
-		/// The person whose fields are loaded; null when none is. Never null itself.
-		/// </summary>
-		public NullableID PersonID
-		{
-			get { return m_nPersonID; }
+			get { return txtNote.Text; }
+			set
+			{
+				m_fSettingNote = true;
+				try
+				{
+					txtNote.Text = value;
+				}
+				finally
+				{
+					m_fSettingNote = false;
+				}
+			}
 		}
 
 		/// <summary>
@@ -48,34 +63,30 @@ namespace ApexPeopleCtls
 		}
 
 		/// <summary>
-		/// True once a custom field was changed and not yet saved.
+		/// The work permission governs the note, the custom-field permission the fields.
 		/// </summary>
-		public bool Dirty
-		{
-			get { return m_fDirty; }
-			set { m_fDirty = value; }
-		}
-
-		public void Init(SqlConnection connection)
-		{
-			m_oConnection = connection;
-		}
-
 		public void SetPermission(ReadWriteEnum workPermission, ReadWriteEnum customPermission)
 		{
-			Enabled = (workPermission & ReadWriteEnum.Write) != 0;
-		}
-
-		public void Requery(int personID)
-		{
-			m_nPersonID.ID = personID;
+			txtNote.ReadOnly = (workPermission & ReadWriteEnum.Write) == 0;
+			SetPermission((ReadWriteCreateDeleteEnum) (int) customPermission);
 		}
 
 		/// <summary>
-		/// Writes the custom fields inside the caller's transaction.
+		/// Loads the fields; the control grows to show the note and them on the page.
 		/// </summary>
-		public void Save(SqlTransaction transaction)
+		public override void Requery()
 		{
+			base.Requery();
+			Height = 340;
+		}
+
+		private void txtNote_TextChanged(object sender, EventArgs e)
+		{
+			if (!m_fSettingNote)
+			{
+				m_fDirtyNote = true;
+				RaiseDirty();
+			}
 		}
 	}
 }

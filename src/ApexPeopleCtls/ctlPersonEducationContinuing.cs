@@ -1,16 +1,20 @@
 using System;
-using System.Data.SqlClient;
-using ApexBaseClasses;
 using ApexBaseCtls;
-using ApexBOs;
 
 namespace ApexPeopleCtls
 {
 	/// <summary>
 	/// The person's continuing education (Degrees, Certifications & Continuing Ed tab).
-	/// Until its table and columns are named it loads no rows.
 	/// </summary>
 	public class ctlPersonEducationContinuing : ctlAxGrid
 	{
+		public ctlPersonEducationContinuing()
+		{
+			ListOf("PersonContinuingEducation", "PersonID");
+			AddListColumn("Date", "Date", typeof(DateTime));
+			AddListColumn("Course", "Course", typeof(string));
+			AddListColumn("Credits", "Credits", typeof(decimal));
+			AddListColumn("Note", "Note", typeof(string));
+		}
 	}
 }

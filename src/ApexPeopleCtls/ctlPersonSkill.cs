@@ -1,6 +1,4 @@
 using System;
-using System.Data.SqlClient;
-using ApexBaseClasses;
 using ApexBaseCtls;
 using ApexBOs;
 
@@ -9,10 +7,16 @@ namespace ApexPeopleCtls
 	/// <summary>
 	/// The person's skills (Skills & Unions tab). The company permission governs
 	/// the list of skill choices.
-	/// Until its table and columns are named it loads no rows.
 	/// </summary>
 	public class ctlPersonSkill : ctlAxGrid
 	{
+		public ctlPersonSkill()
+		{
+			ListOf("PersonSkills", "PersonID");
+			AddListColumn("SkillID", "Skill", "Skills");
+			AddListColumn("Note", "Note", typeof(string));
+		}
+
 		/// <summary>
 		/// The employee permission governs the person's rows.
 		/// </summary>

@@ -1,20 +1,20 @@
 using System;
-using System.Data.SqlClient;
-using ApexBaseClasses;
 using ApexBaseCtls;
-using ApexBOs;
 
 namespace ApexPeopleCtls
 {
 	/// <summary>
 	/// The person's tests and results (Tests & Training tab).
-	/// Until its table and columns are named it loads no rows.
 	/// </summary>
 	public class ctlPersonTest : ctlAxGrid
 	{
-		public void Init(SqlConnection connection, RequerySync testSync)
+		public ctlPersonTest()
 		{
-			Init(connection);
+			ListOf("PersonTests", "PersonID");
+			AddListColumn("Date", "Date", typeof(DateTime));
+			AddListColumn("TestID", "Test", "Tests");
+			AddListColumn("Score", "Score", typeof(string));
+			AddListColumn("Note", "Note", typeof(string));
 		}
 	}
 }

@@ -1,20 +1,19 @@
 using System;
-using System.Data.SqlClient;
-using ApexBaseClasses;
 using ApexBaseCtls;
-using ApexBOs;
 
 namespace ApexPeopleCtls
 {
 	/// <summary>
 	/// The person's training courses (Tests & Training tab).
-	/// Until its table and columns are named it loads no rows.
 	/// </summary>
 	public class ctlPersonTraining : ctlAxGrid
 	{
-		public void Init(SqlConnection connection, RequerySync trainingSync)
+		public ctlPersonTraining()
 		{
-			Init(connection);
+			ListOf("PersonTrainings", "PersonID");
+			AddListColumn("Date", "Date", typeof(DateTime));
+			AddListColumn("TrainingID", "Course", "Trainings");
+			AddListColumn("Note", "Note", typeof(string));
 		}
 	}
 }

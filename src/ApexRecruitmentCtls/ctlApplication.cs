@@ -72,9 +72,11 @@ namespace ApexRecruitmentCtls
 			set { m_fDirty = value; }
 		}
 
+		/// <summary>
+		/// The Applicant Info page is removed on every Show, so this control has no lists to load.
+		/// </summary>
 		public void InitWithOpenConnection(SqlConnection connection, NullableID requisitionID, NullableID recruiterID)
 		{
-			throw new NotImplementedException();
 		}
 	}
 }
