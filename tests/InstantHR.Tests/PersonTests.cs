@@ -16,7 +16,7 @@ namespace InstantHR.Tests
 		/// Employee leaves one, listed in the explorer), opens her window as the explorer does,
 		/// hires her through the Hire button where asked, and runs act.
 		/// </summary>
-		private static void WithAnn(bool hire, Action<frmMain, frmPerson, int> act)
+		internal static void WithAnn(bool hire, Action<frmMain, frmPerson, int> act)
 		{
 			Ui.StartMain(delegate(frmMain oMain)
 			{
@@ -39,7 +39,7 @@ namespace InstantHR.Tests
 			});
 		}
 
-		private static frmPerson Open(frmMain oMain, int personID)
+		internal static frmPerson Open(frmMain oMain, int personID)
 		{
 			oMain.OpenPerson(personID);
 			foreach (Form oForm in oMain.MdiChildren)
@@ -52,12 +52,12 @@ namespace InstantHR.Tests
 			throw new Exception("The person window did not open.");
 		}
 
-		private static void Tab(frmPerson oPerson, string page)
+		internal static void Tab(frmPerson oPerson, string page)
 		{
 			Ui.Find<TabControl>(oPerson, "tabControl1").SelectedTab = Ui.Find<TabPage>(oPerson, page);
 		}
 
-		private static void Click(Control root, string button)
+		internal static void Click(Control root, string button)
 		{
 			Ui.Find<Button>(root, button).PerformClick();
 		}
