@@ -18,11 +18,12 @@ namespace ApexPeopleCtls
 		}
 
 		/// <summary>
-		/// The employee permission governs the person's rows.
+		/// The employee permission governs the person's rows: with Write they may also be added
+		/// and deleted.
 		/// </summary>
 		public void SetPermission(ReadWriteEnum employeePermission, ReadWriteCreateDeleteEnum companyPermission)
 		{
-			SetPermission((ReadWriteCreateDeleteEnum) (int) employeePermission);
+			SetPermission((employeePermission & ReadWriteEnum.Write) != 0 ? ReadWriteCreateDeleteEnum.All : (ReadWriteCreateDeleteEnum) (int) employeePermission);
 		}
 	}
 }

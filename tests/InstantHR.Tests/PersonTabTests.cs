@@ -48,6 +48,7 @@ namespace InstantHR.Tests
 				Ui.Sql(Choices);
 				PersonTests.Tab(oPerson, page);
 				ctlAxGrid oGrid = Ui.Find<ctlAxGrid>(oPerson, grid);
+				Assert.True(oGrid.AllowNew && oGrid.AllowDelete);
 				for (int i = 0; i < 2; i++)
 				{
 					DataRow oRow = oGrid.Table.NewRow();
