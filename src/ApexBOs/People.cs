@@ -14,7 +14,8 @@ namespace ApexBOs
 		/// The tables of a person's lists, each keyed by PersonID: deleting a person deletes
 		/// their rows. An area that adds such a table adds its name here.
 		/// </summary>
-		private static readonly string[] s_rgPersonTables = new string[] { "EmployeeStatusHistory", "EmployeePositions" };
+		private static readonly string[] s_rgPersonTables = new string[] { "EmployeeStatusHistory", "EmployeePositions", "EmergencyContacts", "EmployeeCommunications", "PersonCustomFieldValues", "PersonEmployers", "PersonSkills", "PersonUnions",
+			"EmployeeSuccessors", "EmployeeReviews", "PersonTests", "PersonTrainings", "PersonEducation", "PersonCertifications", "PersonContinuingEducation", "EmployeeChecklistExit" };
 
 		/// <summary>
 		/// The most people a search returns.
@@ -88,6 +89,7 @@ namespace ApexBOs
 				{
 					Data.Execute(oTransaction, "DELETE FROM " + tTable + " WHERE PersonID = @ID", "@ID", personID);
 				}
+				Data.Execute(oTransaction, "DELETE FROM EmployeeSuccessors WHERE SuccessorID = @ID", "@ID", personID);
 				Data.Execute(oTransaction, "UPDATE Logins SET PersonID = NULL WHERE PersonID = @ID", "@ID", personID);
 				Data.Execute(oTransaction, "UPDATE People SET ManagerID = NULL WHERE ManagerID = @ID", "@ID", personID);
 				Data.Execute(oTransaction, "DELETE FROM People WHERE ID = @ID", "@ID", personID);
