@@ -3,11 +3,14 @@ using ApexBaseClasses;
 
 namespace ApexBOs
 {
+	/// <summary>
+	/// The pay periods, shortest first.
+	/// </summary>
 	public class Periods
 	{
 		public static ListItem[] ListAsListItems(SqlConnection connection)
 		{
-			return Lookups.List(connection, "Periods");
+			return Data.ListItems(connection, "SELECT ID, Name FROM Periods ORDER BY ID");
 		}
 	}
 }

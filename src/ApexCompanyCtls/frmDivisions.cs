@@ -1,22 +1,12 @@
-using System;
-using System.Data.SqlClient;
-using System.Windows.Forms;
-using ApexBaseClasses;
-
 namespace ApexCompanyCtls
 {
 	/// <summary>
 	/// Edits the divisions.
 	/// </summary>
-	public class frmDivisions : System.Windows.Forms.Form
+	public class frmDivisions : frmLookupList
 	{
-		public frmDivisions()
+		public frmDivisions() : base("Divisions", "Divisions", "DivisionID")
 		{
-		}
-
-		public DialogResult ShowDialog(IWin32Window owner, SqlConnection connection, RequerySync divisionsSync)
-		{
-			throw new NotImplementedException();
 		}
 	}
 }

@@ -1,22 +1,12 @@
-using System;
-using System.Data.SqlClient;
-using System.Windows.Forms;
-using ApexBaseClasses;
-
 namespace ApexCompanyCtls
 {
 	/// <summary>
-	/// Edits the locations.
+	/// Edits the locations; the main window shows it modeless, one at a time.
 	/// </summary>
-	public class frmLocations : System.Windows.Forms.Form
+	public class frmLocations : frmLookupList
 	{
-		public frmLocations()
+		public frmLocations() : base("Locations", "Locations", "LocationID")
 		{
-		}
-
-		public void Show(Form owner, SqlConnection connection, RequerySync locationsSync)
-		{
-			throw new NotImplementedException();
 		}
 	}
 }

@@ -1,22 +1,12 @@
-using System;
-using System.Data.SqlClient;
-using System.Windows.Forms;
-using ApexBaseClasses;
-
 namespace ApexCompanyCtls
 {
 	/// <summary>
 	/// Edits the shifts.
 	/// </summary>
-	public class frmShifts : System.Windows.Forms.Form
+	public class frmShifts : frmLookupList
 	{
-		public frmShifts()
+		public frmShifts() : base("Shifts", "Shifts", "ShiftID")
 		{
-		}
-
-		public DialogResult ShowDialog(IWin32Window owner, SqlConnection connection, RequerySync shiftsSync)
-		{
-			throw new NotImplementedException();
 		}
 	}
 }

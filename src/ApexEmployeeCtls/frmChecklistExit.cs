@@ -1,21 +1,14 @@
-using System;
-using System.Data.SqlClient;
-using System.Windows.Forms;
+using ApexCompanyCtls;
 
 namespace ApexEmployeeCtls
 {
 	/// <summary>
 	/// Edits the company's exit interview checklist.
 	/// </summary>
-	public class frmChecklistExit : Form
+	public class frmChecklistExit : frmLookupList
 	{
-		public frmChecklistExit()
+		public frmChecklistExit() : base("ChecklistExitItems", "Exit Interview Checklist", null)
 		{
-		}
-
-		public DialogResult ShowDialog(IWin32Window owner, SqlConnection connection)
-		{
-			throw new NotImplementedException();
 		}
 	}
 }

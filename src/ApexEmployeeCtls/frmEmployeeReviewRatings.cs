@@ -1,21 +1,14 @@
-using System;
-using System.Data.SqlClient;
-using System.Windows.Forms;
+using ApexCompanyCtls;
 
 namespace ApexEmployeeCtls
 {
 	/// <summary>
 	/// Edits the employee review rating choices.
 	/// </summary>
-	public class frmEmployeeReviewRatings : Form
+	public class frmEmployeeReviewRatings : frmLookupList
 	{
-		public frmEmployeeReviewRatings()
+		public frmEmployeeReviewRatings() : base("EmployeeReviewRatings", "Employee Review Rating Choices", null)
 		{
-		}
-
-		public DialogResult ShowDialog(IWin32Window owner, SqlConnection connection)
-		{
-			throw new NotImplementedException();
 		}
 	}
 }

@@ -1,21 +1,14 @@
-using System;
-using System.Data.SqlClient;
-using System.Windows.Forms;
+using ApexCompanyCtls;
 
 namespace ApexEmployeeCtls
 {
 	/// <summary>
 	/// Edits the employee review types.
 	/// </summary>
-	public class frmEmployeeReviewTypes : Form
+	public class frmEmployeeReviewTypes : frmLookupList
 	{
-		public frmEmployeeReviewTypes()
+		public frmEmployeeReviewTypes() : base("EmployeeReviewTypes", "Employee Review Types", null)
 		{
-		}
-
-		public DialogResult ShowDialog(IWin32Window owner, SqlConnection connection)
-		{
-			throw new NotImplementedException();
 		}
 	}
 }

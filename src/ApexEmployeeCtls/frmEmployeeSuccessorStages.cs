@@ -1,25 +1,14 @@
-using System;
-using System.Data.SqlClient;
-using System.Windows.Forms;
-using ApexBaseClasses;
+using ApexCompanyCtls;
 
 namespace ApexEmployeeCtls
 {
 	/// <summary>
 	/// Edits the stages of succession.
 	/// </summary>
-	public class frmEmployeeSuccessorStages : Form
+	public class frmEmployeeSuccessorStages : frmLookupList
 	{
-		public frmEmployeeSuccessorStages()
+		public frmEmployeeSuccessorStages() : base("SuccessionStages", "Employee Succession Stages", null)
 		{
-		}
-
-		/// <summary>
-		/// Signals stagesSync when the list changed.
-		/// </summary>
-		public DialogResult ShowDialog(IWin32Window owner, SqlConnection connection, RequerySync stagesSync)
-		{
-			throw new NotImplementedException();
 		}
 	}
 }

@@ -1,25 +1,14 @@
-using System;
-using System.Data.SqlClient;
-using System.Windows.Forms;
-using ApexBaseClasses;
+using ApexCompanyCtls;
 
 namespace ApexPeopleCtls
 {
 	/// <summary>
 	/// Edits the certification choices.
 	/// </summary>
-	public class frmCertifications : Form
+	public class frmCertifications : frmLookupList
 	{
-		public frmCertifications()
+		public frmCertifications() : base("Certifications", "Certification Choices", null)
 		{
-		}
-
-		/// <summary>
-		/// Signals certificationSync when the list changed.
-		/// </summary>
-		public DialogResult ShowDialog(IWin32Window owner, SqlConnection connection, RequerySync certificationSync)
-		{
-			throw new NotImplementedException();
 		}
 	}
 }

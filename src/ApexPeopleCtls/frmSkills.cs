@@ -1,25 +1,14 @@
-using System;
-using System.Data.SqlClient;
-using System.Windows.Forms;
-using ApexBaseClasses;
+using ApexCompanyCtls;
 
 namespace ApexPeopleCtls
 {
 	/// <summary>
 	/// Edits the skill choices.
 	/// </summary>
-	public class frmSkills : Form
+	public class frmSkills : frmLookupList
 	{
-		public frmSkills()
+		public frmSkills() : base("Skills", "Skill Choices", null)
 		{
-		}
-
-		/// <summary>
-		/// Signals skillSync when the list changed.
-		/// </summary>
-		public DialogResult ShowDialog(IWin32Window owner, SqlConnection connection, RequerySync skillSync)
-		{
-			throw new NotImplementedException();
 		}
 	}
 }

@@ -1,25 +1,14 @@
-using System;
-using System.Data.SqlClient;
-using System.Windows.Forms;
-using ApexBaseClasses;
+using ApexCompanyCtls;
 
 namespace ApexPeopleCtls
 {
 	/// <summary>
 	/// Edits the test choices.
 	/// </summary>
-	public class frmTests : Form
+	public class frmTests : frmLookupList
 	{
-		public frmTests()
+		public frmTests() : base("Tests", "Test Choices", null)
 		{
-		}
-
-		/// <summary>
-		/// Signals testSync when the list changed.
-		/// </summary>
-		public DialogResult ShowDialog(IWin32Window owner, SqlConnection connection, RequerySync testSync)
-		{
-			throw new NotImplementedException();
 		}
 	}
 }

@@ -1,25 +1,14 @@
-using System;
-using System.Data.SqlClient;
-using System.Windows.Forms;
-using ApexBaseClasses;
+using ApexCompanyCtls;
 
 namespace ApexPeopleCtls
 {
 	/// <summary>
 	/// Edits the training courses.
 	/// </summary>
-	public class frmTrainings : Form
+	public class frmTrainings : frmLookupList
 	{
-		public frmTrainings()
+		public frmTrainings() : base("Trainings", "Training Courses", null)
 		{
-		}
-
-		/// <summary>
-		/// Signals trainingSync when the list changed.
-		/// </summary>
-		public DialogResult ShowDialog(IWin32Window owner, SqlConnection connection, RequerySync trainingSync)
-		{
-			throw new NotImplementedException();
 		}
 	}
 }

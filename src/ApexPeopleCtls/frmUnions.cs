@@ -1,25 +1,14 @@
-using System;
-using System.Data.SqlClient;
-using System.Windows.Forms;
-using ApexBaseClasses;
+using ApexCompanyCtls;
 
 namespace ApexPeopleCtls
 {
 	/// <summary>
 	/// Edits the unions people can belong to.
 	/// </summary>
-	public class frmUnions : Form
+	public class frmUnions : frmLookupList
 	{
-		public frmUnions()
+		public frmUnions() : base("Unions", "Unions", null)
 		{
-		}
-
-		/// <summary>
-		/// Signals unionSync when the list changed.
-		/// </summary>
-		public DialogResult ShowDialog(IWin32Window owner, SqlConnection connection, RequerySync unionSync)
-		{
-			throw new NotImplementedException();
 		}
 	}
 }

@@ -1,21 +1,14 @@
-using System;
-using System.Data.SqlClient;
-using System.Windows.Forms;
+using ApexCompanyCtls;
 
 namespace ApexRecruitmentCtls
 {
 	/// <summary>
 	/// Edits the form I-9 status choices.
 	/// </summary>
-	public class frmI9Statuses : System.Windows.Forms.Form
+	public class frmI9Statuses : frmLookupList
 	{
-		public frmI9Statuses()
+		public frmI9Statuses() : base("I9Statuses", "Form I-9 Status Choices", "I9StatusID")
 		{
-		}
-
-		public DialogResult ShowDialog(IWin32Window owner, SqlConnection connection)
-		{
-			throw new NotImplementedException();
 		}
 	}
 }

@@ -1,21 +1,14 @@
-using System;
-using System.Data.SqlClient;
-using System.Windows.Forms;
+using ApexCompanyCtls;
 
 namespace ApexRecruitmentCtls
 {
 	/// <summary>
 	/// Edits the OSHA injury result choices.
 	/// </summary>
-	public class frmInjuryResults : System.Windows.Forms.Form
+	public class frmInjuryResults : frmLookupList
 	{
-		public frmInjuryResults()
+		public frmInjuryResults() : base("InjuryResults", "OSHA Injury Result Choices", null)
 		{
-		}
-
-		public DialogResult ShowDialog(IWin32Window owner, SqlConnection connection)
-		{
-			throw new NotImplementedException();
 		}
 	}
 }

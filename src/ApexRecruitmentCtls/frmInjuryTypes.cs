@@ -1,21 +1,14 @@
-using System;
-using System.Data.SqlClient;
-using System.Windows.Forms;
+using ApexCompanyCtls;
 
 namespace ApexRecruitmentCtls
 {
 	/// <summary>
 	/// Edits the OSHA injury type choices.
 	/// </summary>
-	public class frmInjuryTypes : System.Windows.Forms.Form
+	public class frmInjuryTypes : frmLookupList
 	{
-		public frmInjuryTypes()
+		public frmInjuryTypes() : base("InjuryTypes", "OSHA Injury Type Choices", null)
 		{
-		}
-
-		public DialogResult ShowDialog(IWin32Window owner, SqlConnection connection)
-		{
-			throw new NotImplementedException();
 		}
 	}
 }

@@ -1,21 +1,14 @@
-using System;
-using System.Data.SqlClient;
-using System.Windows.Forms;
+using ApexCompanyCtls;
 
 namespace ApexRecruitmentCtls
 {
 	/// <summary>
 	/// Edits the EEOC job category choices.
 	/// </summary>
-	public class frmJobCategories : System.Windows.Forms.Form
+	public class frmJobCategories : frmLookupList
 	{
-		public frmJobCategories()
+		public frmJobCategories() : base("JobCategories", "EEOC Job Category Choices", null)
 		{
-		}
-
-		public DialogResult ShowDialog(IWin32Window owner, SqlConnection connection)
-		{
-			throw new NotImplementedException();
 		}
 	}
 }

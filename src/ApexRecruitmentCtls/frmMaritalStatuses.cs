@@ -1,21 +1,14 @@
-using System;
-using System.Data.SqlClient;
-using System.Windows.Forms;
+using ApexCompanyCtls;
 
 namespace ApexRecruitmentCtls
 {
 	/// <summary>
 	/// Edits the marital status choices.
 	/// </summary>
-	public class frmMaritalStatuses : System.Windows.Forms.Form
+	public class frmMaritalStatuses : frmLookupList
 	{
-		public frmMaritalStatuses()
+		public frmMaritalStatuses() : base("MaritalStatuses", "Marital Status Choices", "MaritalStatusID")
 		{
-		}
-
-		public DialogResult ShowDialog(IWin32Window owner, SqlConnection connection)
-		{
-			throw new NotImplementedException();
 		}
 	}
 }

@@ -1,21 +1,14 @@
-using System;
-using System.Data.SqlClient;
-using System.Windows.Forms;
+using ApexCompanyCtls;
 
 namespace ApexRecruitmentCtls
 {
 	/// <summary>
 	/// Edits the EEOC race choices.
 	/// </summary>
-	public class frmRaces : System.Windows.Forms.Form
+	public class frmRaces : frmLookupList
 	{
-		public frmRaces()
+		public frmRaces() : base("Races", "EEOC Race Choices", "RaceID")
 		{
-		}
-
-		public DialogResult ShowDialog(IWin32Window owner, SqlConnection connection)
-		{
-			throw new NotImplementedException();
 		}
 	}
 }
