@@ -77,6 +77,18 @@ namespace InstantHR.Tests
 			}
 		}
 
+		/// <summary>
+		/// Starts the program as the README does, answers the logon, and runs act on the main
+		/// window once it shows; returns, failures thrown again, when the main window closes.
+		/// </summary>
+		public static void RunMain(Action<frmMain> act)
+		{
+			WhenShown<ApexSecurity.frmLogon>(delegate(ApexSecurity.frmLogon oLogon) { Find<Button>(oLogon, "btnConnect").PerformClick(); });
+			WhenShown<frmMain>(act);
+			MainClassSupport.LogonAndLoadMain();
+			ThrowIfFailed();
+		}
+
 		public static void ThrowIfFailed()
 		{
 			if (s_oFailure != null)
