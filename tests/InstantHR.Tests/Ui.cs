@@ -87,8 +87,7 @@ namespace InstantHR.Tests
 		/// </summary>
 		public static void StartMain(Action<frmMain> act)
 		{
-			WhenShown<frmLogon>(delegate(frmLogon oLogon) { Find<Button>(oLogon, "btnConnect").PerformClick(); });
-			WhenShown<frmMain>(delegate(frmMain oMain)
+			RunMain(delegate(frmMain oMain)
 			{
 				act(oMain);
 				if (!oMain.IsDisposed)
@@ -96,6 +95,16 @@ namespace InstantHR.Tests
 					oMain.Close();
 				}
 			});
+		}
+
+		/// <summary>
+		/// Starts the program as the README does, answers the logon, and runs act on the main
+		/// window once it shows; returns, failures thrown again, when the main window closes.
+		/// </summary>
+		public static void RunMain(Action<frmMain> act)
+		{
+			WhenShown<frmLogon>(delegate(frmLogon oLogon) { Find<Button>(oLogon, "btnConnect").PerformClick(); });
+			WhenShown<frmMain>(act);
 			MainClassSupport.LogonAndLoadMain();
 			ThrowIfFailed();
 		}
