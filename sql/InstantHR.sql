@@ -204,3 +204,8 @@ INSERT INTO Periods (Name) VALUES ('Two Weeks');
 INSERT INTO Periods (Name) VALUES ('Half Month');
 INSERT INTO Periods (Name) VALUES ('Month');
 INSERT INTO Periods (Name) VALUES ('Year');
+
+-- GRID: batches. A batch is a numbered set of person IDs (BAMUtilities.Batch) that the people
+-- grid and the tabular reports then read.
+CREATE TABLE Batches (ID INTEGER PRIMARY KEY, Created DATETIME);
+CREATE TABLE BatchPeople (BatchID INT, PersonID INT);

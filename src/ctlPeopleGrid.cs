@@ -122,7 +122,7 @@ namespace InstantHR
 		}
 
 		/// <summary>
-		/// Returns an empty NullableID when there are no columns, no current row, or the first
+		/// Returns an empty NullableID when there are no columns, no current row, or the PersonID
 		/// value is not an int.
 		/// </summary>
 		public NullableID PersonID
@@ -132,9 +132,9 @@ namespace InstantHR
 				DataRow aRow = this.CurrentRow;
 				NullableID anID = new NullableID();
 
-				if (Columns.Count > 0 && aRow != null && aRow[0] is int)
+				if (Columns.Count > 0 && aRow != null && aRow[1] is int)
 				{
-					anID.ID = (int) aRow[0];
+					anID.ID = (int) aRow[1];
 				}
 
 				return anID;
@@ -858,17 +858,6 @@ namespace InstantHR
 				this.AddColumnAndStyle(aYesNoShowingDate, typeof(PossibleReadOnlyCell), true);
 			}
 
-			if (fields.BinarySearch(PeopleFieldEnum.MilitaryServiceMask) >= 0)
-			{
-				aParentButtonColumn = new DataGridButtonColumnStyle((string) m_oLabelsHash[PeopleFieldEnum.MilitaryServiceMask]);
-				this.AddColumnAndStyle(aParentButtonColumn, typeof(PossibleReadOnlyCell), true);
-				aParentButtonColumn.EnableCells(m_oPersonIDsInGridLockedByPersonForm, m_oPersonIDsLockedByGrid, m_tLockedWarning);
-
-				aParentButtonColumn.AddToListOnChange = m_oEditedCells;
-				aParentButtonColumn.Delegate = new IntDelegate(this.OpenPersonalTabForPerson);
-				aParentButtonColumn.NullText = tNullTextForNoPermission;
-			}
-
 			if (fields.BinarySearch(PeopleFieldEnum.InsuranceExpires) >= 0)
 			{
 				aYesNoShowingDate = new DataGridDateTimeColumnStyle((string) m_oLabelsHash[PeopleFieldEnum.InsuranceExpires]);
@@ -879,6 +868,17 @@ namespace InstantHR
 				aYesNoShowingDate.AddToListOnChange = m_oEditedCells;
 				aYesNoShowingDate.BeganEdit += this.oHandler;
 				this.AddColumnAndStyle(aYesNoShowingDate, typeof(PossibleReadOnlyCell), true);
+			}
+
+			if (fields.BinarySearch(PeopleFieldEnum.MilitaryServiceMask) >= 0)
+			{
+				aParentButtonColumn = new DataGridButtonColumnStyle((string) m_oLabelsHash[PeopleFieldEnum.MilitaryServiceMask]);
+				this.AddColumnAndStyle(aParentButtonColumn, typeof(PossibleReadOnlyCell), true);
+				aParentButtonColumn.EnableCells(m_oPersonIDsInGridLockedByPersonForm, m_oPersonIDsLockedByGrid, m_tLockedWarning);
+
+				aParentButtonColumn.AddToListOnChange = m_oEditedCells;
+				aParentButtonColumn.Delegate = new IntDelegate(this.OpenPersonalTabForPerson);
+				aParentButtonColumn.NullText = tNullTextForNoPermission;
 			}
 
 			if (fields.BinarySearch(PeopleFieldEnum.Spouse) >= 0)
@@ -3412,6 +3412,20 @@ namespace InstantHR
 				}
 
 				oValues.Add(oCell);
+			}
+
+			// Compensation and Commission Employee have no values here; their empty cells keep the
+			// later cells under their columns.
+			foreach (PeopleFieldEnum eField in new PeopleFieldEnum[] { PeopleFieldEnum.Compensation, PeopleFieldEnum.CommissionEmployee })
+			{
+				if (oFields.BinarySearch(eField) >= 0)
+				{
+					oCell = new PossibleReadOnlyCell();
+					oCell.RowID = oRow.PersonID;
+					oCell.ColumnID = (int) eField;
+					oCell.Behavior = CellBehaviorEnum.Null;
+					oValues.Add(oCell);
+				}
 			}
 
 			if (oFields.BinarySearch(PeopleFieldEnum.SuccessorNames) >= 0)

@@ -220,13 +220,15 @@ namespace InstantHR
 		private void frmPeopleGrid_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			bool bSave = true;
-			ApexBaseClasses.SaveChangesResult eResult = ApexBaseCtls.StandardMsgs.SaveChanges(this, btnSave.Enabled);
+			// When the main window closes, the grid closes with it; a hidden grid has nothing to save.
+			bool fMainClosing = e is FormClosingEventArgs && ((FormClosingEventArgs) e).CloseReason == CloseReason.MdiFormClosing;
+			ApexBaseClasses.SaveChangesResult eResult = ApexBaseCtls.StandardMsgs.SaveChanges(this, btnSave.Enabled && Visible);
 			if (eResult == ApexBaseClasses.SaveChangesResult.Yes)
 				Save();
 			else if (eResult == ApexBaseClasses.SaveChangesResult.Cancel)
 				bSave = false;
 
-			if (bSave)
+			if (bSave && !fMainClosing)
 			{
 				Hide();
 
@@ -234,9 +236,9 @@ namespace InstantHR
 				ctlPeopleGrid1.Clear();
 			}
 
-			// Cancel is always set, so this handler never lets the form close. When the user picks
-			// Cancel, the form also stays visible.
-			e.Cancel = true;
+			// Cancel is set, so the form is only hidden, unless the main window is closing. When the
+			// user picks Cancel, the form also stays visible.
+			e.Cancel = !bSave || !fMainClosing;
 		}
 
 		private void btnClose_Click(object sender, System.EventArgs e)
@@ -373,7 +375,7 @@ namespace InstantHR
                                                                           this.panel1});
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "frmPeopleGrid";
-            this.Closing += new System.ComponentModel.CancelEventHandler(this.frmPeopleGrid_Closing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmPeopleGrid_Closing);
             this.ResumeLayout(false);
 
 		}

@@ -17,7 +17,9 @@ namespace ApexBOs
 			SqlCommand oCommand = new SqlCommand(sql, connection, transaction);
 			for (int i = 0; i + 1 < args.Length; i += 2)
 			{
-				oCommand.Parameters.AddWithValue((string) args[i], args[i + 1] == null ? DBNull.Value : args[i + 1]);
+				// A NullableID goes as its ID, or as NULL when it is null.
+				object oValue = args[i + 1] is NullableID ? (((NullableID) args[i + 1]).IsNull ? null : (object) ((NullableID) args[i + 1]).ID) : args[i + 1];
+				oCommand.Parameters.AddWithValue((string) args[i], oValue == null ? DBNull.Value : oValue);
 			}
 			return oCommand;
 		}

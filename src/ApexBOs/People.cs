@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Data;
 using System.Data.SqlClient;
 
 namespace ApexBOs
@@ -82,50 +83,71 @@ namespace ApexBOs
 
 		public static PersonRow SelectAsRow(SqlConnection connection, int personID)
 		{
-			throw new NotImplementedException();
+			return PersonRows.List(connection, "SELECT * FROM People WHERE ID = @ID", "@ID", personID)[0];
 		}
 
 		public static PersonRow[] ListAsRows(SqlConnection connection, int batchID)
 		{
-			throw new NotImplementedException();
+			return PersonRows.List(connection, PersonRows.InBatch, "@BatchID", batchID);
 		}
 
 		/// <summary>
-		/// The header of each people field, keyed by the boxed PeopleFieldEnum.
+		/// The header of each people field, keyed by the boxed PeopleFieldEnum: its name in words,
+		/// without an ending "ID".
 		/// </summary>
 		public static Hashtable GetMapsOfFieldIDsToLabels(SqlConnection connection)
 		{
 			Hashtable oLabels = new Hashtable();
 			foreach (PeopleFieldEnum eField in Enum.GetValues(typeof(PeopleFieldEnum)))
 			{
-				oLabels[eField] = ApexBaseClasses.StringUtilities.FormatObjectName(eField.ToString()).Trim();
+				string tName = eField.ToString();
+				oLabels[eField] = ApexBaseClasses.StringUtilities.FormatObjectName(tName.EndsWith("ID") ? tName.Substring(0, tName.Length - 2) : tName).Trim();
 			}
 			return oLabels;
 		}
 
 		public static void PersonUpdateField(SqlTransaction transaction, int personID, PeopleFieldEnum field, object value)
 		{
-			throw new NotImplementedException();
+			// The manager's "<None>" item clears the manager.
+			if (field == PeopleFieldEnum.ManagerID && !(value is int))
+			{
+				value = null;
+			}
+			Data.Execute(transaction, "UPDATE People SET " + PersonRows.Column(field) + " = @Value WHERE ID = @ID", "@Value", value, "@ID", personID);
+			if (field == PeopleFieldEnum.FirstName || field == PeopleFieldEnum.MiddleName || field == PeopleFieldEnum.LastName || field == PeopleFieldEnum.Suffix)
+			{
+				string[] rgName = new string[4];
+				using (IDataReader oReader = Data.Command(transaction.Connection, transaction, "SELECT FirstName, MiddleName, LastName, Suffix FROM People WHERE ID = @ID", new object[] { "@ID", personID }).ExecuteReader())
+				{
+					oReader.Read();
+					for (int i = 0; i < 4; i++)
+					{
+						rgName[i] = Convert.ToString(oReader.GetValue(i));
+					}
+				}
+				Data.Execute(transaction, "UPDATE People SET ListAs = @ListAs, FullName = @FullName WHERE ID = @ID", "@ListAs", GetListAs(rgName[0], rgName[1], rgName[2], rgName[3]),
+					"@FullName", GetFullName(rgName[0], rgName[1], rgName[2], rgName[3]), "@ID", personID);
+			}
 		}
 
 		public static string[] ListTitles(SqlConnection connection)
 		{
-			throw new NotImplementedException();
+			return Data.Strings(connection, "SELECT DISTINCT Title FROM People WHERE Title <> '' ORDER BY Title");
 		}
 
 		public static string[] ListSuffixes(SqlConnection connection)
 		{
-			throw new NotImplementedException();
+			return Data.Strings(connection, "SELECT DISTINCT Suffix FROM People WHERE Suffix <> '' ORDER BY Suffix");
 		}
 
 		public static string[] ListRegions(SqlConnection connection)
 		{
-			throw new NotImplementedException();
+			return Data.Strings(connection, "SELECT WorkState FROM People WHERE WorkState <> '' UNION SELECT HomeState FROM People WHERE HomeState <> '' ORDER BY 1");
 		}
 
 		public static string[] ListCountries(SqlConnection connection)
 		{
-			throw new NotImplementedException();
+			return Data.Strings(connection, "SELECT WorkCountry FROM People WHERE WorkCountry <> '' UNION SELECT HomeCountry FROM People WHERE HomeCountry <> '' UNION SELECT CountryOfCitizenship FROM People WHERE CountryOfCitizenship <> '' ORDER BY 1");
 		}
 	}
 }

@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Data.SqlClient;
 using ApexBaseClasses;
 
 namespace ApexBOs
@@ -18,5 +19,13 @@ namespace ApexBOs
 		public NullableID DivisionID = new NullableID();
 		public NullableID ShiftID = new NullableID();
 		public NullableID LocationID = new NullableID();
+
+		/// <summary>
+		/// A batch of the people the template takes: the active employees its filters match.
+		/// </summary>
+		public virtual int Batch(SqlConnection connection)
+		{
+			return BAMUtilities.Batch(connection, ManagerID, NoManager, new NullableID(), DepartmentID, DivisionID, ShiftID, LocationID, new TriState(true));
+		}
 	}
 }

@@ -1,3 +1,5 @@
+using System.Data.SqlClient;
+
 namespace ApexBOs
 {
 	/// <summary>
@@ -6,5 +8,10 @@ namespace ApexBOs
 	public class ReportTemplateAdvanced : ReportTemplate
 	{
 		public int[] PersonIDs = new int[0];
+
+		public override int Batch(SqlConnection connection)
+		{
+			return BAMUtilities.Batch(connection, PersonIDs);
+		}
 	}
 }

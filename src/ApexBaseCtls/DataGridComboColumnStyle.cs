@@ -95,7 +95,7 @@ namespace ApexBaseCtls
 		protected override string FormatValue(object value)
 		{
 			int i = IndexOf(value);
-			return i >= 0 ? m_oCombo.Items[i].ToString() : value.ToString();
+			return i >= 0 ? m_oCombo.Items[i].ToString() : (value is int ? "" : value.ToString());
 		}
 
 		private static object Normalize(object value)

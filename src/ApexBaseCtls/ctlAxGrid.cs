@@ -217,10 +217,14 @@ namespace ApexBaseCtls
 			}
 		}
 
+		/// <summary>
+		/// Shows no rows. The grid is given an empty table rather than none: Mono's DataGrid
+		/// fails when it loses the focus with no data source.
+		/// </summary>
 		public void Clear()
 		{
-			dataGrid1.DataSource = null;
 			dataGrid1.TableStyles.Clear();
+			dataGrid1.DataSource = new DataTable();
 		}
 
 		/// <summary>
@@ -284,7 +288,12 @@ namespace ApexBaseCtls
 		{
 			if (dataGrid1.DataSource != null && dataGrid1.BindingContext != null)
 			{
-				dataGrid1.EndEdit(null, dataGrid1.CurrentRowIndex, false);
+				// The cell being edited is committed through its own column style.
+				int iColumn = dataGrid1.CurrentCell.ColumnNumber;
+				if (dataGrid1.CurrentRowIndex >= 0 && iColumn >= 0 && iColumn < m_oTableStyle.GridColumnStyles.Count)
+				{
+					dataGrid1.EndEdit(m_oTableStyle.GridColumnStyles[iColumn], dataGrid1.CurrentRowIndex, false);
+				}
 				dataGrid1.BindingContext[m_oTable].EndCurrentEdit();
 			}
 		}
