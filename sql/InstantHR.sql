@@ -236,3 +236,8 @@ CREATE TABLE PersonEducation (ID INTEGER PRIMARY KEY, PersonID INT, School VARCH
 CREATE TABLE PersonCertifications (ID INTEGER PRIMARY KEY, PersonID INT, CertificationID INT, Certified DATETIME, Expires DATETIME, Note VARCHAR(200));
 CREATE TABLE PersonContinuingEducation (ID INTEGER PRIMARY KEY, PersonID INT, Date DATETIME, Course VARCHAR(100), Credits DECIMAL(19,4), Note VARCHAR(200));
 CREATE TABLE EmployeeChecklistExit (ID INTEGER PRIMARY KEY, PersonID INT, ItemID INT, Done BIT, Date DATETIME, Note VARCHAR(200));
+
+-- GRID: batches. A batch is a numbered set of person IDs (BAMUtilities.Batch) that the people
+-- grid and the tabular reports then read.
+CREATE TABLE Batches (ID INTEGER PRIMARY KEY, Created DATETIME);
+CREATE TABLE BatchPeople (BatchID INT, PersonID INT);
