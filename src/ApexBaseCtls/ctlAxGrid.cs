@@ -223,6 +223,7 @@ namespace ApexBaseCtls
 		/// </summary>
 		public void Clear()
 		{
+			EndEdit(true);
 			dataGrid1.TableStyles.Clear();
 			dataGrid1.DataSource = new DataTable();
 		}
@@ -286,16 +287,28 @@ namespace ApexBaseCtls
 
 		public void EndCurrentEdit()
 		{
-			if (dataGrid1.DataSource != null && dataGrid1.BindingContext != null)
+			if (EndEdit(false))
 			{
-				// The cell being edited is committed through its own column style.
-				int iColumn = dataGrid1.CurrentCell.ColumnNumber;
-				if (dataGrid1.CurrentRowIndex >= 0 && iColumn >= 0 && iColumn < m_oTableStyle.GridColumnStyles.Count)
-				{
-					dataGrid1.EndEdit(m_oTableStyle.GridColumnStyles[iColumn], dataGrid1.CurrentRowIndex, false);
-				}
 				dataGrid1.BindingContext[m_oTable].EndCurrentEdit();
 			}
+		}
+
+		/// <summary>
+		/// Commits, or with abort drops, the edit of the current cell through its own column
+		/// style; says whether the grid shows the table.
+		/// </summary>
+		private bool EndEdit(bool abort)
+		{
+			if (dataGrid1.DataSource != m_oTable || dataGrid1.BindingContext == null)
+			{
+				return false;
+			}
+			int iColumn = dataGrid1.CurrentCell.ColumnNumber;
+			if (dataGrid1.CurrentRowIndex >= 0 && iColumn >= 0 && iColumn < m_oTableStyle.GridColumnStyles.Count)
+			{
+				dataGrid1.EndEdit(m_oTableStyle.GridColumnStyles[iColumn], dataGrid1.CurrentRowIndex, abort);
+			}
+			return true;
 		}
 
 		private void ApplyAllows()

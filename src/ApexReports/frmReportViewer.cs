@@ -122,6 +122,7 @@ namespace ApexReports
 			this.grdRows.DataMember = "";
 			this.grdRows.Location = new System.Drawing.Point(8, 40);
 			this.grdRows.Name = "grdRows";
+			this.grdRows.PreferredColumnWidth = 120;
 			this.grdRows.ReadOnly = true;
 			this.grdRows.Size = new System.Drawing.Size(576, 384);
 			this.grdRows.TabIndex = 0;

@@ -19,9 +19,15 @@ namespace InstantHR.Tests
 		/// </summary>
 		private object Sql(string sql, params object[] args)
 		{
-			using (SqliteConnection oConnection = new SqliteConnection("Data Source=" + Path.Combine(m_tFolder, "InstantHR.db")))
+			string tFile = Path.Combine(m_tFolder, "InstantHR.db");
+			bool fNew = !File.Exists(tFile);
+			using (SqliteConnection oConnection = new SqliteConnection("Data Source=" + tFile))
 			{
 				oConnection.Open();
+				if (fNew)
+				{
+					new SqliteCommand(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sql/InstantHR.sql")), oConnection).ExecuteNonQuery();
+				}
 				SqliteCommand oCommand = new SqliteCommand(sql, oConnection);
 				for (int i = 0; i < args.Length; i += 2)
 				{
@@ -82,10 +88,10 @@ namespace InstantHR.Tests
 			m_tFolder = Ui.NewDataFolder();
 			string[] rgHeaders = null;
 			ArrayList rgPeople = new ArrayList();
+			AddEmployee("Ann", "Baker", true);
+			AddEmployee("Carl", "Dunn", false);
 			Ui.WithMain(delegate(frmMain oMain)
 			{
-				AddEmployee("Ann", "Baker", true);
-				AddEmployee("Carl", "Dunn", false);
 				ctlPeopleGrid oGrid = Ui.Find<ctlPeopleGrid>(OpenGrid(oMain), "ctlPeopleGrid1");
 				rgHeaders = Headers(oGrid);
 				foreach (DataRow oRow in oGrid.Rows)
@@ -104,9 +110,9 @@ namespace InstantHR.Tests
 		{
 			m_tFolder = Ui.NewDataFolder();
 			bool fDirty = false;
+			AddEmployee("Ann", "Baker", true);
 			Ui.WithMain(delegate(frmMain oMain)
 			{
-				AddEmployee("Ann", "Baker", true);
 				frmPeopleGrid oForm = OpenGrid(oMain);
 				ctlPeopleGrid oGrid = Ui.Find<ctlPeopleGrid>(oForm, "ctlPeopleGrid1");
 				Type(oGrid, 0, "Work Email", "ann@example.com");
@@ -123,6 +129,157 @@ namespace InstantHR.Tests
 			});
 			Assert.True(fDirty);
 			Assert.Equal("ann@example.com", Sql("SELECT WorkEmail FROM People"));
+		}
+
+		[Fact]
+		public void SelectColumnsShowsTheChosenTemplate()
+		{
+			m_tFolder = Ui.NewDataFolder();
+			AddEmployee("Ann", "Baker", true);
+			Sql("INSERT INTO ReportTemplates (ID, Template) VALUES (2, 'Phones')");
+			Sql("INSERT INTO ReportTemplateFields (TemplateID, FieldID) VALUES (2, 27)");
+			Sql("INSERT INTO ReportTemplateFields (TemplateID, FieldID) VALUES (2, 15)");
+			string tTitle = null;
+			string[] rgHeaders = null;
+			Ui.WithMain(delegate(frmMain oMain)
+			{
+				frmPeopleGrid oForm = OpenGrid(oMain);
+				Ui.WhenShown<ApexCompanyCtls.frmGridTemplate>(delegate(ApexCompanyCtls.frmGridTemplate oPick)
+				{
+					ListBox lstTemplates = Ui.Find<ListBox>(oPick, "lstTemplates");
+					lstTemplates.SelectedIndex = lstTemplates.FindStringExact("Phones");
+					Ui.Find<Button>(oPick, "btnOK").PerformClick();
+				});
+				Ui.Find<Button>(oForm, "Custom").PerformClick();
+				tTitle = oForm.Text;
+				rgHeaders = Headers(Ui.Find<ctlPeopleGrid>(oForm, "ctlPeopleGrid1"));
+			});
+			Assert.Equal("People Grid - Phones", tTitle);
+			Assert.Equal(new string[] { "", "", "", "Mobile Phone", "Home Phone" }, rgHeaders);
+		}
+
+		private static frmReportViewer Viewer(frmMain oMain)
+		{
+			foreach (Form oForm in oMain.MdiChildren)
+			{
+				if (oForm is frmReportViewer)
+				{
+					return (frmReportViewer) oForm;
+				}
+			}
+			throw new Exception("No report viewer showed.");
+		}
+
+		[Fact]
+		public void RosterShowsItsRowsInTheViewer()
+		{
+			m_tFolder = Ui.NewDataFolder();
+			AddEmployee("Ann", "Baker", true);
+			Sql("UPDATE People SET WorkPhone = '555-1234', Extension = '22'");
+			string tTitle = null;
+			object[] rgRow = null;
+			Ui.WithMain(delegate(frmMain oMain)
+			{
+				Ui.WhenShown<frmTabularReportFilter>(delegate(frmTabularReportFilter oFilter) { Ui.Find<Button>(oFilter, "btnPreview").PerformClick(); });
+				Ui.Menu(oMain, "Reports", "Roster...").PerformClick();
+				frmReportViewer oViewer = Viewer(oMain);
+				tTitle = oViewer.Text;
+				rgRow = oViewer.Rows.Rows[0].ItemArray;
+			});
+			Assert.Equal("Roster", tTitle);
+			Assert.Equal(new object[] { "Baker, Ann", "", "555-1234 x 22", "" }, rgRow);
+		}
+
+		[Fact]
+		public void CustomizedTabularReportIsSavedIntoTheMenuAndShowsItsRows()
+		{
+			m_tFolder = Ui.NewDataFolder();
+			AddEmployee("Ann", "Baker", true);
+			Sql("UPDATE People SET MobilePhone = '555-0001'");
+			object[] rgRow = null;
+			Ui.WithMain(delegate(frmMain oMain)
+			{
+				Ui.WhenShown<frmTabularReportFilter>(delegate(frmTabularReportFilter oFilter)
+				{
+					Ui.Find<TextBox>(oFilter, "txtName").Text = "Mobiles";
+					CheckedListBox lstFields = Ui.Find<CheckedListBox>(oFilter, "lstFields");
+					lstFields.SetItemChecked(lstFields.FindStringExact("Mobile Phone"), true);
+					Ui.Find<Button>(oFilter, "btnSave").PerformClick();
+					Ui.Find<Button>(oFilter, "btnClose").PerformClick();
+				});
+				Ui.Menu(oMain, "Reports", "Custom Tabular Reports", "Customize Tabular Report...").PerformClick();
+				Ui.WhenShown<frmTabularReportFilter>(delegate(frmTabularReportFilter oFilter) { Ui.Find<Button>(oFilter, "btnPreview").PerformClick(); });
+				Ui.Menu(oMain, "Reports", "Custom Tabular Reports", "Mobiles").PerformClick();
+				rgRow = Viewer(oMain).Rows.Rows[0].ItemArray;
+			});
+			Assert.Equal(new object[] { "Baker, Ann", "555-0001" }, rgRow);
+		}
+
+		[Theory]
+		[InlineData("btnSave", "Cells")]
+		[InlineData("btnDelete", null)]
+		public void SavedTemplateIsRenamedOrDeleted(string button, string menuAfter)
+		{
+			m_tFolder = Ui.NewDataFolder();
+			Sql("INSERT INTO ReportTemplates (ID, Template) VALUES (2, 'Mobiles')");
+			Sql("INSERT INTO ReportTemplateFields (TemplateID, FieldID) VALUES (2, 15)");
+			ArrayList rgMenu = new ArrayList();
+			Ui.WithMain(delegate(frmMain oMain)
+			{
+				Ui.WhenShown<frmTabularReportFilter>(delegate(frmTabularReportFilter oFilter)
+				{
+					Ui.Find<TextBox>(oFilter, "txtName").Text = "Cells";
+					if (button == "btnDelete")
+					{
+						Answer("Yes");
+					}
+					Ui.Find<Button>(oFilter, button).PerformClick();
+					oFilter.Close();
+				});
+				Ui.Menu(oMain, "Reports", "Custom Tabular Reports", "Mobiles").PerformClick();
+				foreach (MenuItem oItem in Ui.Menu(oMain, "Reports", "Custom Tabular Reports").MenuItems)
+				{
+					rgMenu.Add(oItem.Text);
+				}
+			});
+			Assert.DoesNotContain("Mobiles", rgMenu.ToArray());
+			Assert.Equal(menuAfter != null, rgMenu.Contains(menuAfter));
+			Assert.Equal(menuAfter != null ? 1L : 0L, Sql("SELECT COUNT(*) FROM ReportTemplateFields WHERE TemplateID = 2"));
+		}
+
+		[Theory]
+		[InlineData("555-1234 x 22", "555-1234", "22")]
+		[InlineData("555-9999", "555-9999", "")]
+		public void CombinedWorkPhoneIsSavedSplitAtTheX(string text, string phone, string extension)
+		{
+			m_tFolder = Ui.NewDataFolder();
+			AddEmployee("Ann", "Baker", true);
+			Ui.WithMain(delegate(frmMain oMain)
+			{
+				frmPeopleGrid oForm = OpenGrid(oMain);
+				Type(Ui.Find<ctlPeopleGrid>(oForm, "ctlPeopleGrid1"), 0, "Work Phone", text);
+				Ui.Find<Button>(oForm, "btnSave").PerformClick();
+			});
+			Assert.Equal(phone, Sql("SELECT WorkPhone FROM People"));
+			Assert.Equal(extension, Sql("SELECT Extension FROM People"));
+		}
+
+		[Fact]
+		public void RowLockedByAPersonWindowRefusesEdits()
+		{
+			m_tFolder = Ui.NewDataFolder();
+			int nPersonID = AddEmployee("Ann", "Baker", true);
+			bool fDirty = true;
+			Ui.WithMain(delegate(frmMain oMain)
+			{
+				frmPeopleGrid oForm = OpenGrid(oMain);
+				oForm.LockRowInGrid(nPersonID);
+				Answer("OK");
+				Type(Ui.Find<ctlPeopleGrid>(oForm, "ctlPeopleGrid1"), 0, "Work Email", "ann@example.com");
+				fDirty = Ui.Find<Button>(oForm, "btnSave").Enabled;
+			});
+			Assert.False(fDirty);
+			Assert.Equal("", Sql("SELECT WorkEmail FROM People"));
 		}
 
 		/// <summary>
