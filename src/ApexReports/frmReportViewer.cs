@@ -55,7 +55,7 @@ namespace ApexReports
 
 		/// <summary>
 		/// Prints the title on the first page, then the column headers and as many rows as fit on
-		/// each page, every column the same width.
+		/// each page (one at least), every column the same width.
 		/// </summary>
 		private void oDocument_PrintPage(object sender, PrintPageEventArgs e)
 		{
@@ -76,7 +76,8 @@ namespace ApexReports
 				rgHeaders[i] = Rows.Columns[i].ColumnName;
 			}
 			fY = PrintLine(e.Graphics, rgHeaders, oBounds, fY, fLine);
-			while (m_iNextRow < Rows.Rows.Count && fY + fLine <= oBounds.Bottom)
+			int iFirstRow = m_iNextRow;
+			while (m_iNextRow < Rows.Rows.Count && (m_iNextRow == iFirstRow || fY + fLine <= oBounds.Bottom))
 			{
 				fY = PrintLine(e.Graphics, Rows.Rows[m_iNextRow].ItemArray, oBounds, fY, fLine);
 				m_iNextRow++;

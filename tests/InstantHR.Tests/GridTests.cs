@@ -170,22 +170,40 @@ namespace InstantHR.Tests
 			throw new Exception("No report viewer showed.");
 		}
 
-		[Fact]
-		public void RosterShowsItsRowsInTheViewer()
+		[Theory]
+		[InlineData(false)]
+		[InlineData(true)]
+		public void RosterShowsItsRowsInTheViewer(bool fromGrid)
 		{
 			m_tFolder = Ui.NewDataFolder();
 			AddEmployee("Ann", "Baker", true);
 			Sql("UPDATE People SET WorkPhone = '555-1234', Extension = '22'");
 			string tTitle = null;
 			object[] rgRow = null;
+			bool fPrintDialog = false;
 			Ui.WithMain(delegate(frmMain oMain)
 			{
-				Ui.WhenShown<frmTabularReportFilter>(delegate(frmTabularReportFilter oFilter) { Ui.Find<Button>(oFilter, "btnPreview").PerformClick(); });
-				Ui.Menu(oMain, "Reports", "Roster...").PerformClick();
+				if (fromGrid)
+				{
+					Ui.Find<Button>(OpenGrid(oMain), "btnPreviewReport").PerformClick();
+				}
+				else
+				{
+					Ui.WhenShown<frmTabularReportFilter>(delegate(frmTabularReportFilter oFilter) { Ui.Find<Button>(oFilter, "btnPreview").PerformClick(); });
+					Ui.Menu(oMain, "Reports", "Roster...").PerformClick();
+				}
 				frmReportViewer oViewer = Viewer(oMain);
 				tTitle = oViewer.Text;
 				rgRow = oViewer.Rows.Rows[0].ItemArray;
+				// There is no printer here: the print dialog is seen, then cancelled.
+				Ui.WhenShown<Form>(delegate(Form oDialog)
+				{
+					fPrintDialog = Control(oDialog, "Print to file") != null;
+					((Button) Control(oDialog, "Cancel")).PerformClick();
+				});
+				Ui.Find<Button>(oViewer, "btnPrint").PerformClick();
 			});
+			Assert.True(fPrintDialog);
 			Assert.Equal("Roster", tTitle);
 			Assert.Equal(new object[] { "Baker, Ann", "", "555-1234 x 22", "" }, rgRow);
 		}
@@ -280,6 +298,26 @@ namespace InstantHR.Tests
 			});
 			Assert.False(fDirty);
 			Assert.Equal("", Sql("SELECT WorkEmail FROM People"));
+		}
+
+		/// <summary>
+		/// The control under root whose caption is text, '&' ignored.
+		/// </summary>
+		private static Control Control(Control root, string text)
+		{
+			foreach (Control oControl in root.Controls)
+			{
+				if (oControl.Text.Replace("&", "") == text)
+				{
+					return oControl;
+				}
+				Control oFound = Control(oControl, text);
+				if (oFound != null)
+				{
+					return oFound;
+				}
+			}
+			return null;
 		}
 
 		/// <summary>
