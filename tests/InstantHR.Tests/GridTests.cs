@@ -338,5 +338,38 @@ namespace InstantHR.Tests
 				throw new Exception("No button " + button + " on " + oBox.Text);
 			});
 		}
+
+		/// <summary>
+		/// Presses and releases the mouse over the given point of the grid, as its user does.
+		/// </summary>
+		private static void ClickGrid(DataGrid oGrid, System.Drawing.Point oPoint)
+		{
+			MouseEventArgs oArgs = new MouseEventArgs(MouseButtons.Left, 1, oPoint.X, oPoint.Y, 0);
+			foreach (string tMethod in new string[] { "OnMouseMove", "OnMouseDown", "OnMouseUp" })
+			{
+				typeof(Control).GetMethod(tMethod, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(oGrid, new object[] { oArgs });
+			}
+		}
+
+		[Fact]
+		public void HireButtonOfARowHiresThePerson()
+		{
+			m_tFolder = Ui.NewDataFolder();
+			int nID = AddEmployee("Carl", "Dunn", false);
+			Sql("INSERT INTO Positions (Name) VALUES ('Clerk')");
+			Ui.StartMain(delegate(frmMain oMain)
+			{
+				ctlPeopleGrid oGrid = Ui.Find<ctlPeopleGrid>(OpenGrid(oMain), "ctlPeopleGrid1");
+				Ui.WhenShown<ApexEmployeeCtls.frmHire>(delegate(ApexEmployeeCtls.frmHire oHire)
+				{
+					Ui.Find<ctlAxCombo>(oHire, "cboPositionID").Text = "Clerk";
+					Ui.Find<Button>(oHire, "btnOK").PerformClick();
+				});
+				System.Drawing.Rectangle oCell = oGrid.DataGrid.GetCellBounds(0, 2);
+				ClickGrid(oGrid.DataGrid, new System.Drawing.Point(oCell.X + 5, oCell.Y + 5));
+				Assert.Equal("Other", ((ButtonCell2) oGrid.Rows[0]["PersonID2"]).Buttons.ToString());
+			});
+			Assert.Equal("1 1 Clerk", Sql("SELECT p.Hired || ' ' || p.ActiveEmployee || ' ' || j.Name FROM People p JOIN EmployeePositions e ON e.PersonID = p.ID JOIN Positions j ON j.ID = e.PositionID WHERE p.ID = " + nID));
+		}
 	}
 }
