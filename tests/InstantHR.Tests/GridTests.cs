@@ -13,6 +13,7 @@ namespace InstantHR.Tests
 	public class GridTests
 	{
 		private string m_tFolder;
+		private string m_tAsked;
 
 		/// <summary>
 		/// Runs sql on the test's database and returns the first value.
@@ -296,8 +297,33 @@ namespace InstantHR.Tests
 				Type(Ui.Find<ctlPeopleGrid>(oForm, "ctlPeopleGrid1"), 0, "Work Email", "ann@example.com");
 				fDirty = Ui.Find<Button>(oForm, "btnSave").Enabled;
 			});
+			Assert.Equal("Close Person", m_tAsked);
 			Assert.False(fDirty);
 			Assert.Equal("", Sql("SELECT WorkEmail FROM People"));
+		}
+
+		[Fact]
+		public void OpeningAPersonWithUnsavedGridEditsAsksToSaveFirst()
+		{
+			m_tFolder = Ui.NewDataFolder();
+			AddEmployee("Ann", "Baker", true);
+			bool fDirty = false;
+			string tAsked = null;
+			Ui.WithMain(delegate(frmMain oMain)
+			{
+				frmPeopleGrid oForm = OpenGrid(oMain);
+				ctlPeopleGrid oGrid = Ui.Find<ctlPeopleGrid>(oForm, "ctlPeopleGrid1");
+				Type(oGrid, 0, "Work Email", "ann@example.com");
+				Answer("No");
+				// The row's open button.
+				oGrid.DataGrid.CurrentCell = new DataGridCell(0, 1);
+				fDirty = Ui.Find<Button>(oForm, "btnSave").Enabled;
+				tAsked = m_tAsked;
+				// Closing the program asks again.
+				Answer("No");
+			});
+			Assert.Equal("Changes Not Saved", tAsked);
+			Assert.True(fDirty);
 		}
 
 		/// <summary>
@@ -321,12 +347,14 @@ namespace InstantHR.Tests
 		}
 
 		/// <summary>
-		/// Clicks the button of that caption on the next message box.
+		/// Clicks the button of that caption on the next message box, and keeps its caption in
+		/// m_tAsked.
 		/// </summary>
-		private static void Answer(string button)
+		private void Answer(string button)
 		{
 			Ui.WhenShown<Form>(delegate(Form oBox)
 			{
+				m_tAsked = oBox.Text;
 				foreach (Control oControl in oBox.Controls)
 				{
 					if (oControl is Button && oControl.Text.Replace("&", "") == button)
