@@ -48,17 +48,42 @@ namespace InstantHR.Tests
 			return Convert.ToInt32(Sql("SELECT MAX(ID) FROM People"));
 		}
 
-		private static frmPeopleGrid OpenGrid(frmMain oMain)
+		/// <summary>
+		/// Opens the people grid from Employees > People Grid, or from the toolbar's button.
+		/// </summary>
+		private static frmPeopleGrid OpenGrid(frmMain oMain, bool fromToolbar = false)
 		{
-			Ui.Menu(oMain, "Employees", "People Grid...").PerformClick();
-			foreach (Form oForm in oMain.MdiChildren)
+			if (fromToolbar)
 			{
-				if (oForm is frmPeopleGrid && oForm.Visible)
+				ToolBar oToolBar = Ui.Find<ToolBar>(oMain, "toolBar1");
+				foreach (ToolBarButton oButton in oToolBar.Buttons)
 				{
-					return (frmPeopleGrid) oForm;
+					if (oButton.ToolTipText == "Open People Gird")
+					{
+						typeof(ToolBar).GetMethod("OnButtonClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(oToolBar, new object[] { new ToolBarButtonClickEventArgs(oButton) });
+					}
 				}
 			}
-			throw new Exception("The people grid did not show.");
+			else
+			{
+				Ui.Menu(oMain, "Employees", "People Grid...").PerformClick();
+			}
+			return Child<frmPeopleGrid>(oMain);
+		}
+
+		/// <summary>
+		/// The main window's shown window of type T.
+		/// </summary>
+		private static T Child<T>(frmMain oMain) where T : Form
+		{
+			foreach (Form oForm in oMain.MdiChildren)
+			{
+				if (oForm is T && oForm.Visible)
+				{
+					return (T) oForm;
+				}
+			}
+			throw new Exception(typeof(T).Name + " did not show.");
 		}
 
 		private static string[] Headers(ctlPeopleGrid oGrid)
@@ -83,8 +108,10 @@ namespace InstantHR.Tests
 			oGrid.DataGrid.CurrentCell = new DataGridCell(row, 0);
 		}
 
-		[Fact]
-		public void PeopleGridShowsPeopleWithTemplateColumns()
+		[Theory]
+		[InlineData(false)]
+		[InlineData(true)]
+		public void PeopleGridShowsPeopleWithTemplateColumns(bool fromToolbar)
 		{
 			m_tFolder = Ui.NewDataFolder();
 			string[] rgHeaders = null;
@@ -93,7 +120,7 @@ namespace InstantHR.Tests
 			AddEmployee("Carl", "Dunn", false);
 			Ui.WithMain(delegate(frmMain oMain)
 			{
-				ctlPeopleGrid oGrid = Ui.Find<ctlPeopleGrid>(OpenGrid(oMain), "ctlPeopleGrid1");
+				ctlPeopleGrid oGrid = Ui.Find<ctlPeopleGrid>(OpenGrid(oMain, fromToolbar), "ctlPeopleGrid1");
 				rgHeaders = Headers(oGrid);
 				foreach (DataRow oRow in oGrid.Rows)
 				{
@@ -159,18 +186,6 @@ namespace InstantHR.Tests
 			Assert.Equal(new string[] { "", "", "", "Mobile Phone", "Home Phone" }, rgHeaders);
 		}
 
-		private static frmReportViewer Viewer(frmMain oMain)
-		{
-			foreach (Form oForm in oMain.MdiChildren)
-			{
-				if (oForm is frmReportViewer)
-				{
-					return (frmReportViewer) oForm;
-				}
-			}
-			throw new Exception("No report viewer showed.");
-		}
-
 		[Theory]
 		[InlineData(false)]
 		[InlineData(true)]
@@ -193,7 +208,7 @@ namespace InstantHR.Tests
 					Ui.WhenShown<frmTabularReportFilter>(delegate(frmTabularReportFilter oFilter) { Ui.Find<Button>(oFilter, "btnPreview").PerformClick(); });
 					Ui.Menu(oMain, "Reports", "Roster...").PerformClick();
 				}
-				frmReportViewer oViewer = Viewer(oMain);
+				frmReportViewer oViewer = Child<frmReportViewer>(oMain);
 				tTitle = oViewer.Text;
 				rgRow = oViewer.Rows.Rows[0].ItemArray;
 				// There is no printer here: the print dialog is seen, then cancelled.
@@ -229,7 +244,7 @@ namespace InstantHR.Tests
 				Ui.Menu(oMain, "Reports", "Custom Tabular Reports", "Customize Tabular Report...").PerformClick();
 				Ui.WhenShown<frmTabularReportFilter>(delegate(frmTabularReportFilter oFilter) { Ui.Find<Button>(oFilter, "btnPreview").PerformClick(); });
 				Ui.Menu(oMain, "Reports", "Custom Tabular Reports", "Mobiles").PerformClick();
-				rgRow = Viewer(oMain).Rows.Rows[0].ItemArray;
+				rgRow = Child<frmReportViewer>(oMain).Rows.Rows[0].ItemArray;
 			});
 			Assert.Equal(new object[] { "Baker, Ann", "555-0001" }, rgRow);
 		}
@@ -355,15 +370,7 @@ namespace InstantHR.Tests
 			Ui.WhenShown<Form>(delegate(Form oBox)
 			{
 				m_tAsked = oBox.Text;
-				foreach (Control oControl in oBox.Controls)
-				{
-					if (oControl is Button && oControl.Text.Replace("&", "") == button)
-					{
-						((Button) oControl).PerformClick();
-						return;
-					}
-				}
-				throw new Exception("No button " + button + " on " + oBox.Text);
+				((Button) Control(oBox, button)).PerformClick();
 			});
 		}
 	}
