@@ -13,6 +13,7 @@ namespace InstantHR.Tests
 	public class GridTests
 	{
 		private string m_tFolder;
+		private string m_tAsked;
 
 		/// <summary>
 		/// Runs sql on the test's database and returns the first value.
@@ -47,17 +48,42 @@ namespace InstantHR.Tests
 			return Convert.ToInt32(Sql("SELECT MAX(ID) FROM People"));
 		}
 
-		private static frmPeopleGrid OpenGrid(frmMain oMain)
+		/// <summary>
+		/// Opens the people grid from Employees > People Grid, or from the toolbar's button.
+		/// </summary>
+		private static frmPeopleGrid OpenGrid(frmMain oMain, bool fromToolbar = false)
 		{
-			Ui.Menu(oMain, "Employees", "People Grid...").PerformClick();
-			foreach (Form oForm in oMain.MdiChildren)
+			if (fromToolbar)
 			{
-				if (oForm is frmPeopleGrid && oForm.Visible)
+				ToolBar oToolBar = Ui.Find<ToolBar>(oMain, "toolBar1");
+				foreach (ToolBarButton oButton in oToolBar.Buttons)
 				{
-					return (frmPeopleGrid) oForm;
+					if (oButton.ToolTipText == "Open People Gird")
+					{
+						typeof(ToolBar).GetMethod("OnButtonClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(oToolBar, new object[] { new ToolBarButtonClickEventArgs(oButton) });
+					}
 				}
 			}
-			throw new Exception("The people grid did not show.");
+			else
+			{
+				Ui.Menu(oMain, "Employees", "People Grid...").PerformClick();
+			}
+			return Child<frmPeopleGrid>(oMain);
+		}
+
+		/// <summary>
+		/// The main window's shown window of type T.
+		/// </summary>
+		private static T Child<T>(frmMain oMain) where T : Form
+		{
+			foreach (Form oForm in oMain.MdiChildren)
+			{
+				if (oForm is T && oForm.Visible)
+				{
+					return (T) oForm;
+				}
+			}
+			throw new Exception(typeof(T).Name + " did not show.");
 		}
 
 		private static string[] Headers(ctlPeopleGrid oGrid)
@@ -82,8 +108,10 @@ namespace InstantHR.Tests
 			oGrid.DataGrid.CurrentCell = new DataGridCell(row, 0);
 		}
 
-		[Fact]
-		public void PeopleGridShowsPeopleWithTemplateColumns()
+		[Theory]
+		[InlineData(false)]
+		[InlineData(true)]
+		public void PeopleGridShowsPeopleWithTemplateColumns(bool fromToolbar)
 		{
 			m_tFolder = Ui.NewDataFolder();
 			string[] rgHeaders = null;
@@ -92,7 +120,7 @@ namespace InstantHR.Tests
 			AddEmployee("Carl", "Dunn", false);
 			Ui.WithMain(delegate(frmMain oMain)
 			{
-				ctlPeopleGrid oGrid = Ui.Find<ctlPeopleGrid>(OpenGrid(oMain), "ctlPeopleGrid1");
+				ctlPeopleGrid oGrid = Ui.Find<ctlPeopleGrid>(OpenGrid(oMain, fromToolbar), "ctlPeopleGrid1");
 				rgHeaders = Headers(oGrid);
 				foreach (DataRow oRow in oGrid.Rows)
 				{
@@ -158,18 +186,6 @@ namespace InstantHR.Tests
 			Assert.Equal(new string[] { "", "", "", "Mobile Phone", "Home Phone" }, rgHeaders);
 		}
 
-		private static frmReportViewer Viewer(frmMain oMain)
-		{
-			foreach (Form oForm in oMain.MdiChildren)
-			{
-				if (oForm is frmReportViewer)
-				{
-					return (frmReportViewer) oForm;
-				}
-			}
-			throw new Exception("No report viewer showed.");
-		}
-
 		[Theory]
 		[InlineData(false)]
 		[InlineData(true)]
@@ -192,7 +208,7 @@ namespace InstantHR.Tests
 					Ui.WhenShown<frmTabularReportFilter>(delegate(frmTabularReportFilter oFilter) { Ui.Find<Button>(oFilter, "btnPreview").PerformClick(); });
 					Ui.Menu(oMain, "Reports", "Roster...").PerformClick();
 				}
-				frmReportViewer oViewer = Viewer(oMain);
+				frmReportViewer oViewer = Child<frmReportViewer>(oMain);
 				tTitle = oViewer.Text;
 				rgRow = oViewer.Rows.Rows[0].ItemArray;
 				// There is no printer here: the print dialog is seen, then cancelled.
@@ -228,7 +244,7 @@ namespace InstantHR.Tests
 				Ui.Menu(oMain, "Reports", "Custom Tabular Reports", "Customize Tabular Report...").PerformClick();
 				Ui.WhenShown<frmTabularReportFilter>(delegate(frmTabularReportFilter oFilter) { Ui.Find<Button>(oFilter, "btnPreview").PerformClick(); });
 				Ui.Menu(oMain, "Reports", "Custom Tabular Reports", "Mobiles").PerformClick();
-				rgRow = Viewer(oMain).Rows.Rows[0].ItemArray;
+				rgRow = Child<frmReportViewer>(oMain).Rows.Rows[0].ItemArray;
 			});
 			Assert.Equal(new object[] { "Baker, Ann", "555-0001" }, rgRow);
 		}
@@ -296,8 +312,33 @@ namespace InstantHR.Tests
 				Type(Ui.Find<ctlPeopleGrid>(oForm, "ctlPeopleGrid1"), 0, "Work Email", "ann@example.com");
 				fDirty = Ui.Find<Button>(oForm, "btnSave").Enabled;
 			});
+			Assert.Equal("Close Person", m_tAsked);
 			Assert.False(fDirty);
 			Assert.Equal("", Sql("SELECT WorkEmail FROM People"));
+		}
+
+		[Fact]
+		public void OpeningAPersonWithUnsavedGridEditsAsksToSaveFirst()
+		{
+			m_tFolder = Ui.NewDataFolder();
+			AddEmployee("Ann", "Baker", true);
+			bool fDirty = false;
+			string tAsked = null;
+			Ui.WithMain(delegate(frmMain oMain)
+			{
+				frmPeopleGrid oForm = OpenGrid(oMain);
+				ctlPeopleGrid oGrid = Ui.Find<ctlPeopleGrid>(oForm, "ctlPeopleGrid1");
+				Type(oGrid, 0, "Work Email", "ann@example.com");
+				Answer("No");
+				// The row's open button.
+				oGrid.DataGrid.CurrentCell = new DataGridCell(0, 1);
+				fDirty = Ui.Find<Button>(oForm, "btnSave").Enabled;
+				tAsked = m_tAsked;
+				// Closing the program asks again.
+				Answer("No");
+			});
+			Assert.Equal("Changes Not Saved", tAsked);
+			Assert.True(fDirty);
 		}
 
 		/// <summary>
@@ -321,21 +362,15 @@ namespace InstantHR.Tests
 		}
 
 		/// <summary>
-		/// Clicks the button of that caption on the next message box.
+		/// Clicks the button of that caption on the next message box, and keeps its caption in
+		/// m_tAsked.
 		/// </summary>
-		private static void Answer(string button)
+		private void Answer(string button)
 		{
 			Ui.WhenShown<Form>(delegate(Form oBox)
 			{
-				foreach (Control oControl in oBox.Controls)
-				{
-					if (oControl is Button && oControl.Text.Replace("&", "") == button)
-					{
-						((Button) oControl).PerformClick();
-						return;
-					}
-				}
-				throw new Exception("No button " + button + " on " + oBox.Text);
+				m_tAsked = oBox.Text;
+				((Button) Control(oBox, button)).PerformClick();
 			});
 		}
 
