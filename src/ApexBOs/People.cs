@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Text.RegularExpressions;
 using System.Data.SqlClient;
 
 namespace ApexBOs
@@ -92,16 +93,16 @@ namespace ApexBOs
 		}
 
 		/// <summary>
-		/// The header of each people field, keyed by the boxed PeopleFieldEnum: its name in words,
-		/// without an ending "ID".
+		/// The header of each people field, keyed by the boxed PeopleFieldEnum: its name in words
+		/// ("DOB", "Renew I9 Status"), without an ending "ID".
 		/// </summary>
 		public static Hashtable GetMapsOfFieldIDsToLabels(SqlConnection connection)
 		{
 			Hashtable oLabels = new Hashtable();
 			foreach (PeopleFieldEnum eField in Enum.GetValues(typeof(PeopleFieldEnum)))
 			{
-				string tName = eField.ToString();
-				oLabels[eField] = ApexBaseClasses.StringUtilities.FormatObjectName(tName.EndsWith("ID") ? tName.Substring(0, tName.Length - 2) : tName).Trim();
+				string tName = Regex.Replace(eField.ToString(), "ID$", "");
+				oLabels[eField] = Regex.Replace(tName, "(?<=[a-z0-9])(?=[A-Z])|(?<=[A-Z])(?=[A-Z][a-z])", " ");
 			}
 			return oLabels;
 		}

@@ -9,7 +9,8 @@ namespace ApexBaseCtls
 	/// <summary>
 	/// The base of the people grid's column styles. Each cell holds a PossibleReadOnlyCell. A
 	/// cell whose person is locked, or whose behaviour is not Normal, refuses edits with a message;
-	/// an edited cell is added to AddToListOnChange, and the first edit raises BeganEdit.
+	/// an edited cell is added to AddToListOnChange, and the first edit raises BeganEdit. A click
+	/// on a cell goes to OnClick, once (the grid may call Edit twice for one click).
 	/// </summary>
 	public class DataGridAxColumnStyle : DataGridTextBoxColumn
 	{
@@ -18,6 +19,7 @@ namespace ApexBaseCtls
 		private string m_tLockedWarning = "";
 		private ArrayList m_rgChanged;
 		private EventHandler m_fnBeganEdit;
+		private DataGrid m_oClickGrid;
 
 		public DataGridAxColumnStyle(string headerText)
 		{
@@ -95,6 +97,35 @@ namespace ApexBaseCtls
 			}
 		}
 
+		protected override void SetDataGridInColumn(DataGrid value)
+		{
+			base.SetDataGridInColumn(value);
+			if (value != null && value != m_oClickGrid)
+			{
+				m_oClickGrid = value;
+				value.MouseUp += new MouseEventHandler(Grid_MouseUp);
+			}
+		}
+
+		/// <summary>
+		/// A click on one of this column's cells, while its table style is the grid's.
+		/// </summary>
+		private void Grid_MouseUp(object sender, MouseEventArgs e)
+		{
+			DataGrid.HitTestInfo oHit = m_oClickGrid.HitTest(e.X, e.Y);
+			if (oHit.Type == DataGrid.HitTestType.Cell && m_oClickGrid.TableStyles.Contains(DataGridTableStyle) && oHit.Column == DataGridTableStyle.GridColumnStyles.IndexOf(this))
+			{
+				OnClick((CurrencyManager) m_oClickGrid.BindingContext[m_oClickGrid.DataSource], oHit.Row);
+			}
+		}
+
+		/// <summary>
+		/// A click on the cell of that row: nothing but the edit box here.
+		/// </summary>
+		protected virtual void OnClick(CurrencyManager source, int rowNum)
+		{
+		}
+
 		protected override void Edit(CurrencyManager source, int rowNum, Rectangle bounds, bool readOnly, string instantText, bool cellIsVisible)
 		{
 			PossibleReadOnlyCell oCell = GetCell(source, rowNum);
@@ -103,7 +134,7 @@ namespace ApexBaseCtls
 				return;
 			}
 			base.Edit(source, rowNum, bounds, readOnly, instantText, cellIsVisible);
-			TextBox.Text = oCell.Value == null || oCell.Value is DBNull ? "" : oCell.Value.ToString();
+			TextBox.Text = oCell.Value == null || oCell.Value is DBNull ? "" : FormatValue(oCell.Value);
 		}
 
 		protected override bool Commit(CurrencyManager dataSource, int rowNum)

@@ -7,15 +7,14 @@ namespace ApexBaseCtls
 	/// <summary>
 	/// A people-grid column of open buttons over an int person ID column.
 	/// </summary>
-	public class DataGridButtonColumnStyle2 : DataGridTextBoxColumn
+	public class DataGridButtonColumnStyle2 : DataGridAxColumnStyle
 	{
 		private Image m_oUp;
 		private IntDelegate m_fnClick;
 
-		public DataGridButtonColumnStyle2(string mappingName, Image up, Image down, IntDelegate onClick)
+		public DataGridButtonColumnStyle2(string mappingName, Image up, Image down, IntDelegate onClick) : base("")
 		{
 			MappingName = mappingName;
-			HeaderText = "";
 			Width = up.Width + 4;
 			ReadOnly = true;
 			m_oUp = up;
@@ -23,6 +22,10 @@ namespace ApexBaseCtls
 		}
 
 		protected override void Edit(CurrencyManager source, int rowNum, Rectangle bounds, bool readOnly, string instantText, bool cellIsVisible)
+		{
+		}
+
+		protected override void OnClick(CurrencyManager source, int rowNum)
 		{
 			object oID = GetColumnValueAtRow(source, rowNum);
 			if (oID is int)

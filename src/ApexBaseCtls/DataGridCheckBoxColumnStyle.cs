@@ -16,6 +16,10 @@ namespace ApexBaseCtls
 
 		protected override void Edit(CurrencyManager source, int rowNum, Rectangle bounds, bool readOnly, string instantText, bool cellIsVisible)
 		{
+		}
+
+		protected override void OnClick(CurrencyManager source, int rowNum)
+		{
 			PossibleReadOnlyCell oCell = GetCell(source, rowNum);
 			if (MayEdit(oCell))
 			{

@@ -1,7 +1,9 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Drawing;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using ApexBaseCtls;
 using ApexReports;
@@ -60,7 +62,7 @@ namespace InstantHR.Tests
 				{
 					if (oButton.ToolTipText == "Open People Gird")
 					{
-						typeof(ToolBar).GetMethod("OnButtonClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(oToolBar, new object[] { new ToolBarButtonClickEventArgs(oButton) });
+						typeof(ToolBar).GetMethod("OnButtonClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oToolBar, new object[] { new ToolBarButtonClickEventArgs(oButton) });
 					}
 				}
 			}
@@ -106,6 +108,19 @@ namespace InstantHR.Tests
 			oGrid.DataGrid.CurrentCell = new DataGridCell(row, iColumn);
 			oStyle.TextBox.Text = text;
 			oGrid.DataGrid.CurrentCell = new DataGridCell(row, 0);
+		}
+
+		/// <summary>
+		/// Clicks a cell of the grid: 1 is the row's open button.
+		/// </summary>
+		private static void Click(ctlPeopleGrid oGrid, int row, int column)
+		{
+			Rectangle oCell = oGrid.DataGrid.GetCellBounds(row, column);
+			MouseEventArgs oArgs = new MouseEventArgs(MouseButtons.Left, 1, oCell.X + oCell.Width / 2, oCell.Y + oCell.Height / 2, 0);
+			foreach (string tEvent in new string[] { "OnMouseDown", "OnMouseUp" })
+			{
+				typeof(Control).GetMethod(tEvent, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oGrid.DataGrid, new object[] { oArgs });
+			}
 		}
 
 		[Theory]
@@ -330,8 +345,7 @@ namespace InstantHR.Tests
 				ctlPeopleGrid oGrid = Ui.Find<ctlPeopleGrid>(oForm, "ctlPeopleGrid1");
 				Type(oGrid, 0, "Work Email", "ann@example.com");
 				Answer("No");
-				// The row's open button.
-				oGrid.DataGrid.CurrentCell = new DataGridCell(0, 1);
+				Click(oGrid, 0, 1);
 				fDirty = Ui.Find<Button>(oForm, "btnSave").Enabled;
 				tAsked = m_tAsked;
 				// Closing the program asks again.
