@@ -133,7 +133,7 @@ namespace InstantHR.Tests
 			ArrayList rgPeople = new ArrayList();
 			AddEmployee("Ann", "Baker", true);
 			AddEmployee("Carl", "Dunn", false);
-			Ui.WithMain(delegate(frmMain oMain)
+			Ui.StartMain(delegate(frmMain oMain)
 			{
 				ctlPeopleGrid oGrid = Ui.Find<ctlPeopleGrid>(OpenGrid(oMain, fromToolbar), "ctlPeopleGrid1");
 				rgHeaders = Headers(oGrid);
@@ -154,7 +154,7 @@ namespace InstantHR.Tests
 			m_tFolder = Ui.NewDataFolder();
 			bool fDirty = false;
 			AddEmployee("Ann", "Baker", true);
-			Ui.WithMain(delegate(frmMain oMain)
+			Ui.StartMain(delegate(frmMain oMain)
 			{
 				frmPeopleGrid oForm = OpenGrid(oMain);
 				ctlPeopleGrid oGrid = Ui.Find<ctlPeopleGrid>(oForm, "ctlPeopleGrid1");
@@ -184,7 +184,7 @@ namespace InstantHR.Tests
 			Sql("INSERT INTO ReportTemplateFields (TemplateID, FieldID) VALUES (2, 15)");
 			string tTitle = null;
 			string[] rgHeaders = null;
-			Ui.WithMain(delegate(frmMain oMain)
+			Ui.StartMain(delegate(frmMain oMain)
 			{
 				frmPeopleGrid oForm = OpenGrid(oMain);
 				Ui.WhenShown<ApexCompanyCtls.frmGridTemplate>(delegate(ApexCompanyCtls.frmGridTemplate oPick)
@@ -212,7 +212,7 @@ namespace InstantHR.Tests
 			string tTitle = null;
 			object[] rgRow = null;
 			bool fPrintDialog = false;
-			Ui.WithMain(delegate(frmMain oMain)
+			Ui.StartMain(delegate(frmMain oMain)
 			{
 				if (fromGrid)
 				{
@@ -246,7 +246,7 @@ namespace InstantHR.Tests
 			AddEmployee("Ann", "Baker", true);
 			Sql("UPDATE People SET MobilePhone = '555-0001'");
 			object[] rgRow = null;
-			Ui.WithMain(delegate(frmMain oMain)
+			Ui.StartMain(delegate(frmMain oMain)
 			{
 				Ui.WhenShown<frmTabularReportFilter>(delegate(frmTabularReportFilter oFilter)
 				{
@@ -273,7 +273,7 @@ namespace InstantHR.Tests
 			Sql("INSERT INTO ReportTemplates (ID, Template) VALUES (2, 'Mobiles')");
 			Sql("INSERT INTO ReportTemplateFields (TemplateID, FieldID) VALUES (2, 15)");
 			ArrayList rgMenu = new ArrayList();
-			Ui.WithMain(delegate(frmMain oMain)
+			Ui.StartMain(delegate(frmMain oMain)
 			{
 				Ui.WhenShown<frmTabularReportFilter>(delegate(frmTabularReportFilter oFilter)
 				{
@@ -303,7 +303,7 @@ namespace InstantHR.Tests
 		{
 			m_tFolder = Ui.NewDataFolder();
 			AddEmployee("Ann", "Baker", true);
-			Ui.WithMain(delegate(frmMain oMain)
+			Ui.StartMain(delegate(frmMain oMain)
 			{
 				frmPeopleGrid oForm = OpenGrid(oMain);
 				Type(Ui.Find<ctlPeopleGrid>(oForm, "ctlPeopleGrid1"), 0, "Work Phone", text);
@@ -319,7 +319,7 @@ namespace InstantHR.Tests
 			m_tFolder = Ui.NewDataFolder();
 			int nPersonID = AddEmployee("Ann", "Baker", true);
 			bool fDirty = true;
-			Ui.WithMain(delegate(frmMain oMain)
+			Ui.StartMain(delegate(frmMain oMain)
 			{
 				frmPeopleGrid oForm = OpenGrid(oMain);
 				oForm.LockRowInGrid(nPersonID);
@@ -339,7 +339,7 @@ namespace InstantHR.Tests
 			AddEmployee("Ann", "Baker", true);
 			bool fDirty = false;
 			string tAsked = null;
-			Ui.WithMain(delegate(frmMain oMain)
+			Ui.StartMain(delegate(frmMain oMain)
 			{
 				frmPeopleGrid oForm = OpenGrid(oMain);
 				ctlPeopleGrid oGrid = Ui.Find<ctlPeopleGrid>(oForm, "ctlPeopleGrid1");

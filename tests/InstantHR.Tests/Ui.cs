@@ -119,21 +119,6 @@ namespace InstantHR.Tests
 			}
 		}
 
-		/// <summary>
-		/// Starts the program as its user does, with the logon answered, runs body on the main
-		/// window once it shows, then closes it.
-		/// </summary>
-		public static void WithMain(Action<frmMain> body)
-		{
-			WhenShown<ApexSecurity.frmLogon>(delegate(ApexSecurity.frmLogon oLogon) { Find<Button>(oLogon, "btnConnect").PerformClick(); });
-			WhenShown<frmMain>(delegate(frmMain oMain)
-			{
-				body(oMain);
-				oMain.Close();
-			});
-			MainClassSupport.LogonAndLoadMain();
-			ThrowIfFailed();
-		}
 
 		/// <summary>
 		/// The control of that name under root.
