@@ -241,3 +241,6 @@ CREATE TABLE EmployeeChecklistExit (ID INTEGER PRIMARY KEY, PersonID INT, ItemID
 -- grid and the tabular reports then read.
 CREATE TABLE Batches (ID INTEGER PRIMARY KEY, Created DATETIME);
 CREATE TABLE BatchPeople (BatchID INT, PersonID INT);
+
+-- LEAVE (start): the leave accrual plans each employee is in.
+CREATE TABLE EmployeeLeavePlans (ID INTEGER PRIMARY KEY, PersonID INT, PlanID INT);

@@ -10,7 +10,7 @@ namespace ApexBOs
 		/// </summary>
 		public static int Count(SqlConnection connection, int personID)
 		{
-			throw new NotImplementedException();
+			return Convert.ToInt32(Data.Scalar(connection, "SELECT COUNT(*) FROM EmployeeLeavePlans WHERE PersonID = @ID", "@ID", personID));
 		}
 	}
 }

@@ -16,7 +16,7 @@ namespace ApexBOs
 		/// their rows. An area that adds such a table adds its name here.
 		/// </summary>
 		private static readonly string[] s_rgPersonTables = new string[] { "EmployeeStatusHistory", "EmployeePositions", "EmergencyContacts", "EmployeeCommunications", "PersonCustomFieldValues", "PersonEmployers", "PersonSkills", "PersonUnions",
-			"EmployeeSuccessors", "EmployeeReviews", "PersonTests", "PersonTrainings", "PersonEducation", "PersonCertifications", "PersonContinuingEducation", "EmployeeChecklistExit" };
+			"EmployeeSuccessors", "EmployeeReviews", "PersonTests", "PersonTrainings", "PersonEducation", "PersonCertifications", "PersonContinuingEducation", "EmployeeChecklistExit", "EmployeeLeavePlans" };
 
 		/// <summary>
 		/// The most people a search returns.
