@@ -33,32 +33,34 @@ namespace ApexBOs
 			{
 				return false;
 			}
-			foreach (FieldInfo oField in target.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+			Fill(target, oRow);
+			return true;
+		}
+
+		/// <summary>
+		/// Sets each public field of target from the row's column of the same name; a field named
+		/// XIsNull says whether column X is NULL. A NULL, or a field with no column, keeps its value.
+		/// </summary>
+		public static object Fill(object target, DataRow row)
+		{
+			foreach (FieldInfo oField in target.GetType().GetFields())
 			{
-				if (!oRow.Table.Columns.Contains(oField.Name))
+				string tColumn = oField.Name.EndsWith("IsNull") ? oField.Name.Substring(0, oField.Name.Length - 6) : oField.Name;
+				if (!row.Table.Columns.Contains(tColumn))
 				{
 					continue;
 				}
-				object oValue = oRow[oField.Name];
-				FieldInfo oIsNull = target.GetType().GetField(oField.Name + "IsNull");
-				if (oIsNull != null)
+				object oValue = row[tColumn];
+				if (tColumn != oField.Name)
 				{
-					oIsNull.SetValue(target, oValue is DBNull);
+					oField.SetValue(target, oValue is DBNull);
 				}
-				if (oValue is DBNull)
+				else if (!(oValue is DBNull))
 				{
-					continue;
-				}
-				if (oField.FieldType.IsEnum)
-				{
-					oField.SetValue(target, Enum.ToObject(oField.FieldType, Convert.ToInt32(oValue)));
-				}
-				else
-				{
-					oField.SetValue(target, Convert.ChangeType(oValue, oField.FieldType));
+					oField.SetValue(target, oField.FieldType.IsEnum ? Enum.ToObject(oField.FieldType, Convert.ToInt32(oValue)) : Convert.ChangeType(oValue, oField.FieldType));
 				}
 			}
-			return true;
+			return target;
 		}
 
 		/// <summary>

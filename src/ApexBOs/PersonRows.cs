@@ -55,10 +55,10 @@ namespace ApexBOs
 				oRow.CompensationPermissionMask = (CommonRules.CompensationPermissionMaskEnum) iCompensation;
 				oRow.SuccessorPermissionMask = (CommonRules.SuccessorPermissionMaskEnum) iSuccessor;
 				oRow.SucceedsPermissionMask = (CommonRules.SuccessorPermissionMaskEnum) iSucceeds;
-				oRow.Work = (PersonSelect) Fill(new PersonSelect(), oData);
-				oRow.Home = (PersonHome) Fill(new PersonHome(), oData);
-				oRow.PersonalExt = (PersonExtendedSelect) Fill(new PersonExtendedSelect(), oData);
-				oRow.Org = (EmployeeOrgSelect) Fill(new EmployeeOrgSelect(), oData);
+				oRow.Work = (PersonSelect) PeopleFields.Fill(new PersonSelect(), oData);
+				oRow.Home = (PersonHome) PeopleFields.Fill(new PersonHome(), oData);
+				oRow.PersonalExt = (PersonExtendedSelect) PeopleFields.Fill(new PersonExtendedSelect(), oData);
+				oRow.Org = (EmployeeOrgSelect) PeopleFields.Fill(new EmployeeOrgSelect(), oData);
 				if (!(oData["NextPerformanceReview"] is DBNull))
 				{
 					oRow.Review = new PersonRowReview();
@@ -67,32 +67,6 @@ namespace ApexBOs
 				rgRows.Add(oRow);
 			}
 			return (PersonRow[]) rgRows.ToArray(typeof(PersonRow));
-		}
-
-		/// <summary>
-		/// Sets each public field of target from the row's column of the same name; a field named
-		/// XIsNull says whether column X is NULL. A NULL, or a field with no column, keeps its value.
-		/// </summary>
-		public static object Fill(object target, DataRow row)
-		{
-			foreach (FieldInfo oField in target.GetType().GetFields())
-			{
-				string tColumn = oField.Name.EndsWith("IsNull") ? oField.Name.Substring(0, oField.Name.Length - 6) : oField.Name;
-				if (!row.Table.Columns.Contains(tColumn))
-				{
-					continue;
-				}
-				object oValue = row[tColumn];
-				if (tColumn != oField.Name)
-				{
-					oField.SetValue(target, oValue is DBNull);
-				}
-				else if (!(oValue is DBNull))
-				{
-					oField.SetValue(target, oField.FieldType.IsEnum ? Enum.ToObject(oField.FieldType, Convert.ToInt32(oValue)) : Convert.ChangeType(oValue, oField.FieldType));
-				}
-			}
-			return target;
 		}
 
 		/// <summary>

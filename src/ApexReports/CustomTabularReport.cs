@@ -86,11 +86,11 @@ namespace ApexReports
 			switch (field)
 			{
 				case PeopleFieldEnum.CombinedPhonesWorkPhone:
-					return ((PersonSelect) PersonRows.Fill(new PersonSelect(), person)).FullWorkPhone;
+					return ((PersonSelect) PeopleFields.Fill(new PersonSelect(), person)).FullWorkPhone;
 				case PeopleFieldEnum.FullWorkAddress:
-					return ((PersonSelect) PersonRows.Fill(new PersonSelect(), person)).FullWorkAddress;
+					return ((PersonSelect) PeopleFields.Fill(new PersonSelect(), person)).FullWorkAddress;
 				case PeopleFieldEnum.FullHomeAddress:
-					return ((PersonHome) PersonRows.Fill(new PersonHome(), person)).FullHomeAddress;
+					return ((PersonHome) PeopleFields.Fill(new PersonHome(), person)).FullHomeAddress;
 				case PeopleFieldEnum.Male:
 					return Convert.ToBoolean(person["Male"]) ? "Male" : "Female";
 				case PeopleFieldEnum.MilitaryServiceMask:
