@@ -1,49 +1,13 @@
-using System;
-using System.Data.SqlClient;
-using System.Windows.Forms;
-using ApexBaseClasses;
 using ApexBOs;
 
 namespace ApexCompanyCtls
 {
 	/// <summary>
 	/// The equipment checked out to a person (EmployeeID), on the person window's Equipment tab.
+	/// It is the person's equipment list, requeried by availability.
 	/// </summary>
-	public class ctlEquipmentsXEmployee : System.Windows.Forms.UserControl
+	public class ctlEquipmentsXEmployee : ctlEmployeeEquipment
 	{
-		private NullableID m_oEmployeeID = new NullableID();
-		private int m_iSelectedIndex = -1;
-		private SqlConnection m_oConnection;
-
-		public ctlEquipmentsXEmployee()
-		{
-		}
-
-		/// <summary>
-		/// The person shown; null when nothing is loaded.
-		/// </summary>
-		public NullableID EmployeeID
-		{
-			get { return m_oEmployeeID; }
-			set { m_oEmployeeID = value; }
-		}
-
-		public int SelectedIndex
-		{
-			get { return m_iSelectedIndex; }
-			set { m_iSelectedIndex = value; }
-		}
-
-		public void Init(SqlConnection connection, RequerySync equipmentSync, string currency)
-		{
-			m_oConnection = connection;
-		}
-
-		public void SetPermission(ReadWriteCreateDeleteEnum permission)
-		{
-			Enabled = (permission & ReadWriteCreateDeleteEnum.Read) != 0;
-		}
-
 		public void Requery(EquipmentAvailabilityEnum availability)
 		{
 		}
