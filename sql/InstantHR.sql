@@ -244,3 +244,7 @@ CREATE TABLE BatchPeople (BatchID INT, PersonID INT);
 
 -- LEAVE (start): the leave accrual plans each employee is in.
 CREATE TABLE EmployeeLeavePlans (ID INTEGER PRIMARY KEY, PersonID INT, PlanID INT);
+
+-- EQUIP: the company's equipment. A piece is checked out to the person PersonID since the date
+-- CheckedOut; both are NULL while it is available.
+CREATE TABLE Equipment (ID INTEGER PRIMARY KEY, Description VARCHAR(100), SerialNumber VARCHAR(50) DEFAULT '', Value DECIMAL(19,4) DEFAULT 0, PurchaseDate DATETIME, PersonID INT, CheckedOut DATETIME);

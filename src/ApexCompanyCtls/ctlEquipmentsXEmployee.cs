@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using ApexBOs;
 
 namespace ApexCompanyCtls
@@ -8,8 +9,23 @@ namespace ApexCompanyCtls
 	/// </summary>
 	public class ctlEquipmentsXEmployee : ctlEmployeeEquipment
 	{
+		public ctlEquipmentsXEmployee()
+		{
+			btnCheckOut.Visible = false;
+			btnCheckIn.Top = 0;
+		}
+
+		/// <summary>
+		/// Its callers set EmployeeID only after this call, so the rows are loaded once their
+		/// event has finished.
+		/// </summary>
 		public void Requery(EquipmentAvailabilityEnum availability)
 		{
+			m_eAvailability = availability;
+			if (IsHandleCreated)
+			{
+				BeginInvoke(new MethodInvoker(Requery));
+			}
 		}
 	}
 }
