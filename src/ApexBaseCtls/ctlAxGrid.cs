@@ -309,7 +309,11 @@ namespace ApexBaseCtls
 		/// </summary>
 		public void Bind()
 		{
-			dataGrid1.DataSource = null;
+			if (dataGrid1.DataSource == m_oTable)
+			{
+				// Mono's grid shows no columns when an empty table and then null come before the new table.
+				dataGrid1.DataSource = null;
+			}
 			dataGrid1.TableStyles.Clear();
 			if (m_iRowHeaderColumnIndex >= 0 && m_iRowHeaderColumnIndex < m_oTable.Columns.Count)
 			{

@@ -15,9 +15,9 @@ namespace ApexCompanyCtls
 	/// </summary>
 	public class ctlEmployeeEquipment : ctlAxGrid
 	{
-		private System.Windows.Forms.Panel pnlButtons;
+		private System.Windows.Forms.FlowLayoutPanel pnlButtons;
 		protected System.Windows.Forms.Button btnCheckOut;
-		protected System.Windows.Forms.Button btnCheckIn;
+		private System.Windows.Forms.Button btnCheckIn;
 		private RequerySync m_oEquipmentSync;
 		private string m_tCurrency = "";
 		/// <summary>
@@ -152,7 +152,7 @@ namespace ApexCompanyCtls
 
 		private void InitializeComponent()
 		{
-			this.pnlButtons = new System.Windows.Forms.Panel();
+			this.pnlButtons = new System.Windows.Forms.FlowLayoutPanel();
 			this.btnCheckOut = new System.Windows.Forms.Button();
 			this.btnCheckIn = new System.Windows.Forms.Button();
 			this.pnlButtons.SuspendLayout();
@@ -160,7 +160,6 @@ namespace ApexCompanyCtls
 			// 
 			// btnCheckOut
 			// 
-			this.btnCheckOut.Location = new System.Drawing.Point(8, 0);
 			this.btnCheckOut.Name = "btnCheckOut";
 			this.btnCheckOut.Size = new System.Drawing.Size(96, 24);
 			this.btnCheckOut.TabIndex = 0;
@@ -169,7 +168,6 @@ namespace ApexCompanyCtls
 			// 
 			// btnCheckIn
 			// 
-			this.btnCheckIn.Location = new System.Drawing.Point(8, 30);
 			this.btnCheckIn.Name = "btnCheckIn";
 			this.btnCheckIn.Size = new System.Drawing.Size(96, 24);
 			this.btnCheckIn.TabIndex = 1;
@@ -179,9 +177,9 @@ namespace ApexCompanyCtls
 			// pnlButtons
 			// 
 			this.pnlButtons.Controls.AddRange(new System.Windows.Forms.Control[] { this.btnCheckOut, this.btnCheckIn });
-			this.pnlButtons.Dock = System.Windows.Forms.DockStyle.Right;
+			this.pnlButtons.Dock = System.Windows.Forms.DockStyle.Top;
+			this.pnlButtons.Height = 30;
 			this.pnlButtons.Name = "pnlButtons";
-			this.pnlButtons.Width = 104;
 			// 
 			// ctlEmployeeEquipment
 			// 

@@ -12,7 +12,6 @@ namespace ApexCompanyCtls
 		public ctlEquipmentsXEmployee()
 		{
 			btnCheckOut.Visible = false;
-			btnCheckIn.Top = 0;
 		}
 
 		/// <summary>
