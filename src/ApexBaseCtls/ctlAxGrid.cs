@@ -268,13 +268,14 @@ namespace ApexBaseCtls
 
 		/// <summary>
 		/// Shows no rows. The grid is given an empty table rather than none: Mono's DataGrid
-		/// fails when it loses the focus with no data source.
+		/// fails when it loses the focus with no data source. The styles go after the table does,
+		/// so that Mono's grid drops its current style and takes the next one bound by name.
 		/// </summary>
 		public void Clear()
 		{
 			EndEdit(true);
-			dataGrid1.TableStyles.Clear();
 			dataGrid1.DataSource = new DataTable();
+			dataGrid1.TableStyles.Clear();
 		}
 
 		/// <summary>
@@ -309,11 +310,7 @@ namespace ApexBaseCtls
 		/// </summary>
 		public void Bind()
 		{
-			if (dataGrid1.DataSource == m_oTable)
-			{
-				// Mono's grid shows no columns when an empty table and then null come before the new table.
-				dataGrid1.DataSource = null;
-			}
+			dataGrid1.DataSource = null;
 			dataGrid1.TableStyles.Clear();
 			if (m_iRowHeaderColumnIndex >= 0 && m_iRowHeaderColumnIndex < m_oTable.Columns.Count)
 			{
