@@ -52,7 +52,7 @@ namespace ApexCompanyCtls
 		}
 
 		/// <summary>
-		/// Without Read the rows are hidden; without Write the person cannot check equipment out or in.
+		/// Without Read the rows are hidden; without Write the user cannot check equipment out or in.
 		/// </summary>
 		public new void SetPermission(ReadWriteCreateDeleteEnum permission)
 		{
