@@ -244,3 +244,11 @@ CREATE TABLE BatchPeople (BatchID INT, PersonID INT);
 
 -- LEAVE (start): the leave accrual plans each employee is in.
 CREATE TABLE EmployeeLeavePlans (ID INTEGER PRIMARY KEY, PersonID INT, PlanID INT);
+
+-- TIME: timecards and tasks. Timecards: one entry a row, a person's Date with the time of day
+-- they came in and left (TimeIn, TimeOut: only their time part counts; null when only the hours
+-- were given) and the Hours worked (out less in where both are given). Tasks: a Subject due on
+-- a Due date, about a person (PersonID, null for none), added by the login AssignedBy for
+-- AssignedTo (a login or a name); Completed 1 is closed, 0 open.
+CREATE TABLE Timecards (ID INTEGER PRIMARY KEY, PersonID INT, Date DATETIME, TimeIn DATETIME, TimeOut DATETIME, Hours DECIMAL(19,4));
+CREATE TABLE Tasks (ID INTEGER PRIMARY KEY, Subject VARCHAR(200), Due DATETIME, PersonID INT, AssignedBy VARCHAR(100), AssignedTo VARCHAR(100), Completed BIT DEFAULT 0);

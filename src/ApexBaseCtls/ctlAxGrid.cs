@@ -35,6 +35,8 @@ namespace ApexBaseCtls
 		private string m_tKeyColumn;
 		private string m_tChoicesTable;
 		private string m_tChoiceColumn;
+		private string m_tWhere = "";
+		private object[] m_rgWhereArgs = new object[0];
 		private ArrayList m_rgListColumns = new ArrayList();
 		private ArrayList m_rgLookups = new ArrayList();
 		private RequerySync m_oChoicesSync;
@@ -399,6 +401,15 @@ namespace ApexBaseCtls
 		}
 
 		/// <summary>
+		/// Lists only the rows that also meet condition (t. names the table), with its parameters.
+		/// </summary>
+		protected void ListWhere(string condition, params object[] args)
+		{
+			m_tWhere = " AND " + condition;
+			m_rgWhereArgs = args;
+		}
+
+		/// <summary>
 		/// The list is not part of its window's Apply: each added, changed or deleted row is
 		/// written at once, in its own transaction.
 		/// </summary>
@@ -554,7 +565,7 @@ namespace ApexBaseCtls
 				tSelect += (string) rgColumn[0] == m_tChoiceColumn ? ", c.ID" : oType == typeof(bool) ? ", COALESCE(t." + rgColumn[0] + ", 0)" : ", t." + rgColumn[0];
 				tSelect += " AS " + rgColumn[0];
 			}
-			string tFrom = m_tListTable + " t WHERE t." + m_tKeyColumn + " = @ID ORDER BY t." + Columns[Columns.Count > 1 ? 1 : 0].ColumnName + ", t.ID";
+			string tFrom = m_tListTable + " t WHERE t." + m_tKeyColumn + " = @ID" + m_tWhere + " ORDER BY t." + Columns[Columns.Count > 1 ? 1 : 0].ColumnName + ", t.ID";
 			if (m_tChoicesTable != null)
 			{
 				tFrom = m_tChoicesTable + " c LEFT JOIN " + m_tListTable + " t ON t." + m_tChoiceColumn + " = c.ID AND t." + m_tKeyColumn + " = @ID ORDER BY c.Name, c.ID";
@@ -565,7 +576,10 @@ namespace ApexBaseCtls
 				try
 				{
 					FillChoices();
-					using (IDataReader oReader = Data.Reader(m_oConnection, "SELECT " + tSelect + " FROM " + tFrom, "@ID", m_nID.ID))
+					ArrayList rgArgs = new ArrayList(m_rgWhereArgs);
+					rgArgs.Add("@ID");
+					rgArgs.Add(m_nID.ID);
+					using (IDataReader oReader = Data.Reader(m_oConnection, "SELECT " + tSelect + " FROM " + tFrom, rgArgs.ToArray()))
 					{
 						while (oReader.Read())
 						{
