@@ -45,6 +45,7 @@ namespace ApexBaseCtls
 		private NullableID m_nID = new NullableID();
 		private bool m_fDirty;
 		private bool m_fQuiet;
+		private int m_iTables;
 
 		/// <summary>
 		/// Raised when the user changes, adds or deletes a row of a person's list.
@@ -280,12 +281,14 @@ namespace ApexBaseCtls
 		}
 
 		/// <summary>
-		/// Starts an empty table with no columns and no column styles.
+		/// Starts an empty table with no columns and no column styles. Each table has its own
+		/// name: Mono's grid keeps showing through the style it last used while the new table
+		/// has that style's name, and that style has lost its columns.
 		/// </summary>
 		public void NewTable()
 		{
 			Clear();
-			m_oTable = new DataTable("Rows");
+			m_oTable = new DataTable("Rows" + (++m_iTables));
 			m_oTableStyle = new DataGridTableStyle();
 			m_oTableStyle.MappingName = m_oTable.TableName;
 		}
