@@ -97,6 +97,9 @@ namespace InstantHR
 		/// </summary>
 		private void frmMain_Closed(object sender, System.EventArgs e)
 		{
+			// Mono's Exit raises Closing again, with the windows already closed: the settings
+			// saved at the first Closing (which windows to restore) must stay.
+			this.Closing -= new System.ComponentModel.CancelEventHandler(this.frmMain_Closing);
 			Application.Exit();
 		}
 

@@ -313,7 +313,7 @@ namespace InstantHR.Tests
 		}
 
 		// Clicks "File/Exit", "Toolbar/<tip>", "Explorer/<menu item on first node>", "Picture/picX".
-		private static void Click(frmMain oMain, string tPath)
+		internal static void Click(frmMain oMain, string tPath)
 		{
 			string[] rgPath = tPath.Split('/');
 			if (rgPath[0] == "Picture")
@@ -349,7 +349,7 @@ namespace InstantHR.Tests
 			}
 		}
 
-		private static void Raise(Control oControl, string tMethod, EventArgs e)
+		internal static void Raise(Control oControl, string tMethod, EventArgs e)
 		{
 			oControl.GetType().GetMethod(tMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oControl, new object[] { e });
 		}
