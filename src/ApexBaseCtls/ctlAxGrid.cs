@@ -45,7 +45,6 @@ namespace ApexBaseCtls
 		private NullableID m_nID = new NullableID();
 		private bool m_fDirty;
 		private bool m_fQuiet;
-		private int m_iTables;
 
 		/// <summary>
 		/// Raised when the user changes, adds or deletes a row of a person's list.
@@ -271,24 +270,23 @@ namespace ApexBaseCtls
 
 		/// <summary>
 		/// Shows no rows. The grid is given an empty table rather than none: Mono's DataGrid
-		/// fails when it loses the focus with no data source.
+		/// fails when it loses the focus with no data source. The styles go after the table does,
+		/// so that Mono's grid drops its current style and takes the next one bound by name.
 		/// </summary>
 		public void Clear()
 		{
 			EndEdit(true);
-			dataGrid1.TableStyles.Clear();
 			dataGrid1.DataSource = new DataTable();
+			dataGrid1.TableStyles.Clear();
 		}
 
 		/// <summary>
-		/// Starts an empty table with no columns and no column styles. Each table has its own
-		/// name: Mono's grid keeps showing through the style it last used while the new table
-		/// has that style's name, and that style has lost its columns.
+		/// Starts an empty table with no columns and no column styles.
 		/// </summary>
 		public void NewTable()
 		{
 			Clear();
-			m_oTable = new DataTable("Rows" + (++m_iTables));
+			m_oTable = new DataTable("Rows");
 			m_oTableStyle = new DataGridTableStyle();
 			m_oTableStyle.MappingName = m_oTable.TableName;
 		}

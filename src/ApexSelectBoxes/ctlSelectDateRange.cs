@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Data.SqlClient;
+using System.Data.SqlTypes;
 using System.Globalization;
 using ApexBaseCtls;
 using ApexHRClasses;
@@ -21,8 +22,8 @@ namespace ApexSelectBoxes
 		}
 
 		/// <summary>
-		/// Fills the periods that timecards are listed by, each from its first to its last day,
-		/// and keeps the period selected before (All at first).
+		/// Fills the periods that timecards are listed by, each from its first to its last day
+		/// (All: the dates SQL Server holds), and keeps the period selected before (All at first).
 		/// </summary>
 		public void FillOptionsForTimeCards(SqlConnection connection)
 		{
@@ -33,7 +34,7 @@ namespace ApexSelectBoxes
 			DateTime dtMonth = new DateTime(dtToday.Year, dtToday.Month, 1);
 			DateTime dtYear = new DateTime(dtToday.Year, 1, 1);
 			Items.Clear();
-			Items.Add(new PeriodOption(PeriodOptionEnum.All, "All", DateTime.MinValue, DateTime.MaxValue));
+			Items.Add(new PeriodOption(PeriodOptionEnum.All, "All", SqlDateTime.MinValue.Value, SqlDateTime.MaxValue.Value));
 			Items.Add(new PeriodOption(PeriodOptionEnum.ThisWeek, "This Week", dtWeek, dtWeek.AddDays(6)));
 			Items.Add(new PeriodOption(PeriodOptionEnum.LastWeek, "Last Week", dtWeek.AddDays(-7), dtWeek.AddDays(-1)));
 			Items.Add(new PeriodOption(PeriodOptionEnum.ThisMonth, "This Month", dtMonth, dtMonth.AddMonths(1).AddDays(-1)));

@@ -21,6 +21,14 @@ namespace InstantHR.Tests
 			{
 				Ui.Sql("INSERT INTO People (ID, FirstName, LastName, ListAs, FullName, RoleMask, ActiveEmployee) VALUES (1, 'Ann', 'Lee', 'Lee, Ann', 'Ann Lee', 1, 1), (2, 'Bob', 'Roe', 'Roe, Bob', 'Bob Roe', 1, 1)");
 				act(oMain);
+				// The finder outlives its main window: later tests must not find this one.
+				foreach (Form oForm in new System.Collections.ArrayList(Application.OpenForms))
+				{
+					if (oForm.Name == "frmPersonFind")
+					{
+						oForm.Dispose();
+					}
+				}
 			});
 		}
 
