@@ -223,7 +223,7 @@ INSERT INTO EmploymentStatuses (Name, Active) VALUES ('Terminated', 0);
 -- checklist row records one of the company's ChecklistExitItems for the person.
 CREATE TABLE EmergencyContacts (ID INTEGER PRIMARY KEY, PersonID INT, Name VARCHAR(100), Relationship VARCHAR(50), HomePhone VARCHAR(30), WorkPhone VARCHAR(30), MobilePhone VARCHAR(30));
 CREATE TABLE EmployeeCommunications (ID INTEGER PRIMARY KEY, PersonID INT, Date DATETIME, Type VARCHAR(50), Subject VARCHAR(200), Note VARCHAR(2000));
-CREATE TABLE PersonCustomFields (ID INTEGER PRIMARY KEY, Name VARCHAR(100));
+CREATE TABLE PersonCustomFields (ID INTEGER PRIMARY KEY, Name VARCHAR(100), FieldType VARCHAR(20) DEFAULT 'Text');
 CREATE TABLE PersonCustomFieldValues (ID INTEGER PRIMARY KEY, PersonID INT, FieldID INT, Value VARCHAR(500));
 CREATE TABLE PersonEmployers (ID INTEGER PRIMARY KEY, PersonID INT, Employer VARCHAR(100), Title VARCHAR(100), Started DATETIME, Ended DATETIME, Note VARCHAR(500));
 CREATE TABLE PersonSkills (ID INTEGER PRIMARY KEY, PersonID INT, SkillID INT, Note VARCHAR(200));
@@ -244,3 +244,8 @@ CREATE TABLE BatchPeople (BatchID INT, PersonID INT);
 
 -- LEAVE (start): the leave accrual plans each employee is in.
 CREATE TABLE EmployeeLeavePlans (ID INTEGER PRIMARY KEY, PersonID INT, PlanID INT);
+
+-- HIDDEN: the forms only the hidden Todo menu reaches. The chart of accounts; the applicant
+-- stages an applicant's record picks from.
+CREATE TABLE Accounts (ID INTEGER PRIMARY KEY, Name VARCHAR(100), Number VARCHAR(20), AccountType VARCHAR(20));
+CREATE TABLE ApplicantStages (ID INTEGER PRIMARY KEY, Name VARCHAR(100));

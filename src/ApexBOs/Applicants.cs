@@ -5,9 +5,15 @@ namespace ApexBOs
 {
 	public class Applicants
 	{
+		/// <summary>
+		/// A person's applicant record: the schema keeps no recruitment details, so it says only
+		/// whether the person is an applicant (RoleMask 2), the rest empty.
+		/// </summary>
 		public static ApplicantSelect Select(SqlConnection connection, int personID)
 		{
-			throw new NotImplementedException();
+			ApplicantSelect oApplicant = new ApplicantSelect();
+			oApplicant.ActiveApplicant = (Convert.ToInt32(Data.Scalar(connection, "SELECT RoleMask FROM People WHERE ID = @ID", "@ID", personID)) & 2) != 0;
+			return oApplicant;
 		}
 	}
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Data.SqlClient;
 using ApexBaseCtls;
+using ApexBOs;
 
 namespace ApexSelectBoxes
 {
@@ -18,7 +19,8 @@ namespace ApexSelectBoxes
 		/// </summary>
 		public void Requery(SqlConnection openConnection)
 		{
-			throw new NotImplementedException();
+			Items.Clear();
+			AddItems(Lookups.List(openConnection, "ApplicantStages"));
 		}
 	}
 }
