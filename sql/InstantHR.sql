@@ -245,7 +245,8 @@ CREATE TABLE BatchPeople (BatchID INT, PersonID INT);
 -- LEAVE (start): the leave accrual plans each employee is in.
 CREATE TABLE EmployeeLeavePlans (ID INTEGER PRIMARY KEY, PersonID INT, PlanID INT);
 
--- HIDDEN: the forms only the hidden Todo menu reaches. The chart of accounts; the applicant
--- stages an applicant's record picks from.
+-- HIDDEN: the forms only the hidden Todo menu reaches. The chart of accounts; the payroll checks
+-- cut for a pay date; the applicant stages an applicant's record picks from.
 CREATE TABLE Accounts (ID INTEGER PRIMARY KEY, Name VARCHAR(100), Number VARCHAR(20), AccountType VARCHAR(20));
+CREATE TABLE PayrollChecks (ID INTEGER PRIMARY KEY, PersonID INT, PayDate DATETIME, Amount DECIMAL(19,4));
 CREATE TABLE ApplicantStages (ID INTEGER PRIMARY KEY, Name VARCHAR(100));
