@@ -223,7 +223,7 @@ INSERT INTO EmploymentStatuses (Name, Active) VALUES ('Terminated', 0);
 -- checklist row records one of the company's ChecklistExitItems for the person.
 CREATE TABLE EmergencyContacts (ID INTEGER PRIMARY KEY, PersonID INT, Name VARCHAR(100), Relationship VARCHAR(50), HomePhone VARCHAR(30), WorkPhone VARCHAR(30), MobilePhone VARCHAR(30));
 CREATE TABLE EmployeeCommunications (ID INTEGER PRIMARY KEY, PersonID INT, Date DATETIME, Type VARCHAR(50), Subject VARCHAR(200), Note VARCHAR(2000));
-CREATE TABLE PersonCustomFields (ID INTEGER PRIMARY KEY, Name VARCHAR(100));
+CREATE TABLE PersonCustomFields (ID INTEGER PRIMARY KEY, Name VARCHAR(100), FieldType VARCHAR(20) DEFAULT 'Text');
 CREATE TABLE PersonCustomFieldValues (ID INTEGER PRIMARY KEY, PersonID INT, FieldID INT, Value VARCHAR(500));
 CREATE TABLE PersonEmployers (ID INTEGER PRIMARY KEY, PersonID INT, Employer VARCHAR(100), Title VARCHAR(100), Started DATETIME, Ended DATETIME, Note VARCHAR(500));
 CREATE TABLE PersonSkills (ID INTEGER PRIMARY KEY, PersonID INT, SkillID INT, Note VARCHAR(200));
@@ -256,3 +256,9 @@ CREATE TABLE Equipment (ID INTEGER PRIMARY KEY, Description VARCHAR(100), Serial
 -- AssignedTo (a login or a name); Completed 1 is closed, 0 open.
 CREATE TABLE Timecards (ID INTEGER PRIMARY KEY, PersonID INT, Date DATETIME, TimeIn DATETIME, TimeOut DATETIME, Hours DECIMAL(19,4));
 CREATE TABLE Tasks (ID INTEGER PRIMARY KEY, Subject VARCHAR(200), Due DATETIME, PersonID INT, AssignedBy VARCHAR(100), AssignedTo VARCHAR(100), Completed BIT DEFAULT 0);
+
+-- HIDDEN: the forms only the hidden Todo menu reaches. The chart of accounts; the payroll checks
+-- cut for a pay date; the applicant stages an applicant's record picks from.
+CREATE TABLE Accounts (ID INTEGER PRIMARY KEY, Name VARCHAR(100), Number VARCHAR(20), AccountType VARCHAR(20));
+CREATE TABLE PayrollChecks (ID INTEGER PRIMARY KEY, PersonID INT, PayDate DATETIME, Amount DECIMAL(19,4));
+CREATE TABLE ApplicantStages (ID INTEGER PRIMARY KEY, Name VARCHAR(100));
