@@ -244,3 +244,9 @@ CREATE TABLE BatchPeople (BatchID INT, PersonID INT);
 
 -- LEAVE (start): the leave accrual plans each employee is in.
 CREATE TABLE EmployeeLeavePlans (ID INTEGER PRIMARY KEY, PersonID INT, PlanID INT);
+
+-- ADMIN: a new database opens the company setup wizard until it is finished. Each export
+-- interface has a separator and its People columns (Field) in order (Position).
+UPDATE Company SET ShowWizardOnStartup = 1;
+ALTER TABLE Exports ADD Separator VARCHAR(10) DEFAULT ',';
+CREATE TABLE ExportFields (ExportID INT, Position INT, Field VARCHAR(50));

@@ -24,6 +24,16 @@ namespace ApexBOs
 		}
 
 		/// <summary>
+		/// The People columns, ID aside: the person fields that import, mail merge and exports name.
+		/// </summary>
+		public static DataColumn[] Columns(SqlConnection connection)
+		{
+			ArrayList rgColumns = new ArrayList(Data.Table(connection, "SELECT * FROM People WHERE 1 = 0").Columns);
+			rgColumns.RemoveAt(0);
+			return (DataColumn[]) rgColumns.ToArray(typeof(DataColumn));
+		}
+
+		/// <summary>
 		/// Fills target from the person's row; false when there is no such person.
 		/// </summary>
 		public static bool Read(SqlConnection connection, int personID, object target)

@@ -21,15 +21,20 @@ namespace InstantHR.Tests
 		private static string s_tFolder;
 
 		/// <summary>
-		/// A new, empty data folder for this test (INSTANTHR_DATA).
+		/// A new data folder for this test (INSTANTHR_DATA) with a new database, made from the
+		/// program's script, whose company setup wizard does not open at start unless showWizard.
 		/// </summary>
-		public static string NewDataFolder()
+		public static string NewDataFolder(bool showWizard = false)
 		{
 			string tFolder = Path.Combine(Path.GetTempPath(), "InstantHR.Tests", Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(tFolder);
 			s_tFolder = tFolder;
 			Environment.SetEnvironmentVariable("INSTANTHR_DATA", tFolder);
 			s_oFailure = null;
+			if (!showWizard)
+			{
+				Sql(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sql", "InstantHR.sql")) + "\nUPDATE Company SET ShowWizardOnStartup = 0;");
+			}
 			return tFolder;
 		}
 

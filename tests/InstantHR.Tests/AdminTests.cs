@@ -1,0 +1,105 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using ApexCompanyCtls;
+using ApexWizards;
+using Xunit;
+
+namespace InstantHR.Tests
+{
+	public class AdminTests
+	{
+		private const string People = "First Name,Last Name,Work City\nAnn,Adams,Dover\nBob,\"Baker, Jr\",Hull\nCy,Cole,Dover\n";
+
+		[Fact]
+		public void NewDatabaseOpensWizardWhoseImportStepImportsThreePeople()
+		{
+			string tFile = Path.Combine(Ui.NewDataFolder(true), "people.csv");
+			File.WriteAllText(tFile, People);
+			Ui.WhenShown<frmCWizard>(delegate(frmCWizard oWizard)
+			{
+				Ui.Find<TextBox>(oWizard, "txtCompany").Text = "Acme";
+				Ui.Find<TextBox>(oWizard, "txtDepartments").Text = "Sales\r\nShop";
+				Ui.Find<RadioButton>(oWizard, "rbEmployees_Import").Checked = true;
+				Ui.WhenShown<frmEmployeeImport>(delegate(frmEmployeeImport oImport)
+				{
+					Ui.Find<TextBox>(oImport, "txtFile").Text = tFile;
+					Ui.Find<Button>(oImport, "btnOK").PerformClick();
+				});
+				for (int i = 0; i < 4; i++)
+				{
+					Ui.Find<Button>(oWizard, "btnNext").PerformClick();
+				}
+			});
+			Ui.RunMain(CloseAfterMessage);
+			Assert.Equal("Adams, Ann|Baker, Jr, Bob|Cole, Cy", Ui.Sql("SELECT group_concat(ListAs, '|') FROM (SELECT ListAs FROM People WHERE ActiveEmployee = 1 AND WorkCity <> '' ORDER BY ListAs)"));
+			Assert.Equal("Acme|0|2", Ui.Sql("SELECT Company || '|' || ShowWizardOnStartup || '|' || (SELECT COUNT(*) FROM Departments) FROM Company"));
+		}
+
+		[Fact]
+		public void ImportOfRowWithoutLastNameSaysRowAndImportsNothing()
+		{
+			string tFile = Path.Combine(Ui.NewDataFolder(), "people.csv");
+			File.WriteAllText(tFile, People.Replace("Cy,Cole", "Cy,"));
+			string tMessage = null;
+			Ui.StartMain(delegate(frmMain oMain)
+			{
+				Ui.WhenShown<frmEmployeeImport>(delegate(frmEmployeeImport oImport)
+				{
+					Ui.Find<TextBox>(oImport, "txtFile").Text = tFile;
+					Ui.WhenShown<Form>(delegate(Form oBox)
+					{
+						tMessage = Message(oBox);
+						oBox.Close();
+						oImport.Close();
+					});
+					Ui.Find<Button>(oImport, "btnOK").PerformClick();
+				});
+				Ui.Menu(oMain, "Employees", "Import Employees...").PerformClick();
+			});
+			Assert.Contains("Row 4 ", tMessage);
+			Assert.Equal(0L, Ui.Sql("SELECT COUNT(*) FROM People"));
+		}
+
+		/// <summary>
+		/// A message box's caption and text.
+		/// </summary>
+		private static string Message(Form box)
+		{
+			return box.Text + ": " + box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+		}
+
+		/// <summary>
+		/// Closes the first message box that shows over the main window, then the main window
+		/// once no dialog is left over it.
+		/// </summary>
+		private static void CloseAfterMessage(frmMain main)
+		{
+			bool fAnswered = false;
+			Timer oTimer = new Timer();
+			oTimer.Interval = 100;
+			oTimer.Tick += delegate
+			{
+				foreach (Form oForm in Application.OpenForms)
+				{
+					if (oForm != main && oForm.TopLevel && oForm.Visible)
+					{
+						if (!fAnswered && oForm.GetType().Name == "MessageBoxForm")
+						{
+							fAnswered = true;
+							oForm.Close();
+						}
+						return;
+					}
+				}
+				if (fAnswered)
+				{
+					oTimer.Stop();
+					main.Close();
+				}
+			};
+			oTimer.Start();
+		}
+	}
+}
