@@ -102,6 +102,13 @@ namespace ApexCompanyCtls
 		}
 
 		/// <summary>
+		/// Removes what hangs on the entry that is being deleted; the connection is open.
+		/// </summary>
+		protected virtual void Deleting(SqlConnection connection, int id)
+		{
+		}
+
+		/// <summary>
 		/// Adds a labelled field under the name field.
 		/// </summary>
 		protected void AddField(string label, Control field)
@@ -286,6 +293,7 @@ namespace ApexCompanyCtls
 			m_oConnection.Open();
 			try
 			{
+				Deleting(m_oConnection, nID);
 				Data.Execute(m_oConnection, "DELETE FROM " + m_tTable + " WHERE ID = @ID", "@ID", nID);
 				Requery(m_oConnection, 0);
 			}

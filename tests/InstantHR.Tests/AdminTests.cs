@@ -2,7 +2,9 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using ApexBOs;
 using ApexCompanyCtls;
+using ApexSecurity;
 using ApexWizards;
 using Xunit;
 
@@ -60,6 +62,38 @@ namespace InstantHR.Tests
 			});
 			Assert.Contains("Row 4 ", tMessage);
 			Assert.Equal(0L, Ui.Sql("SELECT COUNT(*) FROM People"));
+		}
+
+		[Fact]
+		public void RestrictedGroupStopsItsMemberAddingAnEmployee()
+		{
+			Ui.NewDataFolder();
+			string tMessage = null;
+			Ui.StartMain(delegate(frmMain oMain)
+			{
+				Ui.WhenShown<frmSecurityGroups>(delegate(frmSecurityGroups oForm)
+				{
+					Ui.Find<TextBox>(oForm, "txtName").Text = "Clerks";
+					Ui.Find<Button>(oForm, "btnAdd").PerformClick();
+					foreach (ListViewItem oItem in Ui.Find<ListView>(oForm, "lvwRights").Items)
+					{
+						oItem.Selected = (int) oItem.Tag == (int) PermissionObjectEnum.PeopleTable;
+					}
+					Ui.Find<CheckBox>(oForm, "chkRead").Checked = true;
+					Ui.Find<TextBox>(oForm, "txtLogin").Text = Environment.UserName;
+					Ui.Find<Button>(oForm, "btnAddLogin").PerformClick();
+					Ui.Find<Button>(oForm, "btnClose").PerformClick();
+				});
+				Ui.Menu(oMain, "Company", "Security...").PerformClick();
+				Ui.WhenShown<Form>(delegate(Form oBox)
+				{
+					tMessage = Message(oBox);
+					oBox.Close();
+				});
+				Ui.Menu(oMain, "Employees", "Add Employee...").PerformClick();
+			});
+			Assert.Equal("Permission Denied: You lack create employee permission.", tMessage);
+			Assert.Equal("Clerks|1", Ui.Sql("SELECT g.Name || '|' || p.Rights FROM SecurityGroups g JOIN SecurityGroupPermissions p ON p.GroupID = g.ID JOIN Logins l ON l.GroupID = g.ID"));
 		}
 
 		/// <summary>
