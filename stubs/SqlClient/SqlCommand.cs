@@ -1,7 +1,9 @@
 // SQL Server stand-in: System.Data.SqlClient.SqlCommand, as InstantHR uses it.
 // It hands its work to SQLite through Mono.Data.Sqlite, after turning the few SQL Server
 // functions that have no standard form into SQLite's: SUSER_SNAME() and GETDATE() become
-// parameters, SCOPE_IDENTITY() and @@IDENTITY become last_insert_rowid().
+// parameters, SCOPE_IDENTITY() and @@IDENTITY become last_insert_rowid(), and
+// BACKUP DATABASE d TO DISK = @File becomes VACUUM INTO @File (a relative file goes to the
+// data folder, as SQL Server's goes to its backup folder).
 using System;
 using System.Data;
 using System.Text.RegularExpressions;
@@ -19,7 +21,7 @@ namespace System.Data.SqlClient
 
 		// A string literal (left as it is) or one of the functions to translate.
 		private static readonly Regex s_oFunctions = new Regex(
-			@"'(?:[^']|'')*'|\bSUSER_SNAME\s*\(\s*\)|\bSCOPE_IDENTITY\s*\(\s*\)|@@IDENTITY\b|\bGETDATE\s*\(\s*\)",
+			@"'(?:[^']|'')*'|\bSUSER_SNAME\s*\(\s*\)|\bSCOPE_IDENTITY\s*\(\s*\)|@@IDENTITY\b|\bGETDATE\s*\(\s*\)|\bBACKUP\s+DATABASE\s+\S+\s+TO\s+DISK\s*=",
 			RegexOptions.IgnoreCase | RegexOptions.CultureInvariant);
 
 		private string m_tCommandText = "";
@@ -178,6 +180,7 @@ namespace System.Data.SqlClient
 
 			bool fLogin = false;
 			bool fNow = false;
+			bool fBackup = false;
 			string tSql = s_oFunctions.Replace(m_tCommandText, delegate(Match oMatch)
 			{
 				string tMatch = oMatch.Value.ToUpperInvariant();
@@ -194,6 +197,11 @@ namespace System.Data.SqlClient
 				{
 					fNow = true;
 					return NowParameter;
+				}
+				if (tMatch.StartsWith("BACKUP"))
+				{
+					fBackup = true;
+					return "VACUUM INTO";
 				}
 				return "last_insert_rowid()";
 			});
@@ -212,7 +220,12 @@ namespace System.Data.SqlClient
 				{
 					tName = "@" + tName;
 				}
-				oCommand.Parameters.AddWithValue(tName, oParameter.Value == null ? DBNull.Value : oParameter.Value);
+				object oValue = oParameter.Value;
+				if (fBackup && oValue is string)
+				{
+					oValue = System.IO.Path.Combine(SqlConnection.DataFolder(), (string) oValue);
+				}
+				oCommand.Parameters.AddWithValue(tName, oValue == null ? DBNull.Value : oValue);
 			}
 			if (fLogin)
 			{

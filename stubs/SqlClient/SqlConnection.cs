@@ -202,7 +202,7 @@ namespace System.Data.SqlClient
 
 		//----- METHOD: DataFolder
 		// INSTANTHR_DATA, or InstantHR in the user's application-data folder.
-		private static string DataFolder()
+		internal static string DataFolder()
 		{
 			string tFolder = Environment.GetEnvironmentVariable("INSTANTHR_DATA");
 			if (tFolder == null || tFolder.Trim().Length == 0)

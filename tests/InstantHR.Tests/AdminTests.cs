@@ -96,6 +96,40 @@ namespace InstantHR.Tests
 			Assert.Equal("Clerks|1", Ui.Sql("SELECT g.Name || '|' || p.Rights FROM SecurityGroups g JOIN SecurityGroupPermissions p ON p.GroupID = g.ID JOIN Logins l ON l.GroupID = g.ID"));
 		}
 
+		[Fact]
+		public void BackupOpensAsADatabase()
+		{
+			Ui.NewDataFolder();
+			Ui.Sql("UPDATE Company SET Company = 'Backed Up'");
+			string tBackup = "InstantHR-Backup-" + DateTime.Today.ToString("yyyy-MM-dd");
+			object oCompany = null;
+			Ui.StartMain(delegate(frmMain oMain)
+			{
+				Ui.WhenShown<frmBackup>(delegate(frmBackup oBackup)
+				{
+					Ui.WhenShown<Form>(delegate(Form oBox) { oBox.Close(); });
+					Ui.Find<Button>(oBackup, "btnOK").PerformClick();
+				});
+				Ui.Menu(oMain, "File", "Back Up Database...").PerformClick();
+				Ui.WhenShown<frmLogon>(delegate(frmLogon oLogon)
+				{
+					Ui.Find<TextBox>(oLogon, "txtDatabase").Text = tBackup;
+					Ui.Find<Button>(oLogon, "btnConnect").PerformClick();
+				});
+				Ui.Menu(oMain, "File", "Reconnect to Database...").PerformClick();
+				oMain.Connection.Open();
+				try
+				{
+					oCompany = Data.Scalar(oMain.Connection, "SELECT Company FROM Company");
+				}
+				finally
+				{
+					oMain.Connection.Close();
+				}
+			});
+			Assert.Equal("Backed Up", oCompany);
+		}
+
 		/// <summary>
 		/// A message box's caption and text.
 		/// </summary>
