@@ -130,6 +130,37 @@ namespace InstantHR.Tests
 			Assert.Equal("Backed Up", oCompany);
 		}
 
+		[Fact]
+		public void ExportListsItsFieldsForTheChosenPeople()
+		{
+			Ui.NewDataFolder();
+			Ui.Sql("INSERT INTO Departments (ID, Name) VALUES (1, 'Sales'); INSERT INTO People (LastName, ListAs, WorkCity, RoleMask, ActiveEmployee, DepartmentID) VALUES " +
+				"('Cole', 'Cole', 'Hull', 1, 1, 1), ('Adams', 'Adams', 'Dover', 1, 1, 1), ('Baker', 'Baker', 'York', 1, 1, 0), ('Drew', 'Drew', 'Leeds', 1, 0, 1)");
+			string tText = null;
+			Ui.StartMain(delegate(frmMain oMain)
+			{
+				Ui.Menu(oMain, "Company", "Export", "Customize Export Interfaces...").PerformClick();
+				frmExports oExports = (frmExports) Array.Find(oMain.MdiChildren, delegate(Form o) { return o is frmExports; });
+				Ui.Find<TextBox>(oExports, "txtInterface").Text = "Payroll";
+				Ui.Find<TextBox>(oExports, "txtSeparator").Text = ";";
+				foreach (string tField in new string[] {"LastName", "WorkCity"})
+				{
+					Ui.Find<ComboBox>(oExports, "cboField").SelectedItem = tField;
+					Ui.Find<Button>(oExports, "btnAddField").PerformClick();
+				}
+				Ui.Find<Button>(oExports, "btnSave").PerformClick();
+				oExports.Close();
+				Ui.WhenShown<frmExportFilter>(delegate(frmExportFilter oFilter)
+				{
+					Ui.Find<ComboBox>(oFilter, "cboDepartment").SelectedIndex = 1;
+					Ui.Find<Button>(oFilter, "btnOK").PerformClick();
+				});
+				Ui.Menu(oMain, "Employees", "Export", "Payroll").PerformClick();
+				tText = Ui.Find<TextBox>(Array.Find(oMain.MdiChildren, delegate(Form o) { return o is frmHugeTextBox; }), "txtText").Text;
+			});
+			Assert.Equal("LastName;WorkCity\r\nAdams;Dover\r\nCole;Hull\r\n", tText);
+		}
+
 		/// <summary>
 		/// A message box's caption and text.
 		/// </summary>
