@@ -161,6 +161,30 @@ namespace InstantHR.Tests
 			Assert.Equal("LastName;WorkCity\r\nAdams;Dover\r\nCole;Hull\r\n", tText);
 		}
 
+		[Theory]
+		[InlineData("File|Mail Merge...")]
+		[InlineData("Employees|Mail Merge...")]
+		[InlineData("Leave|Mail Merge...")]
+		[InlineData("Benefits|Mail Merge Letter...")]
+		public void MailMergeWritesALetterForEachActiveEmployee(string menuPath)
+		{
+			string tFolder = Ui.NewDataFolder();
+			Ui.Sql("INSERT INTO People (FirstName, LastName, ListAs, RoleMask, ActiveEmployee, DOB) VALUES ('Ann', 'Adams', 'Adams, Ann', 1, 1, '1980-02-03 00:00:00'), " +
+				"('Bob', 'Baker', 'Baker, Bob', 1, 1, NULL), ('Cy', 'Cole', 'Cole, Cy', 1, 1, NULL), ('Di', 'Drew', 'Drew, Di', 1, 0, NULL)");
+			File.WriteAllText(Path.Combine(tFolder, "letter.txt"), "Dear «FirstName» «LastName», born «DOB».");
+			Ui.StartMain(delegate(frmMain oMain)
+			{
+				Ui.WhenShown<frmMailMergeOptions>(delegate(frmMailMergeOptions oForm)
+				{
+					Ui.Find<TextBox>(oForm, "txtTemplate").Text = Path.Combine(tFolder, "letter.txt");
+					Ui.Find<Button>(oForm, "btnOK").PerformClick();
+				});
+				Ui.Menu(oMain, menuPath.Split('|')).PerformClick();
+			});
+			Assert.Equal("Dear Ann Adams, born " + new DateTime(1980, 2, 3).ToShortDateString() + ".\fDear Bob Baker, born .\fDear Cy Cole, born .",
+				File.ReadAllText(Path.Combine(tFolder, "letter merged.txt")));
+		}
+
 		/// <summary>
 		/// A message box's caption and text.
 		/// </summary>
