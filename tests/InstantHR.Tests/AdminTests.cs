@@ -172,6 +172,7 @@ namespace InstantHR.Tests
 			Ui.Sql("INSERT INTO People (FirstName, LastName, ListAs, RoleMask, ActiveEmployee, DOB) VALUES ('Ann', 'Adams', 'Adams, Ann', 1, 1, '1980-02-03 00:00:00'), " +
 				"('Bob', 'Baker', 'Baker, Bob', 1, 1, NULL), ('Cy', 'Cole', 'Cole, Cy', 1, 1, NULL), ('Di', 'Drew', 'Drew, Di', 1, 0, NULL)");
 			File.WriteAllText(Path.Combine(tFolder, "letter.txt"), "Dear «FirstName» «LastName», born «DOB».");
+			Ui.FakeOpener();
 			Ui.StartMain(delegate(frmMain oMain)
 			{
 				Ui.WhenShown<frmMailMergeOptions>(delegate(frmMailMergeOptions oForm)
@@ -182,7 +183,7 @@ namespace InstantHR.Tests
 				Ui.Menu(oMain, menuPath.Split('|')).PerformClick();
 			});
 			Assert.Equal("Dear Ann Adams, born " + new DateTime(1980, 2, 3).ToShortDateString() + ".\fDear Bob Baker, born .\fDear Cy Cole, born .",
-				File.ReadAllText(Path.Combine(tFolder, "letter merged.txt")));
+				File.ReadAllText(Ui.Opened()));
 		}
 
 		/// <summary>

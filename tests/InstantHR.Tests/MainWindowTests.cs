@@ -17,7 +17,6 @@ namespace InstantHR.Tests
 	public class MainWindowTests
 	{
 		private const string Active = "Adams, Ann;Baker, Bob;Cole, Cy";
-		private static readonly string s_tOpened = Path.Combine(Path.GetTempPath(), "InstantHR.Tests", "opened.txt");
 		private string m_tMessage = "";
 
 		[Theory]
@@ -181,12 +180,12 @@ namespace InstantHR.Tests
 		{
 			string tFolder = Path.Combine(Path.GetTempPath(), "InstantHR.Tests", Guid.NewGuid().ToString("N"));
 			string tSeen = null;
-			FakeOpener();
+			Ui.FakeOpener();
 			Start(delegate(frmMain oMain)
 			{
 				oMain.CompanySettings.HRFolder = tFolder;
 				Click(oMain, tPath);
-				tSeen = tPath.Contains("Copy") ? Clipboard.GetText() : Opened() + Directory.Exists(Opened());
+				tSeen = tPath.Contains("Copy") ? Clipboard.GetText() : Ui.Opened() + Directory.Exists(Ui.Opened());
 			});
 			Assert.Equal(Path.Combine(tFolder, tPerson) + (tPath.Contains("Copy") ? "" : "True"), tSeen);
 		}
@@ -234,7 +233,7 @@ namespace InstantHR.Tests
 		public void PurchaseAndSupportOpenTheSettingsUrl(string tPath, string tSetting, string tQuery)
 		{
 			string tSeen = null;
-			FakeOpener();
+			Ui.FakeOpener();
 			Start(delegate(frmMain oMain)
 			{
 				oMain.CompanySettings.Key = "K 1";
@@ -251,7 +250,7 @@ namespace InstantHR.Tests
 				{
 					Click(oMain, tPath);
 				}
-				tSeen = Opened();
+				tSeen = Ui.Opened();
 			});
 			Assert.Equal(Browser.GetSetting(tSetting) + tQuery, tSeen);
 		}
@@ -378,27 +377,6 @@ namespace InstantHR.Tests
 				m_tMessage = oBox.Text + ": " + oBox.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(oBox);
 				oBox.AcceptButton.PerformClick();
 			});
-		}
-
-		// A stand-in xdg-open first on PATH writes what it is asked to open to s_tOpened.
-		private static void FakeOpener()
-		{
-			string tFolder = Path.GetDirectoryName(s_tOpened);
-			string tOpener = Path.Combine(tFolder, "xdg-open");
-			Directory.CreateDirectory(tFolder);
-			File.WriteAllText(tOpener, "#!/bin/sh\necho \"$1\" > " + s_tOpened + ".new && mv " + s_tOpened + ".new " + s_tOpened + "\n");
-			Process.Start("/bin/chmod", "+x " + tOpener).WaitForExit();
-			Environment.SetEnvironmentVariable("PATH", tFolder + ":" + Environment.GetEnvironmentVariable("PATH"));
-			File.Delete(s_tOpened);
-		}
-
-		private static string Opened()
-		{
-			for (int i = 0; i < 100 && !File.Exists(s_tOpened); i++)
-			{
-				System.Threading.Thread.Sleep(50);
-			}
-			return File.ReadAllText(s_tOpened).Trim();
 		}
 	}
 }

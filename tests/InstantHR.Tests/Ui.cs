@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using ApexSecurity;
@@ -19,6 +20,7 @@ namespace InstantHR.Tests
 	{
 		private static Exception s_oFailure;
 		private static string s_tFolder;
+		private static readonly string s_tOpened = Path.Combine(Path.GetTempPath(), "InstantHR.Tests", "opened.txt");
 
 		/// <summary>
 		/// A new data folder for this test (INSTANTHR_DATA) with a new database, made from the
@@ -197,6 +199,32 @@ namespace InstantHR.Tests
 					return oCommand.ExecuteScalar();
 				}
 			}
+		}
+
+		/// <summary>
+		/// Puts first on PATH a stand-in xdg-open that writes what it is asked to open where Opened reads it.
+		/// </summary>
+		public static void FakeOpener()
+		{
+			string tFolder = Path.GetDirectoryName(s_tOpened);
+			string tOpener = Path.Combine(tFolder, "xdg-open");
+			Directory.CreateDirectory(tFolder);
+			File.WriteAllText(tOpener, "#!/bin/sh\necho \"$1\" > " + s_tOpened + ".new && mv " + s_tOpened + ".new " + s_tOpened + "\n");
+			Process.Start("/bin/chmod", "+x " + tOpener).WaitForExit();
+			Environment.SetEnvironmentVariable("PATH", tFolder + ":" + Environment.GetEnvironmentVariable("PATH"));
+			File.Delete(s_tOpened);
+		}
+
+		/// <summary>
+		/// What the stand-in xdg-open was last asked to open.
+		/// </summary>
+		public static string Opened()
+		{
+			for (int i = 0; i < 100 && !File.Exists(s_tOpened); i++)
+			{
+				System.Threading.Thread.Sleep(50);
+			}
+			return File.ReadAllText(s_tOpened).Trim();
 		}
 	}
 }
