@@ -13,8 +13,7 @@ namespace ApexCompanyCtls
 	public class frmBackup : System.Windows.Forms.Form
 	{
 		private Label lblFile;
-		private TextBox txtFile;
-		private Button btnBrowse;
+		private ctlFileBox ctlFile;
 		private Button btnOK;
 		private Button btnCancel;
 		private SqlConnection m_oConnection;
@@ -27,13 +26,13 @@ namespace ApexCompanyCtls
 		public void Start(SqlConnection connection, Form owner)
 		{
 			m_oConnection = connection;
-			txtFile.Text = connection.Database + "-Backup-" + DateTime.Today.ToString("yyyy-MM-dd") + ".db";
+			ctlFile.FileName = connection.Database + "-Backup-" + DateTime.Today.ToString("yyyy-MM-dd") + ".db";
 			ShowDialog(owner);
 		}
 
 		private void btnOK_Click(object sender, EventArgs e)
 		{
-			string tFile = txtFile.Text.Trim();
+			string tFile = ctlFile.FileName;
 			m_oConnection.Open();
 			try
 			{
@@ -52,37 +51,20 @@ namespace ApexCompanyCtls
 			DialogResult = DialogResult.OK;
 		}
 
-		private void btnBrowse_Click(object sender, EventArgs e)
-		{
-			SaveFileDialog oDialog = new SaveFileDialog();
-			oDialog.FileName = txtFile.Text;
-			if (oDialog.ShowDialog(this) == DialogResult.OK)
-			{
-				txtFile.Text = oDialog.FileName;
-			}
-		}
-
 		private void InitializeComponent()
 		{
 			this.lblFile = new Label();
-			this.txtFile = new TextBox();
-			this.btnBrowse = new Button();
+			this.ctlFile = new ctlFileBox();
 			this.btnOK = new Button();
 			this.btnCancel = new Button();
 			this.SuspendLayout();
 			this.lblFile.Location = new System.Drawing.Point(8, 12);
 			this.lblFile.Size = new System.Drawing.Size(80, 16);
 			this.lblFile.Text = "&Back up to:";
-			this.txtFile.Location = new System.Drawing.Point(88, 8);
-			this.txtFile.Name = "txtFile";
-			this.txtFile.Size = new System.Drawing.Size(240, 20);
-			this.txtFile.TabIndex = 1;
-			this.btnBrowse.Location = new System.Drawing.Point(334, 7);
-			this.btnBrowse.Name = "btnBrowse";
-			this.btnBrowse.Size = new System.Drawing.Size(75, 23);
-			this.btnBrowse.TabIndex = 2;
-			this.btnBrowse.Text = "B&rowse...";
-			this.btnBrowse.Click += new EventHandler(this.btnBrowse_Click);
+			this.ctlFile.Location = new System.Drawing.Point(88, 7);
+			this.ctlFile.Name = "ctlFile";
+			this.ctlFile.Save = true;
+			this.ctlFile.TabIndex = 1;
 			this.btnOK.Location = new System.Drawing.Point(253, 44);
 			this.btnOK.Name = "btnOK";
 			this.btnOK.Size = new System.Drawing.Size(75, 23);
@@ -98,7 +80,7 @@ namespace ApexCompanyCtls
 			this.AcceptButton = this.btnOK;
 			this.CancelButton = this.btnCancel;
 			this.ClientSize = new System.Drawing.Size(418, 76);
-			this.Controls.AddRange(new Control[] {this.lblFile, this.txtFile, this.btnBrowse, this.btnOK, this.btnCancel});
+			this.Controls.AddRange(new Control[] {this.lblFile, this.ctlFile, this.btnOK, this.btnCancel});
 			this.FormBorderStyle = FormBorderStyle.FixedDialog;
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;

@@ -19,8 +19,7 @@ namespace ApexCompanyCtls
 	public class frmEmployeeImport : System.Windows.Forms.Form
 	{
 		private Label lblFile;
-		private TextBox txtFile;
-		private Button btnBrowse;
+		private ctlFileBox ctlFile;
 		private Label lblMap;
 		private Panel pnlMap;
 		private Button btnOK;
@@ -53,15 +52,15 @@ namespace ApexCompanyCtls
 		/// Reads the file and offers a field for each of its columns, the one of the same name
 		/// (spaces aside) picked.
 		/// </summary>
-		private void txtFile_TextChanged(object sender, EventArgs e)
+		private void ctlFile_FileChanged(object sender, EventArgs e)
 		{
 			pnlMap.Controls.Clear();
 			m_rgRows.Clear();
-			if (!File.Exists(txtFile.Text))
+			if (!File.Exists(ctlFile.FileName))
 			{
 				return;
 			}
-			foreach (string tLine in File.ReadAllLines(txtFile.Text))
+			foreach (string tLine in File.ReadAllLines(ctlFile.FileName))
 			{
 				if (tLine.Trim().Length > 0)
 				{
@@ -215,40 +214,23 @@ namespace ApexCompanyCtls
 			Data.Execute(transaction, "INSERT INTO People (" + tColumns + ", ListAs, FullName) VALUES (" + tParameters + ", @ListAs, @FullName)", rgArgs.ToArray());
 		}
 
-		private void btnBrowse_Click(object sender, EventArgs e)
-		{
-			OpenFileDialog oDialog = new OpenFileDialog();
-			oDialog.Filter = "Comma-separated files (*.csv;*.txt)|*.csv;*.txt|All files (*.*)|*.*";
-			if (oDialog.ShowDialog(this) == DialogResult.OK)
-			{
-				txtFile.Text = oDialog.FileName;
-			}
-		}
-
 		private void InitializeComponent()
 		{
 			this.lblFile = new Label();
-			this.txtFile = new TextBox();
-			this.btnBrowse = new Button();
+			this.ctlFile = new ctlFileBox();
 			this.lblMap = new Label();
 			this.pnlMap = new Panel();
 			this.btnOK = new Button();
 			this.btnCancel = new Button();
 			this.SuspendLayout();
 			this.lblFile.Location = new System.Drawing.Point(8, 12);
-			this.lblFile.Size = new System.Drawing.Size(60, 16);
+			this.lblFile.Size = new System.Drawing.Size(40, 16);
 			this.lblFile.Text = "&File:";
-			this.txtFile.Location = new System.Drawing.Point(68, 8);
-			this.txtFile.Name = "txtFile";
-			this.txtFile.Size = new System.Drawing.Size(220, 20);
-			this.txtFile.TabIndex = 1;
-			this.txtFile.TextChanged += new EventHandler(this.txtFile_TextChanged);
-			this.btnBrowse.Location = new System.Drawing.Point(294, 7);
-			this.btnBrowse.Name = "btnBrowse";
-			this.btnBrowse.Size = new System.Drawing.Size(75, 23);
-			this.btnBrowse.TabIndex = 2;
-			this.btnBrowse.Text = "&Browse...";
-			this.btnBrowse.Click += new EventHandler(this.btnBrowse_Click);
+			this.ctlFile.Filter = "Comma-separated files (*.csv;*.txt)|*.csv;*.txt|All files (*.*)|*.*";
+			this.ctlFile.Location = new System.Drawing.Point(48, 7);
+			this.ctlFile.Name = "ctlFile";
+			this.ctlFile.TabIndex = 1;
+			this.ctlFile.FileChanged += new EventHandler(this.ctlFile_FileChanged);
 			this.lblMap.Location = new System.Drawing.Point(8, 40);
 			this.lblMap.Size = new System.Drawing.Size(360, 16);
 			this.lblMap.Text = "The file's columns (first row) and the person field each goes to:";
@@ -272,7 +254,7 @@ namespace ApexCompanyCtls
 			this.btnCancel.Text = "Cancel";
 			this.CancelButton = this.btnCancel;
 			this.ClientSize = new System.Drawing.Size(378, 322);
-			this.Controls.AddRange(new Control[] {this.lblFile, this.txtFile, this.btnBrowse, this.lblMap, this.pnlMap, this.btnOK, this.btnCancel});
+			this.Controls.AddRange(new Control[] {this.lblFile, this.ctlFile, this.lblMap, this.pnlMap, this.btnOK, this.btnCancel});
 			this.FormBorderStyle = FormBorderStyle.FixedDialog;
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;

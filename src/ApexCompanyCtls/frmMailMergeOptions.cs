@@ -20,8 +20,7 @@ namespace ApexCompanyCtls
 	public class frmMailMergeOptions : System.Windows.Forms.Form
 	{
 		private Label lblTemplate;
-		private TextBox txtTemplate;
-		private Button btnBrowse;
+		private ctlFileBox ctlTemplate;
 		private GroupBox grpPeople;
 		private RadioButton rbAll;
 		private RadioButton rbDepartment;
@@ -58,7 +57,7 @@ namespace ApexCompanyCtls
 		/// </summary>
 		private void btnOK_Click(object sender, EventArgs e)
 		{
-			string tTemplate = txtTemplate.Text.Trim();
+			string tTemplate = ctlTemplate.FileName;
 			if (!File.Exists(tTemplate))
 			{
 				StandardMsgs.Warn(this, "Pick the letter template, a text file, first.", this.Text);
@@ -97,21 +96,10 @@ namespace ApexCompanyCtls
 			DialogResult = DialogResult.OK;
 		}
 
-		private void btnBrowse_Click(object sender, EventArgs e)
-		{
-			OpenFileDialog oDialog = new OpenFileDialog();
-			oDialog.Filter = "Text files (*.txt)|*.txt|All files (*.*)|*.*";
-			if (oDialog.ShowDialog(this) == DialogResult.OK)
-			{
-				txtTemplate.Text = oDialog.FileName;
-			}
-		}
-
 		private void InitializeComponent()
 		{
 			this.lblTemplate = new Label();
-			this.txtTemplate = new TextBox();
-			this.btnBrowse = new Button();
+			this.ctlTemplate = new ctlFileBox();
 			this.grpPeople = new GroupBox();
 			this.rbAll = new RadioButton();
 			this.rbDepartment = new RadioButton();
@@ -123,18 +111,12 @@ namespace ApexCompanyCtls
 			this.grpPeople.SuspendLayout();
 			this.SuspendLayout();
 			this.lblTemplate.Location = new System.Drawing.Point(8, 12);
-			this.lblTemplate.Size = new System.Drawing.Size(100, 16);
-			this.lblTemplate.Text = "Letter &template:";
-			this.txtTemplate.Location = new System.Drawing.Point(108, 8);
-			this.txtTemplate.Name = "txtTemplate";
-			this.txtTemplate.Size = new System.Drawing.Size(220, 20);
-			this.txtTemplate.TabIndex = 1;
-			this.btnBrowse.Location = new System.Drawing.Point(334, 7);
-			this.btnBrowse.Name = "btnBrowse";
-			this.btnBrowse.Size = new System.Drawing.Size(75, 23);
-			this.btnBrowse.TabIndex = 2;
-			this.btnBrowse.Text = "&Browse...";
-			this.btnBrowse.Click += new EventHandler(this.btnBrowse_Click);
+			this.lblTemplate.Size = new System.Drawing.Size(80, 16);
+			this.lblTemplate.Text = "&Template:";
+			this.ctlTemplate.Filter = "Text files (*.txt)|*.txt|All files (*.*)|*.*";
+			this.ctlTemplate.Location = new System.Drawing.Point(88, 7);
+			this.ctlTemplate.Name = "ctlTemplate";
+			this.ctlTemplate.TabIndex = 1;
 			this.rbAll.Checked = true;
 			this.rbAll.Location = new System.Drawing.Point(12, 20);
 			this.rbAll.Name = "rbAll";
@@ -173,7 +155,7 @@ namespace ApexCompanyCtls
 			this.btnCancel.Text = "Cancel";
 			this.CancelButton = this.btnCancel;
 			this.ClientSize = new System.Drawing.Size(418, 190);
-			this.Controls.AddRange(new Control[] {this.lblTemplate, this.txtTemplate, this.btnBrowse, this.grpPeople, this.btnOK, this.btnCancel});
+			this.Controls.AddRange(new Control[] {this.lblTemplate, this.ctlTemplate, this.grpPeople, this.btnOK, this.btnCancel});
 			this.FormBorderStyle = FormBorderStyle.FixedDialog;
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;

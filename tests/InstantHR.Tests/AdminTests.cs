@@ -177,7 +177,7 @@ namespace InstantHR.Tests
 			{
 				Ui.WhenShown<frmMailMergeOptions>(delegate(frmMailMergeOptions oForm)
 				{
-					Ui.Find<TextBox>(oForm, "txtTemplate").Text = Path.Combine(tFolder, "letter.txt");
+					Ui.Find<TextBox>(oForm, "txtFile").Text = Path.Combine(tFolder, "letter.txt");
 					Ui.Find<Button>(oForm, "btnOK").PerformClick();
 				});
 				Ui.Menu(oMain, menuPath.Split('|')).PerformClick();
