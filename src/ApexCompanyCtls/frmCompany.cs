@@ -95,9 +95,9 @@ namespace ApexCompanyCtls
 		}
 
 		/// <summary>
-		/// A labelled text box on the given row of a tab.
+		/// A labelled text box on the given row of a tab (or of the company setup wizard's step).
 		/// </summary>
-		private TextBox NewTextField(TabPage page, int row, string label, string name, int width, int maxLength)
+		internal static TextBox NewTextField(Control page, int row, string label, string name, int width, int maxLength)
 		{
 			Label oLabel = new Label();
 			oLabel.Location = new System.Drawing.Point(8, 12 + 26 * row);

@@ -2,6 +2,7 @@ using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using ApexBOs;
+using ApexCompanyCtls;
 using ApexHRClasses;
 
 namespace ApexWizards
@@ -166,22 +167,6 @@ namespace ApexWizards
 		}
 
 		/// <summary>
-		/// A label and a field on a step, at row row.
-		/// </summary>
-		private static void AddRow(Control step, string label, Control field, int row)
-		{
-			Label oLabel = new Label();
-			oLabel.Location = new System.Drawing.Point(0, row * 28 + 4);
-			oLabel.Size = new System.Drawing.Size(110, 16);
-			oLabel.Text = label;
-			field.Location = new System.Drawing.Point(112, row * 28);
-			field.Size = new System.Drawing.Size(260, 20);
-			field.TabIndex = step.Controls.Count;
-			step.Controls.Add(oLabel);
-			step.Controls.Add(field);
-		}
-
-		/// <summary>
 		/// A step with a note above a box of names, one a line.
 		/// </summary>
 		private static Panel NewNamesStep(TextBox names, string name, string note)
@@ -206,14 +191,6 @@ namespace ApexWizards
 		{
 			this.lblStep = new Label();
 			this.pnlCompany = new Panel();
-			this.txtCompany = new TextBox();
-			this.txtAddress1 = new TextBox();
-			this.txtAddress2 = new TextBox();
-			this.txtCity = new TextBox();
-			this.txtState = new TextBox();
-			this.txtZip = new TextBox();
-			this.txtCountry = new TextBox();
-			this.txtPhone = new TextBox();
 			this.txtDepartments = new TextBox();
 			this.txtLocations = new TextBox();
 			this.pnlNext = new Panel();
@@ -225,22 +202,14 @@ namespace ApexWizards
 			this.lblStep.Location = new System.Drawing.Point(12, 12);
 			this.lblStep.Name = "lblStep";
 			this.lblStep.Size = new System.Drawing.Size(372, 20);
-			this.txtCompany.Name = "txtCompany";
-			this.txtAddress1.Name = "txtAddress1";
-			this.txtAddress2.Name = "txtAddress2";
-			this.txtCity.Name = "txtCity";
-			this.txtState.Name = "txtState";
-			this.txtZip.Name = "txtZip";
-			this.txtCountry.Name = "txtCountry";
-			this.txtPhone.Name = "txtPhone";
-			AddRow(this.pnlCompany, "&Company name:", this.txtCompany, 0);
-			AddRow(this.pnlCompany, "&Address:", this.txtAddress1, 1);
-			AddRow(this.pnlCompany, "", this.txtAddress2, 2);
-			AddRow(this.pnlCompany, "C&ity:", this.txtCity, 3);
-			AddRow(this.pnlCompany, "&State:", this.txtState, 4);
-			AddRow(this.pnlCompany, "&Zip:", this.txtZip, 5);
-			AddRow(this.pnlCompany, "C&ountry:", this.txtCountry, 6);
-			AddRow(this.pnlCompany, "&Phone:", this.txtPhone, 7);
+			this.txtCompany = frmCompany.NewTextField(this.pnlCompany, 0, "&Company name:", "txtCompany", 260, 100);
+			this.txtAddress1 = frmCompany.NewTextField(this.pnlCompany, 1, "&Address:", "txtAddress1", 260, 100);
+			this.txtAddress2 = frmCompany.NewTextField(this.pnlCompany, 2, "", "txtAddress2", 260, 100);
+			this.txtCity = frmCompany.NewTextField(this.pnlCompany, 3, "C&ity:", "txtCity", 260, 100);
+			this.txtState = frmCompany.NewTextField(this.pnlCompany, 4, "&State:", "txtState", 260, 100);
+			this.txtZip = frmCompany.NewTextField(this.pnlCompany, 5, "&Zip:", "txtZip", 260, 100);
+			this.txtCountry = frmCompany.NewTextField(this.pnlCompany, 6, "C&ountry:", "txtCountry", 260, 100);
+			this.txtPhone = frmCompany.NewTextField(this.pnlCompany, 7, "&Phone:", "txtPhone", 260, 100);
 			this.pnlCompany.Name = "pnlCompany";
 			string[] rgChoices = new string[] {"Nothing more for now", "Set up leave (the Leave Setup Wizard)", "Change more company settings",
 				"Import employees from a comma-separated file", "Add employees one at a time", "Hire employees from the people grid"};
