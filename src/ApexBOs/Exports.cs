@@ -38,7 +38,12 @@ namespace ApexBOs
 			{
 				foreach (DataRow oRow in Data.Table(connection, "SELECT " + string.Join(", ", rgFields) + " FROM People WHERE ID IN (SELECT PersonID FROM BatchPeople WHERE BatchID = @BatchID) ORDER BY ListAs", "@BatchID", batchID).Rows)
 				{
-					oText.Append(string.Join(tSeparator, Array.ConvertAll(oRow.ItemArray, new Converter<object, string>(Convert.ToString)))).Append("\r\n");
+					oText.Append(string.Join(tSeparator, Array.ConvertAll(oRow.ItemArray, delegate(object oValue)
+					{
+						// A value holding the separator or a quote goes in quotes, its quotes doubled.
+						string tValue = Convert.ToString(oValue);
+						return tSeparator.Length > 0 && (tValue.Contains(tSeparator) || tValue.Contains("\"")) ? "\"" + tValue.Replace("\"", "\"\"") + "\"" : tValue;
+					}))).Append("\r\n");
 				}
 			}
 			return oText.ToString();

@@ -135,7 +135,7 @@ namespace InstantHR.Tests
 		{
 			Ui.NewDataFolder();
 			Ui.Sql("INSERT INTO Departments (ID, Name) VALUES (1, 'Sales'); INSERT INTO People (LastName, ListAs, WorkCity, RoleMask, ActiveEmployee, DepartmentID) VALUES " +
-				"('Cole', 'Cole', 'Hull', 1, 1, 1), ('Adams', 'Adams', 'Dover', 1, 1, 1), ('Baker', 'Baker', 'York', 1, 1, 0), ('Drew', 'Drew', 'Leeds', 1, 0, 1)");
+				"('Cole', 'Cole', 'Hull; East', 1, 1, 1), ('Adams', 'Adams', 'Dover', 1, 1, 1), ('Baker', 'Baker', 'York', 1, 1, 0), ('Drew', 'Drew', 'Leeds', 1, 0, 1)");
 			string tText = null;
 			Ui.StartMain(delegate(frmMain oMain)
 			{
@@ -158,7 +158,7 @@ namespace InstantHR.Tests
 				Ui.Menu(oMain, "Employees", "Export", "Payroll").PerformClick();
 				tText = Ui.Find<TextBox>(Array.Find(oMain.MdiChildren, delegate(Form o) { return o is frmHugeTextBox; }), "txtText").Text;
 			});
-			Assert.Equal("LastName;WorkCity\r\nAdams;Dover\r\nCole;Hull\r\n", tText);
+			Assert.Equal("LastName;WorkCity\r\nAdams;Dover\r\nCole;\"Hull; East\"\r\n", tText);
 		}
 
 		[Theory]
