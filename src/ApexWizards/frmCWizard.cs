@@ -202,7 +202,7 @@ namespace ApexWizards
 			this.lblStep.Location = new System.Drawing.Point(12, 12);
 			this.lblStep.Name = "lblStep";
 			this.lblStep.Size = new System.Drawing.Size(372, 20);
-			this.txtCompany = frmCompany.NewTextField(this.pnlCompany, 0, "&Company name:", "txtCompany", 260, 100);
+			this.txtCompany = frmCompany.NewTextField(this.pnlCompany, 0, "&Company:", "txtCompany", 260, 100);
 			this.txtAddress1 = frmCompany.NewTextField(this.pnlCompany, 1, "&Address:", "txtAddress1", 260, 100);
 			this.txtAddress2 = frmCompany.NewTextField(this.pnlCompany, 2, "", "txtAddress2", 260, 100);
 			this.txtCity = frmCompany.NewTextField(this.pnlCompany, 3, "C&ity:", "txtCity", 260, 100);
