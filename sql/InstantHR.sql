@@ -26,7 +26,7 @@ CREATE TABLE Company
 );
 
 INSERT INTO Company (Company, Product, Currency, [Key], ShowWizardOnStartup, Address1, Address2, City, State, Zip, Country, Phone, HRFolder, Reminders, ReminderDays)
-VALUES ('My Company', 'HR', '$', '', 0, '', '', '', '', '', '', '', '', 0, 0);
+VALUES ('My Company', 'HR', '$', '', 1, '', '', '', '', '', '', '', '', 0, 0);
 
 -- One row a person, with every single-valued field. RoleMask: 1 employee, 2 applicant,
 -- 4 recruiter, 8 physician. A null date is an empty date.
@@ -144,7 +144,8 @@ CREATE TABLE Exports
 (
 	ID INTEGER PRIMARY KEY,
 	Interface VARCHAR(100),
-	ShowFilter BIT DEFAULT 0
+	ShowFilter BIT DEFAULT 0,
+	Separator VARCHAR(10) DEFAULT ','
 );
 
 -- Security: a login in a group gets the group's rights; a login in no group has every right.
@@ -262,3 +263,7 @@ CREATE TABLE Tasks (ID INTEGER PRIMARY KEY, Subject VARCHAR(200), Due DATETIME, 
 CREATE TABLE Accounts (ID INTEGER PRIMARY KEY, Name VARCHAR(100), Number VARCHAR(20), AccountType VARCHAR(20));
 CREATE TABLE PayrollChecks (ID INTEGER PRIMARY KEY, PersonID INT, PayDate DATETIME, Amount DECIMAL(19,4));
 CREATE TABLE ApplicantStages (ID INTEGER PRIMARY KEY, Name VARCHAR(100));
+
+-- ADMIN: a new database opens the company setup wizard until it is finished. Each export
+-- interface has a separator and its People columns (Field) in order (Position).
+CREATE TABLE ExportFields (ExportID INT, Position INT, Field VARCHAR(50));

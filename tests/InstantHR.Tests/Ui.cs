@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using ApexSecurity;
@@ -19,17 +20,23 @@ namespace InstantHR.Tests
 	{
 		private static Exception s_oFailure;
 		private static string s_tFolder;
+		private static readonly string s_tOpened = Path.Combine(Path.GetTempPath(), "InstantHR.Tests", "opened.txt");
 
 		/// <summary>
-		/// A new, empty data folder for this test (INSTANTHR_DATA).
+		/// A new data folder for this test (INSTANTHR_DATA) with a new database, made from the
+		/// program's script, whose company setup wizard does not open at start unless showWizard.
 		/// </summary>
-		public static string NewDataFolder()
+		public static string NewDataFolder(bool showWizard = false)
 		{
 			string tFolder = Path.Combine(Path.GetTempPath(), "InstantHR.Tests", Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(tFolder);
 			s_tFolder = tFolder;
 			Environment.SetEnvironmentVariable("INSTANTHR_DATA", tFolder);
 			s_oFailure = null;
+			if (!showWizard)
+			{
+				Sql(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sql", "InstantHR.sql")) + "\nUPDATE Company SET ShowWizardOnStartup = 0;");
+			}
 			return tFolder;
 		}
 
@@ -192,6 +199,32 @@ namespace InstantHR.Tests
 					return oCommand.ExecuteScalar();
 				}
 			}
+		}
+
+		/// <summary>
+		/// Puts first on PATH a stand-in xdg-open that writes what it is asked to open where Opened reads it.
+		/// </summary>
+		public static void FakeOpener()
+		{
+			string tFolder = Path.GetDirectoryName(s_tOpened);
+			string tOpener = Path.Combine(tFolder, "xdg-open");
+			Directory.CreateDirectory(tFolder);
+			File.WriteAllText(tOpener, "#!/bin/sh\necho \"$1\" > " + s_tOpened + ".new && mv " + s_tOpened + ".new " + s_tOpened + "\n");
+			Process.Start("/bin/chmod", "+x " + tOpener).WaitForExit();
+			Environment.SetEnvironmentVariable("PATH", tFolder + ":" + Environment.GetEnvironmentVariable("PATH"));
+			File.Delete(s_tOpened);
+		}
+
+		/// <summary>
+		/// What the stand-in xdg-open was last asked to open.
+		/// </summary>
+		public static string Opened()
+		{
+			for (int i = 0; i < 100 && !File.Exists(s_tOpened); i++)
+			{
+				System.Threading.Thread.Sleep(50);
+			}
+			return File.ReadAllText(s_tOpened).Trim();
 		}
 	}
 }
