@@ -268,13 +268,14 @@ namespace ApexBaseCtls
 
 		/// <summary>
 		/// Shows no rows. The grid is given an empty table rather than none: Mono's DataGrid
-		/// fails when it loses the focus with no data source.
+		/// fails when it loses the focus with no data source. The styles go after the table does,
+		/// so that Mono's grid drops its current style and takes the next one bound by name.
 		/// </summary>
 		public void Clear()
 		{
 			EndEdit(true);
-			dataGrid1.TableStyles.Clear();
 			dataGrid1.DataSource = new DataTable();
+			dataGrid1.TableStyles.Clear();
 		}
 
 		/// <summary>

@@ -1,0 +1,29 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using ApexBaseCtls;
+using Xunit;
+
+namespace InstantHR.Tests
+{
+	/// <summary>
+	/// Faults seen when the delivered jobs were run as a user would (issue 11).
+	/// </summary>
+	public class FixesTests
+	{
+		[Fact]
+		public void ListTabShowsItsColumnsAfterRefresh()
+		{
+			PersonTests.WithAnn(false, delegate(frmMain oMain, frmPerson oPerson, int nID)
+			{
+				PersonTests.Tab(oPerson, "tpEmployers");
+				ctlAxGrid oGrid = Ui.Find<ctlAxGrid>(oPerson, "ctlEmployers1");
+				int nColumns = oGrid.DataGrid.VisibleColumnCount;
+				PersonTests.Click(oPerson, "btnRefresh");
+				Application.DoEvents();
+				Assert.True(nColumns > 0);
+				Assert.Equal(nColumns, oGrid.DataGrid.VisibleColumnCount);
+			});
+		}
+	}
+}
