@@ -63,6 +63,7 @@ namespace ApexSecurity
 		{
 			string tConnection = "Data Source=" + txtServer.Text + ";Initial Catalog=" + txtDatabase.Text + ";" +
 				(chkSSPI.Checked ? "Integrated Security=SSPI" : "User ID=" + txtLogin.Text + ";Password=" + txtPassword.Text);
+			string tOld = m_oConnection.ConnectionString;
 			try
 			{
 				m_oConnection.ConnectionString = tConnection;
@@ -71,6 +72,7 @@ namespace ApexSecurity
 			}
 			catch (Exception ex)
 			{
+				m_oConnection.ConnectionString = tOld;
 				lblMessage.Text = "Could not connect: " + ex.Message;
 				return;
 			}

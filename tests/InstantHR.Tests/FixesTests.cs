@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ApexBaseCtls;
+using ApexSecurity;
 using Xunit;
 
 namespace InstantHR.Tests
@@ -24,6 +25,27 @@ namespace InstantHR.Tests
 				Assert.True(nColumns > 0);
 				Assert.Equal(nColumns, oGrid.DataGrid.VisibleColumnCount);
 			});
+		}
+
+		[Fact]
+		public void FailedReconnectCancelledKeepsTheConnection()
+		{
+			string tSeen = null;
+			Ui.NewDataFolder();
+			Ui.StartMain(delegate(frmMain oMain)
+			{
+				string tBefore = oMain.Connection.ConnectionString;
+				Ui.WhenShown<frmLogon>(delegate(frmLogon oLogon)
+				{
+					Ui.Find<TextBox>(oLogon, "txtDatabase").Text = "";
+					Ui.Find<Button>(oLogon, "btnConnect").PerformClick();
+					Ui.Find<Button>(oLogon, "btnCancel").PerformClick();
+				});
+				Ui.Menu(oMain, "File", "Reconnect to Database...").PerformClick();
+				tSeen = oMain.Connection.ConnectionString == tBefore ? "kept" : oMain.Connection.ConnectionString;
+				oMain.Connection.ConnectionString = tBefore;
+			});
+			Assert.Equal("kept", tSeen);
 		}
 	}
 }
