@@ -598,7 +598,7 @@ namespace InstantHR {
                 if (oChild is ApexActivitiesCtls.frmTasks) {
                     fTodosOpen = true;
                 }
-                if (oChild is frmPerson) {
+                if (oChild is frmPerson && ((frmPerson)oChild).ShownAtClose) {
                     nPersonOpen.ID = ((frmPerson)oChild).PersonID;
                 }
             }

@@ -97,6 +97,9 @@ namespace InstantHR
 		/// </summary>
 		private void frmMain_Closed(object sender, System.EventArgs e)
 		{
+			// Mono's Application.Exit raises Closing again once the children are gone; the
+			// settings saved by the first Closing stand.
+			Closing -= new System.ComponentModel.CancelEventHandler(frmMain_Closing);
 			Application.Exit();
 		}
 

@@ -21,6 +21,8 @@ namespace InstantHR
 {
 	public partial class frmPerson : System.Windows.Forms.Form
 	{
+		private bool m_fShownAtClose;
+
 		//===============================================
 		private void frmPerson_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
@@ -69,6 +71,20 @@ namespace InstantHR
                 m_oGridLock.UnlockRowInGrid(m_iPersonID);
 			}
         }
+
+		/// <summary>
+		/// Whether the window was shown when last asked to close: one hidden for reuse was not.
+		/// </summary>
+		public bool ShownAtClose
+		{
+			get { return m_fShownAtClose; }
+		}
+
+		protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
+		{
+			m_fShownAtClose = Visible;
+			base.OnClosing(e);
+		}
 
 		/// <summary>
 		/// When the main window closes, a person window that hid itself above lets it close.

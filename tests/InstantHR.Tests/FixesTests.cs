@@ -47,5 +47,31 @@ namespace InstantHR.Tests
 			});
 			Assert.Equal("kept", tSeen);
 		}
+
+		[Theory]
+		[InlineData(false, "grid 1 ")]
+		[InlineData(true, "grid ")]
+		public void NextStartReopensTheGridAndThePersonOpenAtExit(bool fClosePerson, string tExpected)
+		{
+			string tSeen = "";
+			PersonTests.WithAnn(false, delegate(frmMain oMain, frmPerson oPerson, int nID)
+			{
+				Ui.Menu(oMain, "Employees", "People Grid...").PerformClick();
+				if (fClosePerson)
+				{
+					PersonTests.Click(oPerson, "btnClose");
+				}
+				Ui.Menu(oMain, "File", "Exit").PerformClick();
+			});
+			Ui.RunMain(delegate(frmMain oMain)
+			{
+				foreach (Form oForm in oMain.MdiChildren)
+				{
+					tSeen += !oForm.Visible ? "" : oForm is frmPeopleGrid ? "grid " : oForm is frmPerson ? ((frmPerson) oForm).PersonID + " " : oForm.Name;
+				}
+				oMain.Close();
+			});
+			Assert.Equal(tExpected, tSeen);
+		}
 	}
 }
