@@ -341,12 +341,13 @@ namespace InstantHR
 		}
 
 		/// <summary>
-		/// The menu check mark is taken from the toolbar's actual state, so the two stay in step.
+		/// The menu check mark is taken from the state asked for: the toolbar's Visible reads false
+		/// until the window shows.
 		/// </summary>
 		private void SetToolBarVisible(bool visible)
 		{
 			toolBar1.Visible = visible;
-			mnuQuickToolbar.Checked = toolBar1.Visible;
+			mnuQuickToolbar.Checked = visible;
 		}
 
 		private void mnuMostTruant_Click(object sender, System.EventArgs e)

@@ -73,5 +73,17 @@ namespace InstantHR.Tests
 			});
 			Assert.Equal(tExpected, tSeen);
 		}
+
+		[Fact]
+		public void ToolbarMenuIsTickedAtStartWhileTheToolbarShows()
+		{
+			string tSeen = null;
+			Ui.NewDataFolder();
+			Ui.StartMain(delegate(frmMain oMain)
+			{
+				tSeen = Ui.Find<ToolBar>(oMain, "toolBar1").Visible + " " + Ui.Menu(oMain, "View", "Instant Toolbar").Checked;
+			});
+			Assert.Equal("True True", tSeen);
+		}
 	}
 }
