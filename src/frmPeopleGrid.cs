@@ -32,6 +32,12 @@ namespace InstantHR
 			// Required for Windows Form Designer support
 			//
 			InitializeComponent();
+			// Mono lays the bottom-right buttons out against the scrolled area, and scales the
+			// form while it opens maximized, which leaves them past its edge: neither is wanted.
+#pragma warning disable 618
+			AutoScale = false;
+#pragma warning restore 618
+			AutoScroll = false;
 		}
 
         public void Show(System.Windows.Forms.Form parent)

@@ -85,5 +85,28 @@ namespace InstantHR.Tests
 			});
 			Assert.Equal("True True", tSeen);
 		}
+
+		[Fact]
+		public void PeopleGridButtonsStayInTheCornerWhenOpenedMaximized()
+		{
+			string tSeen = "";
+			Ui.NewDataFolder();
+			Ui.StartMain(delegate(frmMain oMain)
+			{
+				Ui.Menu(oMain, "Employees", "People Grid...").PerformClick();
+				foreach (Form oGrid in oMain.MdiChildren)
+				{
+					for (int i = 0; i < 2 && oGrid is frmPeopleGrid; i++)
+					{
+						Application.DoEvents();
+						Button oClose = Ui.Find<Button>(oGrid, "btnClose");
+						tSeen += oGrid.WindowState + " " + (oGrid.ClientSize.Width - oClose.Right) + "," + (oGrid.ClientSize.Height - oClose.Bottom) + ";";
+						oGrid.WindowState = FormWindowState.Minimized;
+						oGrid.WindowState = FormWindowState.Maximized;
+					}
+				}
+			});
+			Assert.Equal("Maximized 8,7;Maximized 8,7;", tSeen);
+		}
 	}
 }
