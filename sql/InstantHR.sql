@@ -244,3 +244,15 @@ CREATE TABLE BatchPeople (BatchID INT, PersonID INT);
 
 -- LEAVE (start): the leave accrual plans each employee is in.
 CREATE TABLE EmployeeLeavePlans (ID INTEGER PRIMARY KEY, PersonID INT, PlanID INT);
+
+-- BENEFITS: the company's benefits, each employee's enrolment in them and COBRA continuation.
+-- A benefit is standard (TDRP 0: EmployeeCost and EmployerCost are amounts a month in the
+-- company's currency) or a tax-deferred retirement plan (TDRP 1: they are contributions in
+-- percent of pay). An employee's pay is not kept here: it is the latest EmployeePositions row
+-- (Pay per PeriodID), and those rows are the compensation history; People.Salaried is the basis.
+-- EmployeeCOBRA holds at most one row a person; EmployeeCOBRABenefits the benefits it continues,
+-- each with its premium a month.
+CREATE TABLE Benefits (ID INTEGER PRIMARY KEY, Name VARCHAR(100), Provider VARCHAR(100) DEFAULT '', TDRP BIT DEFAULT 0, EmployeeCost DECIMAL(19,4) DEFAULT 0, EmployerCost DECIMAL(19,4) DEFAULT 0);
+CREATE TABLE EmployeeBenefits (ID INTEGER PRIMARY KEY, PersonID INT, BenefitID INT, Enrolled BIT DEFAULT 0, Started DATETIME);
+CREATE TABLE EmployeeCOBRA (ID INTEGER PRIMARY KEY, PersonID INT, QualifyingEvent VARCHAR(100), EventDate DATETIME, CoverageBegins DATETIME, CoverageEnds DATETIME);
+CREATE TABLE EmployeeCOBRABenefits (ID INTEGER PRIMARY KEY, PersonID INT, BenefitID INT, Continued BIT DEFAULT 0, Premium DECIMAL(19,4) DEFAULT 0);

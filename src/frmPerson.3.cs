@@ -474,6 +474,7 @@ namespace InstantHR
 							e.DirectDeposit = ctlCompensation.DirectDeposit;
 							e.FirstPayrollPayment = ctlCompensation.FirstPayrollPayment;
 							e.Update(tr, m_iPersonID);
+							ctlCompensation.Save(tr);
 						}
 					}
 

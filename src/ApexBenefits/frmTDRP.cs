@@ -1,4 +1,3 @@
-using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using ApexHRClasses;
@@ -6,17 +5,18 @@ using ApexHRClasses;
 namespace ApexBenefits
 {
 	/// <summary>
-	/// Adds a tax-deferred retirement plan.
+	/// Adds a tax-deferred retirement plan: its name and the employee's and employer's
+	/// contribution, in percent of pay.
 	/// </summary>
-	public class frmTDRP : System.Windows.Forms.Form
+	public class frmTDRP : frmBenefitStandard
 	{
-		public frmTDRP()
+		public frmTDRP() : base(true, "Add Tax-Deferred Retirement Plan")
 		{
 		}
 
 		public DialogResult ShowDialog(IWin32Window owner, SqlConnection connection, ApexHelp help)
 		{
-			throw new NotImplementedException();
+			return ShowDialog(owner, connection, "Employee % of pay", "Employer % of pay");
 		}
 	}
 }

@@ -7,7 +7,8 @@ using ApexBOs;
 namespace ApexEmployeeCtls
 {
 	/// <summary>
-	/// The base of the hire, terminate and promote dialogs: a subclass adds its fields to
+	/// The base of the hire, terminate and promote dialogs (and, with no employee, of the dialogs
+	/// that add a benefit): a subclass adds its fields to
 	/// ctlFields, fills their lists in LoadFields and writes the change in Apply, which runs in one
 	/// transaction when the user clicks OK.
 	/// </summary>

@@ -10,7 +10,7 @@ namespace ApexEmployeeCtls
 	/// <summary>
 	/// The hiring wizard: the date of hire, status, department, position and pay. OK makes the
 	/// person a hired, active employee. Afterwards the flags tell which of the employee's records
-	/// it changed; leave plans and compensation are not among them.
+	/// it changed; the position row is also the first compensation; leave plans are not among them.
 	/// </summary>
 	public class frmHire : frmEmployeeWizard
 	{
@@ -85,6 +85,7 @@ namespace ApexEmployeeCtls
 			Employees.Hire(transaction, EmployeeID, m_dtDateOfHire, (int) ctlFields.Get("StatusID"), (int) ctlFields.Get("DepartmentID"),
 				(int) ctlFields.Get("PositionID"), (decimal) ctlFields.Get("Pay"), (int) ctlFields.Get("PeriodID"));
 			m_fDirtyPositionLeaveStatusAccount = true;
+			m_fDirtyCompensation = true;
 		}
 	}
 }

@@ -70,6 +70,7 @@ namespace ApexEmployeeCtls
 			Employees.AddPosition(transaction, EmployeeID, (DateTime) ctlFields.Get("Date"), (int) ctlFields.Get("PositionID"),
 				(decimal) ctlFields.Get("Pay"), (int) ctlFields.Get("PeriodID"), (string) ctlFields.Get("Note"));
 			m_fPositionUpdated = true;
+			m_fCompensationUpdated = true;
 		}
 	}
 }

@@ -5,5 +5,9 @@ namespace ApexHRClasses
 	/// </summary>
 	public interface IBenefitSync
 	{
+		/// <summary>
+		/// The benefits or enrolments changed: an open grid reloads once the caller is done.
+		/// </summary>
+		void Requery();
 	}
 }

@@ -42,7 +42,7 @@ namespace ApexRecruitmentCtls
 			Show(owner, connection, positionsSync);
 		}
 
-		private static NumericUpDown NewPayField(string name)
+		internal static NumericUpDown NewPayField(string name)
 		{
 			NumericUpDown oField = new NumericUpDown();
 			oField.DecimalPlaces = 2;
