@@ -536,7 +536,7 @@ namespace ApexBaseCtls
 				}
 				else if (oType == typeof(bool))
 				{
-					oStyle = new DataGridBoolColumn();
+					oStyle = new DataGridBoolColumnStyle();
 					((DataGridBoolColumn) oStyle).AllowNull = false;
 				}
 				else

@@ -33,7 +33,7 @@ namespace ApexBenefits
 
 		public DialogResult ShowDialog(IWin32Window owner, SqlConnection connection, ApexHelp help, string currency)
 		{
-			return ShowDialog(owner, connection, "Employee " + currency + "/month", "Employer " + currency + "/month");
+			return ShowDialog(owner, connection, "Employee " + currency + "/mo.", "Employer " + currency + "/mo.");
 		}
 
 		/// <summary>

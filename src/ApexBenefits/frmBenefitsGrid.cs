@@ -37,7 +37,7 @@ namespace ApexBenefits
 			Reload();
 			MdiParent = owner;
 			base.Show();
-			Activate();
+			BringToFront();
 		}
 
 		/// <summary>
@@ -77,7 +77,7 @@ namespace ApexBenefits
 			}
 			foreach (ListItem oBenefit in rgBenefits)
 			{
-				DataGridBoolColumn oStyle = new DataGridBoolColumn();
+				DataGridBoolColumn oStyle = new DataGridBoolColumnStyle();
 				oStyle.AllowNull = false;
 				oStyle.HeaderText = oBenefit.Text;
 				ctlGrid.AddColumnAndStyle(oStyle, typeof(bool), true);

@@ -16,7 +16,7 @@ namespace ApexBenefits
 
 		public DialogResult ShowDialog(IWin32Window owner, SqlConnection connection, ApexHelp help)
 		{
-			return ShowDialog(owner, connection, "Employee % of pay", "Employer % of pay");
+			return ShowDialog(owner, connection, "Employee %", "Employer %");
 		}
 	}
 }

@@ -123,7 +123,7 @@ namespace ApexEmployeeCtls
 		private void InitializeComponent()
 		{
 			this.ctlFields = new ctlAxEditor();
-			this.ctlContinued = new ctlBenefitChoices("EmployeeCOBRABenefits", "Continued", "Premium", "Premium a month", typeof(decimal));
+			this.ctlContinued = new ctlBenefitChoices("EmployeeCOBRABenefits", "Continued", "Premium", "Premium/mo.", typeof(decimal));
 			this.SuspendLayout();
 			// 
 			// ctlFields
