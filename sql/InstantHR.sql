@@ -244,3 +244,20 @@ CREATE TABLE BatchPeople (BatchID INT, PersonID INT);
 
 -- LEAVE (start): the leave accrual plans each employee is in.
 CREATE TABLE EmployeeLeavePlans (ID INTEGER PRIMARY KEY, PersonID INT, PlanID INT);
+
+-- LEAVE: types of leave, accrual plans (Hours of TypeID earned each completed PeriodID since the
+-- person's SeniorityBegins), FMLA qualifying events; per person: leave taken or scheduled
+-- (Start to Stop, Hours in all), FMLA leave, tardies (Minutes late) and earned adjustments.
+CREATE TABLE LeaveTypes (ID INTEGER PRIMARY KEY, Name VARCHAR(100));
+CREATE TABLE LeavePlans (ID INTEGER PRIMARY KEY, Name VARCHAR(100), TypeID INT, Hours DECIMAL(19,4) DEFAULT 0, PeriodID INT);
+CREATE TABLE QualifyingEvents (ID INTEGER PRIMARY KEY, Name VARCHAR(100));
+CREATE TABLE EmployeeLeave (ID INTEGER PRIMARY KEY, PersonID INT, TypeID INT, Start DATETIME, Stop DATETIME, Hours DECIMAL(19,4), Note VARCHAR(200) DEFAULT '');
+CREATE TABLE EmployeeFMLA (ID INTEGER PRIMARY KEY, PersonID INT, EventID INT, Start DATETIME, Stop DATETIME, Hours DECIMAL(19,4), Note VARCHAR(200) DEFAULT '');
+CREATE TABLE EmployeeTardies (ID INTEGER PRIMARY KEY, PersonID INT, Date DATETIME, Minutes INT, Note VARCHAR(200) DEFAULT '');
+CREATE TABLE EmployeeLeaveEarned (ID INTEGER PRIMARY KEY, PersonID INT, TypeID INT, Date DATETIME, Hours DECIMAL(19,4), Note VARCHAR(200) DEFAULT '');
+INSERT INTO LeaveTypes (Name) VALUES ('Vacation');
+INSERT INTO LeaveTypes (Name) VALUES ('Sick');
+INSERT INTO LeaveTypes (Name) VALUES ('Personal');
+INSERT INTO QualifyingEvents (Name) VALUES ('Birth or adoption of a child');
+INSERT INTO QualifyingEvents (Name) VALUES ('Care of a seriously ill family member');
+INSERT INTO QualifyingEvents (Name) VALUES ('Own serious health condition');

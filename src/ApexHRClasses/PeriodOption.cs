@@ -40,6 +40,28 @@ namespace ApexHRClasses
 			get { return m_dtStop; }
 		}
 
+		/// <summary>
+		/// The periods that the leave lists are filtered by, from all dates to last year, each as
+		/// of today.
+		/// </summary>
+		public static PeriodOption[] Standard()
+		{
+			DateTime dtToday = DateTime.Today;
+			DateTime dtWeek = dtToday.AddDays(-(int) dtToday.DayOfWeek);
+			DateTime dtMonth = new DateTime(dtToday.Year, dtToday.Month, 1);
+			DateTime dtYear = new DateTime(dtToday.Year, 1, 1);
+			return new PeriodOption[]
+				{
+					new PeriodOption(PeriodOptionEnum.All, "All", DateTime.MinValue, DateTime.MaxValue),
+					new PeriodOption(PeriodOptionEnum.ThisWeek, "This Week", dtWeek, dtWeek.AddDays(6)),
+					new PeriodOption(PeriodOptionEnum.LastWeek, "Last Week", dtWeek.AddDays(-7), dtWeek.AddDays(-1)),
+					new PeriodOption(PeriodOptionEnum.ThisMonth, "This Month", dtMonth, dtMonth.AddMonths(1).AddDays(-1)),
+					new PeriodOption(PeriodOptionEnum.LastMonth, "Last Month", dtMonth.AddMonths(-1), dtMonth.AddDays(-1)),
+					new PeriodOption(PeriodOptionEnum.ThisYear, "This Year", dtYear, dtYear.AddYears(1).AddDays(-1)),
+					new PeriodOption(PeriodOptionEnum.LastYear, "Last Year", dtYear.AddYears(-1), dtYear.AddDays(-1))
+				};
+		}
+
 		public override string ToString()
 		{
 			return m_tText;

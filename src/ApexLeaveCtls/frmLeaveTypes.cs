@@ -1,21 +1,14 @@
-using System;
-using System.Data.SqlClient;
-using System.Windows.Forms;
+using ApexCompanyCtls;
 
 namespace ApexLeaveCtls
 {
 	/// <summary>
 	/// Edits the types of leave.
 	/// </summary>
-	public class frmLeaveTypes : System.Windows.Forms.Form
+	public class frmLeaveTypes : frmLookupList
 	{
-		public frmLeaveTypes()
+		public frmLeaveTypes() : base("LeaveTypes", "Types of Leave", null)
 		{
-		}
-
-		public DialogResult ShowDialog(IWin32Window owner, SqlConnection connection)
-		{
-			throw new NotImplementedException();
 		}
 	}
 }

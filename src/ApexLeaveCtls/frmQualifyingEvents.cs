@@ -1,21 +1,14 @@
-using System;
-using System.Data.SqlClient;
-using System.Windows.Forms;
+using ApexCompanyCtls;
 
 namespace ApexLeaveCtls
 {
 	/// <summary>
 	/// Edits the FMLA qualifying events.
 	/// </summary>
-	public class frmQualifyingEvents : System.Windows.Forms.Form
+	public class frmQualifyingEvents : frmLookupList
 	{
-		public frmQualifyingEvents()
+		public frmQualifyingEvents() : base("QualifyingEvents", "FMLA Qualifying Events", null)
 		{
-		}
-
-		public DialogResult ShowDialog(IWin32Window owner, SqlConnection connection)
-		{
-			throw new NotImplementedException();
 		}
 	}
 }
