@@ -12,5 +12,25 @@ namespace ApexBOs
 		{
 			return Convert.ToInt32(Data.Scalar(connection, "SELECT COUNT(*) FROM EmployeeLeavePlans WHERE PersonID = @ID", "@ID", personID));
 		}
+
+		/// <summary>
+		/// The IDs of the plans the employee is in.
+		/// </summary>
+		public static int[] List(SqlConnection connection, int personID)
+		{
+			return Array.ConvertAll(Data.Strings(connection, "SELECT PlanID FROM EmployeeLeavePlans WHERE PersonID = @ID", "@ID", personID), new Converter<string, int>(int.Parse));
+		}
+
+		/// <summary>
+		/// Puts the employee in exactly these plans.
+		/// </summary>
+		public static void Save(SqlTransaction transaction, int personID, int[] planIDs)
+		{
+			Data.Execute(transaction, "DELETE FROM EmployeeLeavePlans WHERE PersonID = @ID", "@ID", personID);
+			foreach (int nPlanID in planIDs)
+			{
+				Data.Execute(transaction, "INSERT INTO EmployeeLeavePlans (PersonID, PlanID) VALUES (@ID, @PlanID)", "@ID", personID, "@PlanID", nPlanID);
+			}
+		}
 	}
 }

@@ -1,0 +1,46 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using ApexBaseCtls;
+
+namespace ApexLeaveCtls
+{
+	/// <summary>
+	/// A read-only list of leave rows (history, balances, the leave grid): it shows the named
+	/// columns of a table and keeps the others, unseen, for CurrentRow.
+	/// </summary>
+	public class ctlLeaveList : ctlAxGrid
+	{
+		public ctlLeaveList()
+		{
+			ReadOnly = true;
+		}
+
+		public void ShowRows(DataTable rows, params string[] columns)
+		{
+			NewTable();
+			AllowNew = false;
+			AllowDelete = false;
+			foreach (DataColumn oColumn in rows.Columns)
+			{
+				Columns.Add(oColumn.ColumnName, oColumn.DataType);
+			}
+			foreach (string tName in columns)
+			{
+				DataGridTextBoxColumn oStyle = new DataGridTextBoxColumn();
+				oStyle.MappingName = tName;
+				oStyle.HeaderText = tName;
+				oStyle.NullText = "";
+				oStyle.Format = rows.Columns[tName].DataType == typeof(DateTime) ? "d" : "0.##";
+				oStyle.Width = rows.Columns[tName].DataType == typeof(string) ? 2 * DataGrid.PreferredColumnWidth : DataGrid.PreferredColumnWidth;
+				ColumnStyles.Add(oStyle);
+			}
+			foreach (DataRow oRow in rows.Rows)
+			{
+				Rows.Add(oRow.ItemArray);
+			}
+			Table.AcceptChanges();
+			Bind();
+		}
+	}
+}
