@@ -96,14 +96,16 @@ namespace ApexBOs
 		{
 			DataTable oBalances = Data.Table(connection,
 				"SELECT t.ID AS TypeID, t.Name AS Type, " +
-				"(SELECT COALESCE(SUM(e.Hours), 0) FROM EmployeeLeaveEarned e WHERE e.PersonID = @ID AND e.TypeID = t.ID AND e.Date <= @AsOf) AS Earned, " +
-				"(SELECT COALESCE(SUM(l.Hours), 0) FROM EmployeeLeave l WHERE l.PersonID = @ID AND l.TypeID = t.ID) AS Taken " +
+				"(SELECT COALESCE(SUM(e.Hours), 0) FROM EmployeeLeaveEarned e WHERE e.PersonID = @ID AND e.TypeID = t.ID AND e.Date <= @AsOf) AS Adjusted, " +
+				"(SELECT COALESCE(SUM(l.Hours), 0) FROM EmployeeLeave l WHERE l.PersonID = @ID AND l.TypeID = t.ID) AS TakenHours " +
 				"FROM LeaveTypes t ORDER BY t.Name", "@ID", personID, "@AsOf", asOf);
 			DataTable oPlans = Data.Table(connection, "SELECT p.TypeID, p.Hours, p.PeriodID FROM LeavePlans p INNER JOIN EmployeeLeavePlans ep ON ep.PlanID = p.ID WHERE ep.PersonID = @ID", "@ID", personID);
+			oBalances.Columns.Add("Earned", typeof(decimal));
+			oBalances.Columns.Add("Taken", typeof(decimal));
 			oBalances.Columns.Add("Balance", typeof(decimal));
 			foreach (DataRow oRow in oBalances.Rows)
 			{
-				decimal nEarned = Convert.ToDecimal(oRow["Earned"]);
+				decimal nEarned = Convert.ToDecimal(oRow["Adjusted"]);
 				foreach (DataRow oPlan in oPlans.Rows)
 				{
 					if (seniority != null && Convert.ToInt32(oPlan["TypeID"]) == Convert.ToInt32(oRow["TypeID"]))
@@ -112,7 +114,8 @@ namespace ApexBOs
 					}
 				}
 				oRow["Earned"] = nEarned;
-				oRow["Balance"] = nEarned - Convert.ToDecimal(oRow["Taken"]);
+				oRow["Taken"] = Convert.ToDecimal(oRow["TakenHours"]);
+				oRow["Balance"] = nEarned - Convert.ToDecimal(oRow["TakenHours"]);
 			}
 			return oBalances;
 		}

@@ -16,31 +16,39 @@ namespace ApexLeaveCtls
 			ReadOnly = true;
 		}
 
+		/// <summary>
+		/// The columns are made and bound once; later calls only replace the rows, as Mono's grid
+		/// shows no columns once it was bound twice before its window showed.
+		/// </summary>
 		public void ShowRows(DataTable rows, params string[] columns)
 		{
-			NewTable();
-			AllowNew = false;
-			AllowDelete = false;
-			foreach (DataColumn oColumn in rows.Columns)
+			if (DataGrid.DataSource != Table)
 			{
-				Columns.Add(oColumn.ColumnName, oColumn.DataType);
+				NewTable();
+				AllowNew = false;
+				AllowDelete = false;
+				foreach (DataColumn oColumn in rows.Columns)
+				{
+					Columns.Add(oColumn.ColumnName, oColumn.DataType == typeof(object) ? typeof(string) : oColumn.DataType);
+				}
+				foreach (string tName in columns)
+				{
+					DataGridTextBoxColumn oStyle = new DataGridTextBoxColumn();
+					oStyle.MappingName = tName;
+					oStyle.HeaderText = tName;
+					oStyle.NullText = "";
+					oStyle.Format = rows.Columns[tName].DataType == typeof(DateTime) ? "d" : "0.##";
+					oStyle.Width = rows.Columns[tName].DataType == typeof(string) ? 2 * DataGrid.PreferredColumnWidth : DataGrid.PreferredColumnWidth;
+					ColumnStyles.Add(oStyle);
+				}
+				Bind();
 			}
-			foreach (string tName in columns)
-			{
-				DataGridTextBoxColumn oStyle = new DataGridTextBoxColumn();
-				oStyle.MappingName = tName;
-				oStyle.HeaderText = tName;
-				oStyle.NullText = "";
-				oStyle.Format = rows.Columns[tName].DataType == typeof(DateTime) ? "d" : "0.##";
-				oStyle.Width = rows.Columns[tName].DataType == typeof(string) ? 2 * DataGrid.PreferredColumnWidth : DataGrid.PreferredColumnWidth;
-				ColumnStyles.Add(oStyle);
-			}
+			Rows.Clear();
 			foreach (DataRow oRow in rows.Rows)
 			{
 				Rows.Add(oRow.ItemArray);
 			}
 			Table.AcceptChanges();
-			Bind();
 		}
 	}
 }
