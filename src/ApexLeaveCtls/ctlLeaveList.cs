@@ -22,7 +22,8 @@ namespace ApexLeaveCtls
 		/// </summary>
 		public void ShowRows(DataTable rows, params string[] columns)
 		{
-			if (DataGrid.DataSource != Table)
+			bool fBound = DataGrid.DataSource == Table;
+			if (!fBound)
 			{
 				NewTable();
 				AllowNew = false;
@@ -41,7 +42,6 @@ namespace ApexLeaveCtls
 					oStyle.Width = rows.Columns[tName].DataType == typeof(string) ? 2 * DataGrid.PreferredColumnWidth : DataGrid.PreferredColumnWidth;
 					ColumnStyles.Add(oStyle);
 				}
-				Bind();
 			}
 			Rows.Clear();
 			foreach (DataRow oRow in rows.Rows)
@@ -49,6 +49,15 @@ namespace ApexLeaveCtls
 				Rows.Add(oRow.ItemArray);
 			}
 			Table.AcceptChanges();
+			if (fBound)
+			{
+				// The grid counts its rows again.
+				((CurrencyManager) DataGrid.BindingContext[Table]).Refresh();
+			}
+			else
+			{
+				Bind();
+			}
 		}
 	}
 }
