@@ -32,5 +32,25 @@ namespace ApexBOs
 				Data.Execute(transaction, "INSERT INTO EmployeeLeavePlans (PersonID, PlanID) VALUES (@ID, @PlanID)", "@ID", personID, "@PlanID", nPlanID);
 			}
 		}
+
+		/// <summary>
+		/// The IDs of the employees in the plan.
+		/// </summary>
+		public static int[] ListMembers(SqlConnection connection, int planID)
+		{
+			return Array.ConvertAll(Data.Strings(connection, "SELECT PersonID FROM EmployeeLeavePlans WHERE PlanID = @ID", "@ID", planID), new Converter<string, int>(int.Parse));
+		}
+
+		/// <summary>
+		/// Puts exactly these employees in the plan.
+		/// </summary>
+		public static void SaveMembers(SqlTransaction transaction, int planID, int[] personIDs)
+		{
+			Data.Execute(transaction, "DELETE FROM EmployeeLeavePlans WHERE PlanID = @ID", "@ID", planID);
+			foreach (int nPersonID in personIDs)
+			{
+				Data.Execute(transaction, "INSERT INTO EmployeeLeavePlans (PersonID, PlanID) VALUES (@PersonID, @ID)", "@ID", planID, "@PersonID", nPersonID);
+			}
+		}
 	}
 }
