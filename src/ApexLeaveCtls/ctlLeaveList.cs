@@ -17,12 +17,12 @@ namespace ApexLeaveCtls
 		}
 
 		/// <summary>
-		/// The columns are made and bound once; later calls only replace the rows, as Mono's grid
-		/// shows no columns once it was bound twice before its window showed.
+		/// Once the grid has its window, the columns stay bound and later calls only replace the
+		/// rows: Mono's grid shows no columns once it was bound twice before its window showed.
 		/// </summary>
 		public void ShowRows(DataTable rows, params string[] columns)
 		{
-			bool fBound = DataGrid.DataSource == Table;
+			bool fBound = DataGrid.DataSource == Table && DataGrid.IsHandleCreated;
 			if (!fBound)
 			{
 				NewTable();
