@@ -89,8 +89,8 @@ namespace ApexBOs
 
 		/// <summary>
 		/// One row a type of leave: TypeID, Type, Earned (by the person's plans from seniority to
-		/// asOf, plus adjustments), Taken (all leave of the type, scheduled leave included) and
-		/// Balance. Without a seniority date the plans earn nothing.
+		/// asOf, plus the adjustments to asOf), Taken (all leave of the type, scheduled leave
+		/// included) and Balance, in hours. Without a seniority date the plans earn nothing.
 		/// </summary>
 		public static DataTable Balances(SqlConnection connection, int personID, object seniority, DateTime asOf)
 		{
@@ -148,6 +148,8 @@ namespace ApexBOs
 		/// Leave, FMLA and tardies (and, with showEarned, earned adjustments) that start in the
 		/// period, of one person or (a null person) of every one, by date: PersonID, Employee,
 		/// Date, Until, Kind, Type, Hours, Note. typeID filters as FMLAType and TardyType say.
+		/// PersonID is the entry's column, not People's key, which DataTable.Load would make the
+		/// table's primary key (keeping one row a person).
 		/// </summary>
 		public static DataTable History(SqlConnection connection, NullableID personID, DateTime start, DateTime stop, int typeID, bool showEarned)
 		{

@@ -16,28 +16,18 @@ namespace ApexLeaveCtls
 		{
 			Text = "Schedule / Check Available FMLA";
 			ctlFields.AddCombo("EventID", "Qualifying event");
-			ctlFields.AddDate("Start", "From", false);
-			ctlFields.AddDate("Stop", "To", false);
-			ctlFields.AddNumber("HoursPerDay", "Hours a day", 2);
-			ctlFields.AddText("Note", "Note");
+			AddDays();
 		}
 
 		public DialogResult ShowDialog(IWin32Window owner, Global global, NullableID personID)
 		{
-			ctlFields.Set("Start", DateTime.Today);
-			ctlFields.Set("Stop", DateTime.Today);
-			ctlFields.Set("HoursPerDay", 8);
+			SetDays(DateTime.Today, DateTime.Today);
 			return ShowEntry(owner, global.Connection, global.Syncs.LeaveSync, personID);
 		}
 
 		protected override void LoadFields(SqlConnection openConnection)
 		{
 			ctlFields.Fill("EventID", Lookups.List(openConnection, "QualifyingEvents"), false);
-		}
-
-		private decimal Asked(SqlConnection openConnection)
-		{
-			return EmployeeLeave.WorkDays(openConnection, (DateTime) ctlFields.Get("Start"), (DateTime) ctlFields.Get("Stop")) * (decimal) ctlFields.Get("HoursPerDay");
 		}
 
 		private decimal Used(SqlConnection openConnection)

@@ -79,6 +79,35 @@ namespace ApexLeaveCtls
 		}
 
 		/// <summary>
+		/// Adds the fields of leave taken by the day: From, To, Hours a day, Note.
+		/// </summary>
+		protected void AddDays()
+		{
+			ctlFields.AddDate("Start", "From", false);
+			ctlFields.AddDate("Stop", "To", false);
+			ctlFields.AddNumber("HoursPerDay", "Hours a day", 2);
+			ctlFields.AddText("Note", "Note");
+		}
+
+		/// <summary>
+		/// Sets the days asked for, of eight hours each.
+		/// </summary>
+		protected void SetDays(DateTime start, DateTime stop)
+		{
+			ctlFields.Set("Start", start);
+			ctlFields.Set("Stop", stop);
+			ctlFields.Set("HoursPerDay", 8);
+		}
+
+		/// <summary>
+		/// The hours asked for: the work days from From to To, by the hours a day.
+		/// </summary>
+		protected decimal Asked(SqlConnection openConnection)
+		{
+			return EmployeeLeave.WorkDays(openConnection, (DateTime) ctlFields.Get("Start"), (DateTime) ctlFields.Get("Stop")) * (decimal) ctlFields.Get("HoursPerDay");
+		}
+
+		/// <summary>
 		/// Says so when more is asked than is available, and asks whether to go on.
 		/// </summary>
 		protected bool ConfirmWithin(decimal available, decimal asked, string what)

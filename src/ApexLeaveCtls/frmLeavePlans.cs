@@ -59,8 +59,13 @@ namespace ApexLeaveCtls
 			cboType.AddItems(Lookups.List(connection, "LeaveTypes"));
 			cboPeriod.Items.Clear();
 			cboPeriod.AddItems(EmployeeLeave.AccrualPeriods(connection));
+			cboType.SelectedIndex = cboType.Items.Count > 0 ? 0 : -1;
+			cboPeriod.SelectedIndex = cboPeriod.Items.Count > 0 ? 0 : -1;
 		}
 
+		/// <summary>
+		/// The names come from the choices, which are left showing the row's.
+		/// </summary>
 		protected override string[] ExtraTexts(DataRow row)
 		{
 			cboType.SelectedInt = Convert.ToInt32(row["TypeID"]);

@@ -18,28 +18,18 @@ namespace ApexLeaveCtls
 		{
 			Text = "Schedule / Check Available Leave";
 			cboType = ctlFields.AddCombo("TypeID", "Type of leave");
-			ctlFields.AddDate("Start", "From", false);
-			ctlFields.AddDate("Stop", "To", false);
-			ctlFields.AddNumber("HoursPerDay", "Hours a day", 2);
-			ctlFields.AddText("Note", "Note");
+			AddDays();
 		}
 
 		public DialogResult ShowDialog(IWin32Window owner, Global global, NullableID personID, DateTime start, DateTime stop)
 		{
-			ctlFields.Set("Start", start);
-			ctlFields.Set("Stop", stop);
-			ctlFields.Set("HoursPerDay", 8);
+			SetDays(start, stop);
 			return ShowEntry(owner, global.Connection, global.Syncs.LeaveSync, personID);
 		}
 
 		protected override void LoadFields(SqlConnection openConnection)
 		{
 			ctlFields.Fill("TypeID", Lookups.List(openConnection, "LeaveTypes"), false);
-		}
-
-		private decimal Asked(SqlConnection openConnection)
-		{
-			return EmployeeLeave.WorkDays(openConnection, (DateTime) ctlFields.Get("Start"), (DateTime) ctlFields.Get("Stop")) * (decimal) ctlFields.Get("HoursPerDay");
 		}
 
 		private decimal Left(SqlConnection openConnection)

@@ -149,6 +149,26 @@ namespace InstantHR.Tests
 		}
 
 		[Fact]
+		public void LeaveForOneEmployeeOpensLeaveTab()
+		{
+			string tTab = null;
+			WithAnn(delegate(frmMain oMain, int nID)
+			{
+				Start(oMain, "Leave for One Employee...");
+				Form oFind = Application.OpenForms["frmPersonFind"];
+				Ui.Find<TextBox>(oFind, "txtLast").Text = "Le";
+				PersonTests.Click(oFind, "btnFind");
+				ListView lvPeople = Ui.Find<ListView>(oFind, "lvPeople");
+				lvPeople.Items[0].Selected = true;
+				Ui.WhenShown<frmTipNoAccrual>(delegate(frmTipNoAccrual oTip) { PersonTests.Click(oTip, "btnNo"); });
+				typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lvPeople, new object[] { EventArgs.Empty });
+				tTab = Ui.Find<TabControl>(oMain.ActiveMdiChild, "tabControl1").SelectedTab.Name;
+				oFind.Dispose();
+			});
+			Assert.Equal("tpLeave", tTab);
+		}
+
+		[Fact]
 		public void LeaveMoreThanAvailableSaysSoAndRecordsNothingOnNo()
 		{
 			string tMessage = null;
