@@ -134,7 +134,7 @@ namespace InstantHR.Tests
 				Ui.Find<NumericUpDown>(oPerson, "nudPay").Value = 18;
 				PersonTests.Click(oPerson, "btnSave");
 				Assert.True((bool) Grid("Employee;Dental;Vision;").Rows[0][3]);
-				Assert.Equal(2, Ui.Find<ctlAxGrid>(oPerson, "ctlHistory").Rows.Count);
+				Assert.Equal(2, Ui.Find<ctlAxGrid>(Ui.Find<Control>(oPerson, "ctlCompensation"), "ctlHistory").Rows.Count);
 				// A second Apply with the pay unchanged adds no compensation row.
 				Ui.Find<ctlAxGrid>(oPerson, "ctlBenefits").Rows[0]["Enrolled"] = true;
 				PersonTests.Click(oPerson, "btnSave");
@@ -155,7 +155,7 @@ namespace InstantHR.Tests
 					PersonTests.Click(oPromote, "btnOK");
 				});
 				PersonTests.Click(oPerson, "btnPromote");
-				Assert.Equal(2, Ui.Find<ctlAxGrid>(oPerson, "ctlHistory").Rows.Count);
+				Assert.Equal(2, Ui.Find<ctlAxGrid>(Ui.Find<Control>(oPerson, "ctlCompensation"), "ctlHistory").Rows.Count);
 				Assert.Equal(21.5m, Ui.Find<NumericUpDown>(oPerson, "nudPay").Value);
 			});
 		}

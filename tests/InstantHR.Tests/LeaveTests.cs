@@ -141,7 +141,7 @@ namespace InstantHR.Tests
 				PersonTests.Click(oGrid, "btnOpen");
 				frmPerson oPerson = (frmPerson) oMain.ActiveMdiChild;
 				Ui.Find<CheckBox>(oPerson, "chkShowEarned").Checked = true;
-				nOnTab = Rows(oPerson, "ctlHistory").Select("Note = 'T'").Length;
+				nOnTab = Rows(Ui.Find<Control>(oPerson, "ctlLeaveEmployee1"), "ctlHistory").Select("Note = 'T'").Length;
 			});
 			Assert.Equal(1L, Ui.Sql("SELECT COUNT(*) FROM " + table + " WHERE Note = 'T'"));
 			Assert.Equal(inGrid, nInGrid);
