@@ -7,6 +7,12 @@ namespace ApexBOs
 	/// </summary>
 	public class EmployeeOrgFilter
 	{
+		/// <summary>
+		/// The condition on People p that takes the filter's employees, given Args.
+		/// </summary>
+		public const string Where = "(@ManagerID IS NULL OR p.ManagerID = @ManagerID) AND (@DepartmentID IS NULL OR p.DepartmentID = @DepartmentID)"
+			+ " AND (@DivisionID IS NULL OR p.DivisionID = @DivisionID) AND (@ShiftID IS NULL OR p.ShiftID = @ShiftID) AND (@LocationID IS NULL OR p.LocationID = @LocationID)";
+
 		private NullableID m_oManagerID = new NullableID();
 		private NullableID m_oDepartmentID = new NullableID();
 		private NullableID m_oDivisionID = new NullableID();
@@ -41,6 +47,14 @@ namespace ApexBOs
 		{
 			get { return m_oLocationID; }
 			set { m_oLocationID = value; }
+		}
+
+		/// <summary>
+		/// The parameters of Where, as Data's pairs of name and value.
+		/// </summary>
+		public object[] Args()
+		{
+			return new object[] { "@ManagerID", m_oManagerID, "@DepartmentID", m_oDepartmentID, "@DivisionID", m_oDivisionID, "@ShiftID", m_oShiftID, "@LocationID", m_oLocationID };
 		}
 	}
 }

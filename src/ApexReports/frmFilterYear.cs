@@ -1,21 +1,17 @@
-using System;
-using System.Data.SqlClient;
-using System.Windows.Forms;
-
 namespace ApexReports
 {
 	/// <summary>
 	/// Picks the year for the holidays report.
 	/// </summary>
-	public class frmFilterYear : System.Windows.Forms.Form
+	public class frmFilterYear : frmReportFilter
 	{
-		public frmFilterYear()
+		public frmFilterYear() : base("Holidays", FilterFieldsEnum.Year)
 		{
 		}
 
-		public DialogResult ShowDialog(IWin32Window owner, SqlConnection connection)
+		protected override string Sql
 		{
-			throw new NotImplementedException();
+			get { return "SELECT Date, Name AS Holiday FROM Holidays WHERE Date >= @YearStart AND Date < @YearEnd ORDER BY Date"; }
 		}
 	}
 }

@@ -1,7 +1,9 @@
 using System;
 using System.Collections;
 using System.IO;
+using System.Data;
 using System.Windows.Forms;
+using ApexReports;
 using ApexSecurity;
 using Mono.Data.Sqlite;
 using Xunit;
@@ -176,6 +178,36 @@ namespace InstantHR.Tests
 				}
 				throw new Exception("No button " + buttons[0] + " on " + oBox.GetType().Name + " " + oBox.Text);
 			});
+		}
+
+		/// <summary>
+		/// Runs a report: clicks the menu item, lets fill set the filter that opens and clicks
+		/// Preview; returns the viewer's rows, or the caption of the message shown instead (the
+		/// filter then closed by Cancel).
+		/// </summary>
+		public static object Preview(Form main, string menuPath, Action<frmReportFilter> fill)
+		{
+			object oResult = null;
+			WhenShown<frmReportFilter>(delegate(frmReportFilter oFilter)
+			{
+				fill(oFilter);
+				WhenShown<Form>(delegate(Form oShown)
+				{
+					oResult = oShown is frmReportViewer ? (object) ((frmReportViewer) oShown).Rows : oShown.Text;
+					oShown.Close();
+					if (!(oShown is frmReportViewer))
+					{
+						oFilter.Close();
+					}
+				});
+				Find<Button>(oFilter, "btnPreview").PerformClick();
+			});
+			Menu(main, menuPath.Split('|')).PerformClick();
+			while (oResult == null && s_oFailure == null)
+			{
+				Application.DoEvents();
+			}
+			return oResult;
 		}
 
 		/// <summary>
