@@ -244,3 +244,7 @@ CREATE TABLE BatchPeople (BatchID INT, PersonID INT);
 
 -- LEAVE (start): the leave accrual plans each employee is in.
 CREATE TABLE EmployeeLeavePlans (ID INTEGER PRIMARY KEY, PersonID INT, PlanID INT);
+
+-- REPORTS-A: the EEOC job category of each position, set in Reports > Employment > EEO-1; an
+-- employee's is that of the latest position.
+CREATE TABLE PositionJobCategories (PositionID INT, JobCategoryID INT);

@@ -16,6 +16,11 @@ namespace ApexReports
 	{
 		public const string EmptyMessage = "No data found based on the filter you selected";
 
+		/// <summary>
+		/// The condition that EmployeePositions e is its employee's latest position.
+		/// </summary>
+		public const string LatestPosition = "NOT EXISTS (SELECT 1 FROM EmployeePositions e2 WHERE e2.PersonID = e.PersonID AND (e2.Date > e.Date OR (e2.Date = e.Date AND e2.ID > e.ID)))";
+
 		public ReportBase()
 		{
 		}

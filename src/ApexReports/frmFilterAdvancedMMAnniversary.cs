@@ -1,21 +1,12 @@
-using System;
-using System.Data.SqlClient;
-using System.Windows.Forms;
-
 namespace ApexReports
 {
 	/// <summary>
-	/// Filter for the list of seniority anniversaries.
+	/// Filter for the list of seniority anniversaries in a month.
 	/// </summary>
-	public class frmFilterAdvancedMMAnniversary : System.Windows.Forms.Form
+	public class frmFilterAdvancedMMAnniversary : frmFilterCalendar
 	{
-		public frmFilterAdvancedMMAnniversary()
+		public frmFilterAdvancedMMAnniversary() : base("List of Seniority Anniversaries", "SeniorityBegins", true, "Years")
 		{
-		}
-
-		public DialogResult ShowDialog(IWin32Window owner, SqlConnection connection)
-		{
-			throw new NotImplementedException();
 		}
 	}
 }

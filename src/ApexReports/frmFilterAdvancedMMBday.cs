@@ -1,21 +1,12 @@
-using System;
-using System.Data.SqlClient;
-using System.Windows.Forms;
-
 namespace ApexReports
 {
 	/// <summary>
-	/// Filter for the list of birthdays.
+	/// Filter for the list of birthdays in a month.
 	/// </summary>
-	public class frmFilterAdvancedMMBday : System.Windows.Forms.Form
+	public class frmFilterAdvancedMMBday : frmFilterCalendar
 	{
-		public frmFilterAdvancedMMBday()
+		public frmFilterAdvancedMMBday() : base("List of Birthdays", "DOB", true, "Age")
 		{
-		}
-
-		public DialogResult ShowDialog(IWin32Window owner, SqlConnection connection)
-		{
-			throw new NotImplementedException();
 		}
 	}
 }

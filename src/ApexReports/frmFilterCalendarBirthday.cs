@@ -1,21 +1,12 @@
-using System;
-using System.Data.SqlClient;
-using System.Windows.Forms;
-
 namespace ApexReports
 {
 	/// <summary>
 	/// Filter for the one-month birthday calendar.
 	/// </summary>
-	public class frmFilterCalendarBirthday : System.Windows.Forms.Form
+	public class frmFilterCalendarBirthday : frmFilterCalendar
 	{
-		public frmFilterCalendarBirthday()
+		public frmFilterCalendarBirthday() : base("Birthday Calendar", "DOB", true, null)
 		{
-		}
-
-		public DialogResult ShowDialog(IWin32Window owner, SqlConnection connection)
-		{
-			throw new NotImplementedException();
 		}
 	}
 }

@@ -1,21 +1,37 @@
-using System;
-using System.Data.SqlClient;
-using System.Windows.Forms;
+using ApexBaseCtls;
+using ApexBOs;
 
 namespace ApexReports
 {
 	/// <summary>
 	/// Filter for the list of employees with a chosen certification.
 	/// </summary>
-	public class frmFilterCertificationListEmployees : System.Windows.Forms.Form
+	public class frmFilterCertificationListEmployees : frmReportFilter
 	{
-		public frmFilterCertificationListEmployees()
+		private ctlAxCombo cboCertification;
+
+		public frmFilterCertificationListEmployees() : base("Employees with Certification", FilterFieldsEnum.Organization)
 		{
+			cboCertification = new ctlAxCombo();
+			cboCertification.Name = "cboCertification";
+			AddField("&Certification:", cboCertification);
 		}
 
-		public DialogResult ShowDialog(IWin32Window owner, SqlConnection connection)
+		protected override void LoadChoices()
 		{
-			throw new NotImplementedException();
+			base.LoadChoices();
+			cboCertification.AddItems(Lookups.List(m_oConnection, "Certifications"));
+		}
+
+		protected override string ReportTitle
+		{
+			get { return Text + ": " + cboCertification.Text; }
+		}
+
+		protected override ReportBase Run()
+		{
+			return Query("SELECT p.ListAs AS Employee, x.Certified, x.Expires, x.Note FROM PersonCertifications x INNER JOIN People p ON p.ID = x.PersonID"
+				+ " WHERE x.CertificationID = @CertificationID AND " + EmployeeOrgFilter.Where + " ORDER BY p.ListAs", "@CertificationID", cboCertification.SelectedInt);
 		}
 	}
 }

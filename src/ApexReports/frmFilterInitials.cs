@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using ApexBOs;
 
 namespace ApexReports
 {
@@ -10,29 +9,38 @@ namespace ApexReports
 	/// Preview raises ClickPreview with the form as sender; the form stays open until the caller
 	/// closes it, so an empty result lets the user change the filter.
 	/// </summary>
-	public class frmFilterInitials : System.Windows.Forms.Form
+	public class frmFilterInitials : frmReportFilter
 	{
-		private bool m_fShowInitials;
+		private CheckBox chkInitials;
 
 		public event EventHandler ClickPreview;
 
-		public frmFilterInitials()
+		public frmFilterInitials() : base("", FilterFieldsEnum.Organization)
 		{
+			chkInitials = new CheckBox();
+			chkInitials.Name = "chkInitials";
+			chkInitials.Text = "Show &initials instead of names";
+			AddField("", chkInitials);
 		}
 
 		public bool ShowInitials
 		{
-			get { return m_fShowInitials; }
+			get { return chkInitials.Checked; }
 		}
 
 		public DialogResult ShowDialog(IWin32Window owner, SqlConnection connection, string caption, bool offerInitials)
 		{
-			throw new NotImplementedException();
+			Text = caption;
+			chkInitials.Enabled = offerInitials;
+			return ShowDialog(owner, connection);
 		}
 
-		public EmployeeOrgFilter GetEmployeeOrgFilter()
+		protected override void Preview()
 		{
-			throw new NotImplementedException();
+			if (ClickPreview != null)
+			{
+				ClickPreview(this, EventArgs.Empty);
+			}
 		}
 	}
 }

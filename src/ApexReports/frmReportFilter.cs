@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Data;
 using System.Data.SqlClient;
 using System.Globalization;
 using System.Windows.Forms;
@@ -202,8 +203,24 @@ namespace ApexReports
 		protected ReportBase Query(string sql, params object[] extra)
 		{
 			ReportBase oReport = new ReportBase(ReportTitle);
-			oReport.Run(m_oConnection, sql, Args(extra));
+			oReport.Run(Table(sql, extra));
 			return oReport;
+		}
+
+		/// <summary>
+		/// The rows of the query, given Args and the extra pairs, as read (dates as DateTime).
+		/// </summary>
+		protected DataTable Table(string sql, params object[] extra)
+		{
+			m_oConnection.Open();
+			try
+			{
+				return Data.Table(m_oConnection, sql, Args(extra));
+			}
+			finally
+			{
+				m_oConnection.Close();
+			}
 		}
 
 		/// <summary>

@@ -181,27 +181,34 @@ namespace InstantHR.Tests
 		}
 
 		/// <summary>
-		/// Runs a report: clicks the menu item, lets fill set the filter that opens and clicks
-		/// Preview; returns the viewer's rows, or the caption of the message shown instead (the
-		/// filter then closed by Cancel).
+		/// Runs a report: clicks the menu item; where a filter opens, lets fill set it and clicks
+		/// Preview. Returns the viewer's rows, or the caption of the message shown instead (the
+		/// filter then closed).
 		/// </summary>
 		public static object Preview(Form main, string menuPath, Action<frmReportFilter> fill)
 		{
 			object oResult = null;
-			WhenShown<frmReportFilter>(delegate(frmReportFilter oFilter)
+			Action<Form> actShown = null;
+			actShown = delegate(Form oShown)
 			{
-				fill(oFilter);
-				WhenShown<Form>(delegate(Form oShown)
+				if (oShown is frmReportFilter)
 				{
-					oResult = oShown is frmReportViewer ? (object) ((frmReportViewer) oShown).Rows : oShown.Text;
-					oShown.Close();
-					if (!(oShown is frmReportViewer))
+					fill((frmReportFilter) oShown);
+					WhenShown<Form>(actShown);
+					Find<Button>(oShown, "btnPreview").PerformClick();
+					return;
+				}
+				oResult = oShown is frmReportViewer ? (object) ((frmReportViewer) oShown).Rows : oShown.Text;
+				oShown.Close();
+				foreach (Form oForm in new ArrayList(Application.OpenForms))
+				{
+					if (oForm is frmReportFilter)
 					{
-						oFilter.Close();
+						oForm.Close();
 					}
-				});
-				Find<Button>(oFilter, "btnPreview").PerformClick();
-			});
+				}
+			};
+			WhenShown<Form>(actShown);
 			Menu(main, menuPath.Split('|')).PerformClick();
 			while (oResult == null && s_oFailure == null)
 			{
