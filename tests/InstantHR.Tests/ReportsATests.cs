@@ -91,12 +91,20 @@ namespace InstantHR.Tests
 				}
 				oRows = Ui.Preview(oMain, menuPath, delegate(frmReportFilter oFilter) { Fill(oFilter, fill); });
 			});
-			string tRows = "";
-			foreach (DataRow oRow in ((DataTable) oRows).Rows)
+			Assert.Contains(expected, Lines((DataTable) oRows));
+		}
+
+		/// <summary>
+		/// The rows, a line each of the cells joined by |.
+		/// </summary>
+		private static string Lines(DataTable rows)
+		{
+			string tLines = "";
+			foreach (DataRow oRow in rows.Rows)
 			{
-				tRows += string.Join("|", Array.ConvertAll(oRow.ItemArray, Convert.ToString)) + "\n";
+				tLines += string.Join("|", Array.ConvertAll(oRow.ItemArray, Convert.ToString)) + "\n";
 			}
-			Assert.Contains(expected, tRows);
+			return tLines;
 		}
 
 		/// <summary>
@@ -117,6 +125,31 @@ namespace InstantHR.Tests
 				else
 					((CheckBox) oControl).Checked = tValue == "1";
 			}
+		}
+
+		/// <summary>
+		/// The person window's Print buttons report on its person, whose entry shows.
+		/// </summary>
+		[Theory]
+		[InlineData("tpGeneral", "btnPrintProfile", "INSERT INTO PersonSkills (PersonID, SkillID) VALUES (@P, 1)", "Skills||Welding|")]
+		[InlineData("tpCommunication", "btnPrintCommunications", "INSERT INTO EmployeeCommunications (PersonID, Date, Type, Subject) VALUES (@P, @D, 'Letter', 'Raise')", "|Letter|Raise|")]
+		[InlineData("tpPreemployment", "btnPrintExitChecklists", "INSERT INTO EmployeeChecklistExit (PersonID, ItemID, Done) VALUES (@P, 1, 0)", "|Keys returned|Not done|")]
+		public void PersonWindowPrintsItsPerson(string page, string button, string seed, string expected)
+		{
+			Ui.NewDataFolder();
+			object oRows = null;
+			Ui.StartMain(delegate(frmMain oMain)
+			{
+				Sql(oMain, "INSERT INTO Skills (Name) VALUES ('Welding')");
+				Sql(oMain, "INSERT INTO ChecklistExitItems (Name) VALUES ('Keys returned')");
+				AddEmployee(oMain, "Carl", "Dunn");
+				int nPersonID = AddEmployee(oMain, "Ann", "Baker");
+				Sql(oMain, seed, "@P", nPersonID, "@D", DateTime.Today);
+				frmPerson oPerson = PersonTests.Open(oMain, nPersonID);
+				PersonTests.Tab(oPerson, page);
+				oRows = Ui.Preview(delegate { PersonTests.Click(oPerson, button); }, delegate(frmReportFilter oFilter) { });
+			});
+			Assert.Contains(expected, Lines((DataTable) oRows));
 		}
 
 		[Fact]

@@ -187,6 +187,14 @@ namespace InstantHR.Tests
 		/// </summary>
 		public static object Preview(Form main, string menuPath, Action<frmReportFilter> fill)
 		{
+			return Preview(delegate { Menu(main, menuPath.Split('|')).PerformClick(); }, fill);
+		}
+
+		/// <summary>
+		/// The same, the report started by start (a window's button).
+		/// </summary>
+		public static object Preview(MethodInvoker start, Action<frmReportFilter> fill)
+		{
 			object oResult = null;
 			Action<Form> actShown = null;
 			actShown = delegate(Form oShown)
@@ -209,7 +217,7 @@ namespace InstantHR.Tests
 				}
 			};
 			WhenShown<Form>(actShown);
-			Menu(main, menuPath.Split('|')).PerformClick();
+			start();
 			while (oResult == null && s_oFailure == null)
 			{
 				Application.DoEvents();
