@@ -101,11 +101,11 @@ namespace ApexReports
 		public EmployeeOrgFilter GetEmployeeOrgFilter()
 		{
 			EmployeeOrgFilter oFilter = new EmployeeOrgFilter();
-			oFilter.ManagerID = SelectedID(cboManager);
-			oFilter.DepartmentID = SelectedID(cboDepartment);
-			oFilter.DivisionID = SelectedID(cboDivision);
-			oFilter.ShiftID = SelectedID(cboShift);
-			oFilter.LocationID = SelectedID(cboLocation);
+			oFilter.ManagerID = frmTabularReportFilter.SelectedID(cboManager);
+			oFilter.DepartmentID = frmTabularReportFilter.SelectedID(cboDepartment);
+			oFilter.DivisionID = frmTabularReportFilter.SelectedID(cboDivision);
+			oFilter.ShiftID = frmTabularReportFilter.SelectedID(cboShift);
+			oFilter.LocationID = frmTabularReportFilter.SelectedID(cboLocation);
 			return oFilter;
 		}
 
@@ -114,7 +114,7 @@ namespace ApexReports
 		/// </summary>
 		protected NullableID PersonID
 		{
-			get { return SelectedID(cboPerson); }
+			get { return frmTabularReportFilter.SelectedID(cboPerson); }
 		}
 
 		/// <summary>
@@ -169,11 +169,11 @@ namespace ApexReports
 			}
 			if ((m_eFields & FilterFieldsEnum.Organization) != 0)
 			{
-				Fill(cboManager, Employees.ListManagers(m_oConnection));
-				Fill(cboDepartment, Departments.ListAsListItems(m_oConnection));
-				Fill(cboDivision, Divisions.List(m_oConnection));
-				Fill(cboShift, Shifts.ListAsItems(m_oConnection));
-				Fill(cboLocation, Locations.ListAsListItems(m_oConnection));
+				frmTabularReportFilter.Fill(cboManager, Employees.ListManagers(m_oConnection), new NullableID());
+				frmTabularReportFilter.Fill(cboDepartment, Departments.ListAsListItems(m_oConnection), new NullableID());
+				frmTabularReportFilter.Fill(cboDivision, Divisions.List(m_oConnection), new NullableID());
+				frmTabularReportFilter.Fill(cboShift, Shifts.ListAsItems(m_oConnection), new NullableID());
+				frmTabularReportFilter.Fill(cboLocation, Locations.ListAsListItems(m_oConnection), new NullableID());
 			}
 		}
 
@@ -278,21 +278,6 @@ namespace ApexReports
 			m_rgRows.Add(oRow);
 			Controls.Add(oRow);
 			return oRow;
-		}
-
-		/// <summary>
-		/// "(All)", then the items, (All) selected.
-		/// </summary>
-		private static void Fill(ctlAxCombo combo, ListItem[] items)
-		{
-			combo.AddItem("(All)", 0);
-			combo.AddItems(items);
-			combo.SelectedIndex = 0;
-		}
-
-		private static NullableID SelectedID(ctlAxCombo combo)
-		{
-			return combo.SelectedInt == 0 ? new NullableID() : new NullableID(combo.SelectedInt);
 		}
 
 		private void btnPreview_Click(object sender, System.EventArgs e)

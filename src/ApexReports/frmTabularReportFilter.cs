@@ -116,14 +116,14 @@ namespace ApexReports
 		/// <summary>
 		/// "(All)", then the items; selects the one the ID names.
 		/// </summary>
-		private static void Fill(ctlAxCombo combo, ListItem[] items, NullableID id)
+		internal static void Fill(ctlAxCombo combo, ListItem[] items, NullableID id)
 		{
 			combo.AddItem("(All)", 0);
 			combo.AddItems(items);
 			combo.SelectedInt = id.IsNull ? 0 : id.ID;
 		}
 
-		private static NullableID SelectedID(ctlAxCombo combo)
+		internal static NullableID SelectedID(ctlAxCombo combo)
 		{
 			return combo.SelectedInt == 0 ? new NullableID() : new NullableID(combo.SelectedInt);
 		}
