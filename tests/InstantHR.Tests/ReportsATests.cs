@@ -63,7 +63,8 @@ namespace InstantHR.Tests
 		[InlineData("Reports|Employee Detail|Training for Employee...", "INSERT INTO PersonTrainings (PersonID, Date, TrainingID) VALUES (1, @D, 1)", "cboPerson=1", "|Safety|")]
 		[InlineData("Reports|Employee Detail|Union Membership for Employee...", "INSERT INTO PersonUnions (PersonID, Joined, UnionID) VALUES (1, @D, 1)", "cboPerson=1", "|Teamsters|")]
 		[InlineData("Reports|Employee Detail|Exit Checklist for Employee...", "INSERT INTO EmployeeChecklistExit (PersonID, ItemID, Done) VALUES (1, 1, 1)", "cboPerson=1", "|Keys returned|Done|")]
-		[InlineData("Reports|Employment|Turnover Summary...", "UPDATE People SET SeniorityBegins = @D", "dtpFrom=2020-01-01;dtpTo=2020-12-31", "Hired|2")]
+		[InlineData("Reports|Employment|Turnover Summary...", "UPDATE People SET SeniorityBegins = '2019-01-01 00:00:00' WHERE ID = 1;UPDATE People SET SeniorityBegins = @D WHERE ID = 2;"
+			+ "INSERT INTO EmployeeStatusHistory (PersonID, Date, StatusID) VALUES (1, '2020-06-01 00:00:00', 4)", "dtpFrom=2020-01-01;dtpTo=2020-12-31", "start|1\nHired|1\nTerminated|1\nEmployees at the end|1\nTurnover rate|100.0%")]
 		[InlineData("Reports|Employment|EEO-1...", "UPDATE People SET Male = 1 WHERE ID = 1;INSERT INTO EmployeePositions (PersonID, Date, PositionID) VALUES (1, @D, 1)", "cboPosition=1;cboCategory=1", "Professionals|(none)|1|0|1")]
 		[InlineData("Reports|Employment|Succession Summary...", "INSERT INTO EmployeeSuccessors (PersonID, SuccessorID, StageID) VALUES (1, 2, 1)", "chkInitials=1", "Baker, Ann|1|CD")]
 		[InlineData("Reports|Employment|Succession Itemization...", "INSERT INTO EmployeeSuccessors (PersonID, SuccessorID, StageID) VALUES (1, 2, 1)", "", "Baker, Ann|Dunn, Carl|Ready|")]
