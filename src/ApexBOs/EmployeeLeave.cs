@@ -151,9 +151,9 @@ namespace ApexBOs
 			string tWhere = " WHERE x.PersonID = p.ID AND (@All = 1 OR p.ID = @ID) AND x.{0} >= @Start AND x.{0} <= @Stop";
 			string tLeave = typeID == 0 || typeID > 0 ? "" : " AND 1 = 0";
 			string tSql =
-				"SELECT p.ID AS PersonID, p.ListAs AS Employee, x.Start AS Date, x.Stop AS Until, 'Leave' AS Kind, t.Name AS Type, x.Hours, x.Note FROM People p, EmployeeLeave x LEFT JOIN LeaveTypes t ON t.ID = x.TypeID" + string.Format(tWhere, "Start") + tLeave + (typeID > 0 ? " AND x.TypeID = @Type" : "") +
+				"SELECT x.PersonID, p.ListAs AS Employee, x.Start AS Date, x.Stop AS Until, 'Leave' AS Kind, t.Name AS Type, x.Hours, x.Note FROM People p, EmployeeLeave x LEFT JOIN LeaveTypes t ON t.ID = x.TypeID" + string.Format(tWhere, "Start") + tLeave + (typeID > 0 ? " AND x.TypeID = @Type" : "") +
 				" UNION ALL SELECT p.ID, p.ListAs, x.Start, x.Stop, 'FMLA', q.Name, x.Hours, x.Note FROM People p, EmployeeFMLA x LEFT JOIN QualifyingEvents q ON q.ID = x.EventID" + string.Format(tWhere, "Start") + (typeID == 0 || typeID == FMLAType ? "" : " AND 1 = 0") +
-				" UNION ALL SELECT p.ID, p.ListAs, x.Date, NULL, 'Tardy', '', CAST(x.Minutes AS DECIMAL(19,4)) / 60, x.Note FROM People p, EmployeeTardies x" + string.Format(tWhere, "Date") + (typeID == 0 || typeID == TardyType ? "" : " AND 1 = 0") +
+				" UNION ALL SELECT p.ID, p.ListAs, x.Date, NULL, 'Tardy', '', x.Minutes / 60.0, x.Note FROM People p, EmployeeTardies x" + string.Format(tWhere, "Date") + (typeID == 0 || typeID == TardyType ? "" : " AND 1 = 0") +
 				" UNION ALL SELECT p.ID, p.ListAs, x.Date, NULL, 'Earned', t.Name, x.Hours, x.Note FROM People p, EmployeeLeaveEarned x LEFT JOIN LeaveTypes t ON t.ID = x.TypeID" + string.Format(tWhere, "Date") + tLeave + (typeID > 0 ? " AND x.TypeID = @Type" : "") + (showEarned ? "" : " AND 1 = 0") +
 				" ORDER BY 3, 2";
 			return Data.Table(connection, tSql, "@All", personID.IsNull ? 1 : 0, "@ID", personID, "@Start", start, "@Stop", stop, "@Type", typeID);

@@ -1,22 +1,21 @@
-using System;
-using System.Data.SqlClient;
-using System.Windows.Forms;
-using ApexBaseClasses;
+using ApexHRClasses;
 
 namespace ApexReports
 {
 	/// <summary>
-	/// Filter for the FMLA history of one employee.
+	/// Filter for the FMLA history of one employee: the FMLA leave that starts in the period.
 	/// </summary>
-	public class frmFilterEmployeeFMLA : System.Windows.Forms.Form
+	public class frmFilterEmployeeFMLA : frmReportFilter
 	{
-		public frmFilterEmployeeFMLA()
+		public frmFilterEmployeeFMLA() : base("FMLA History", FilterFieldsEnum.Person | FilterFieldsEnum.Period)
 		{
+			SetPeriod(PeriodOptionEnum.All);
 		}
 
-		public DialogResult ShowDialog(IWin32Window owner, SqlConnection connection, NullableID personID)
+		protected override string Sql
 		{
-			throw new NotImplementedException();
+			get { return "SELECT f.Start AS [From], f.Stop AS [To], q.Name AS [Qualifying Event], f.Hours, f.Note FROM EmployeeFMLA f LEFT JOIN QualifyingEvents q ON q.ID = f.EventID"
+				+ " WHERE f.PersonID = @PersonID AND f.Start BETWEEN @From AND @To ORDER BY f.Start"; }
 		}
 	}
 }

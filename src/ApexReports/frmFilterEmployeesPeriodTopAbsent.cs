@@ -1,21 +1,16 @@
-using System;
-using System.Data.SqlClient;
-using System.Windows.Forms;
-
 namespace ApexReports
 {
 	/// <summary>
-	/// Filter for the most absent employees.
+	/// Filter for the most absent employees: the used leave summary by employee, the most hours
+	/// of leave first.
 	/// </summary>
-	public class frmFilterEmployeesPeriodTopAbsent : System.Windows.Forms.Form
+	public class frmFilterEmployeesPeriodTopAbsent : frmFilterEmployeesPeriodLeaveSummary
 	{
 		public frmFilterEmployeesPeriodTopAbsent()
 		{
-		}
-
-		public DialogResult ShowDialog(IWin32Window owner, SqlConnection connection)
-		{
-			throw new NotImplementedException();
+			Text = "Most Absent Employees";
+			m_tRowHeading = "Employee";
+			m_tOrder = "Total DESC, Employee";
 		}
 	}
 }

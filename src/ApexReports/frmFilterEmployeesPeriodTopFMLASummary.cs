@@ -1,21 +1,12 @@
-using System;
-using System.Data.SqlClient;
-using System.Windows.Forms;
-
 namespace ApexReports
 {
 	/// <summary>
-	/// Filter for the top users of FMLA.
+	/// Filter for the top users of FMLA: the FMLA summary by employee, the most hours first.
 	/// </summary>
-	public class frmFilterEmployeesPeriodTopFMLASummary : System.Windows.Forms.Form
+	public class frmFilterEmployeesPeriodTopFMLASummary : frmFilterEmployeesPeriodFMLASummary
 	{
-		public frmFilterEmployeesPeriodTopFMLASummary()
+		public frmFilterEmployeesPeriodTopFMLASummary() : base("Top Users of FMLA")
 		{
-		}
-
-		public DialogResult ShowDialog(IWin32Window owner, SqlConnection connection)
-		{
-			throw new NotImplementedException();
 		}
 	}
 }

@@ -1,21 +1,21 @@
-using System;
-using System.Data.SqlClient;
-using System.Windows.Forms;
+using ApexBOs;
 
 namespace ApexReports
 {
 	/// <summary>
-	/// Filter for the most truant employees.
+	/// Filter for the most truant employees: the organization's employees by their tardies in
+	/// the period, the most first.
 	/// </summary>
-	public class frmFilterEmployeesPeriodTopTruant : System.Windows.Forms.Form
+	public class frmFilterEmployeesPeriodTopTruant : frmReportFilter
 	{
-		public frmFilterEmployeesPeriodTopTruant()
+		public frmFilterEmployeesPeriodTopTruant() : base("Most Truant Employees", FilterFieldsEnum.Period | FilterFieldsEnum.Organization)
 		{
 		}
 
-		public DialogResult ShowDialog(IWin32Window owner, SqlConnection connection)
+		protected override string Sql
 		{
-			throw new NotImplementedException();
+			get { return "SELECT p.ListAs AS Employee, COUNT(*) AS Tardies, SUM(x.Minutes) AS [Minutes Late] FROM People p INNER JOIN EmployeeTardies x ON x.PersonID = p.ID"
+				+ " WHERE x.Date BETWEEN @From AND @To AND " + EmployeeOrgFilter.Where + " GROUP BY p.ID, p.ListAs ORDER BY 2 DESC, 3 DESC, 1"; }
 		}
 	}
 }
