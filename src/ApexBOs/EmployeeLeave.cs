@@ -89,21 +89,23 @@ namespace ApexBOs
 
 		/// <summary>
 		/// One row a type of leave: TypeID, Type, Earned (by the person's plans from seniority to
-		/// asOf, plus adjustments), Taken (all leave of the type, scheduled leave included) and
-		/// Balance. Without a seniority date the plans earn nothing.
+		/// asOf, plus the adjustments to asOf), Taken (all leave of the type, scheduled leave
+		/// included) and Balance, in hours. Without a seniority date the plans earn nothing.
 		/// </summary>
 		public static DataTable Balances(SqlConnection connection, int personID, object seniority, DateTime asOf)
 		{
 			DataTable oBalances = Data.Table(connection,
 				"SELECT t.ID AS TypeID, t.Name AS Type, " +
-				"(SELECT COALESCE(SUM(e.Hours), 0) FROM EmployeeLeaveEarned e WHERE e.PersonID = @ID AND e.TypeID = t.ID AND e.Date <= @AsOf) AS Earned, " +
-				"(SELECT COALESCE(SUM(l.Hours), 0) FROM EmployeeLeave l WHERE l.PersonID = @ID AND l.TypeID = t.ID) AS Taken " +
+				"(SELECT COALESCE(SUM(e.Hours), 0) FROM EmployeeLeaveEarned e WHERE e.PersonID = @ID AND e.TypeID = t.ID AND e.Date <= @AsOf) AS Adjusted, " +
+				"(SELECT COALESCE(SUM(l.Hours), 0) FROM EmployeeLeave l WHERE l.PersonID = @ID AND l.TypeID = t.ID) AS TakenHours " +
 				"FROM LeaveTypes t ORDER BY t.Name", "@ID", personID, "@AsOf", asOf);
 			DataTable oPlans = Data.Table(connection, "SELECT p.TypeID, p.Hours, p.PeriodID FROM LeavePlans p INNER JOIN EmployeeLeavePlans ep ON ep.PlanID = p.ID WHERE ep.PersonID = @ID", "@ID", personID);
+			oBalances.Columns.Add("Earned", typeof(decimal));
+			oBalances.Columns.Add("Taken", typeof(decimal));
 			oBalances.Columns.Add("Balance", typeof(decimal));
 			foreach (DataRow oRow in oBalances.Rows)
 			{
-				decimal nEarned = Convert.ToDecimal(oRow["Earned"]);
+				decimal nEarned = Convert.ToDecimal(oRow["Adjusted"]);
 				foreach (DataRow oPlan in oPlans.Rows)
 				{
 					if (seniority != null && Convert.ToInt32(oPlan["TypeID"]) == Convert.ToInt32(oRow["TypeID"]))
@@ -112,7 +114,8 @@ namespace ApexBOs
 					}
 				}
 				oRow["Earned"] = nEarned;
-				oRow["Balance"] = nEarned - Convert.ToDecimal(oRow["Taken"]);
+				oRow["Taken"] = Convert.ToDecimal(oRow["TakenHours"]);
+				oRow["Balance"] = nEarned - Convert.ToDecimal(oRow["TakenHours"]);
 			}
 			return oBalances;
 		}
@@ -145,6 +148,8 @@ namespace ApexBOs
 		/// Leave, FMLA and tardies (and, with showEarned, earned adjustments) that start in the
 		/// period, of one person or (a null person) of every one, by date: PersonID, Employee,
 		/// Date, Until, Kind, Type, Hours, Note. typeID filters as FMLAType and TardyType say.
+		/// PersonID is the entry's column, not People's key, which DataTable.Load would make the
+		/// table's primary key (keeping one row a person).
 		/// </summary>
 		public static DataTable History(SqlConnection connection, NullableID personID, DateTime start, DateTime stop, int typeID, bool showEarned)
 		{
@@ -152,9 +157,9 @@ namespace ApexBOs
 			string tLeave = typeID == 0 || typeID > 0 ? "" : " AND 1 = 0";
 			string tSql =
 				"SELECT x.PersonID, p.ListAs AS Employee, x.Start AS Date, x.Stop AS Until, 'Leave' AS Kind, t.Name AS Type, x.Hours, x.Note FROM People p, EmployeeLeave x LEFT JOIN LeaveTypes t ON t.ID = x.TypeID" + string.Format(tWhere, "Start") + tLeave + (typeID > 0 ? " AND x.TypeID = @Type" : "") +
-				" UNION ALL SELECT p.ID, p.ListAs, x.Start, x.Stop, 'FMLA', q.Name, x.Hours, x.Note FROM People p, EmployeeFMLA x LEFT JOIN QualifyingEvents q ON q.ID = x.EventID" + string.Format(tWhere, "Start") + (typeID == 0 || typeID == FMLAType ? "" : " AND 1 = 0") +
-				" UNION ALL SELECT p.ID, p.ListAs, x.Date, NULL, 'Tardy', '', x.Minutes / 60.0, x.Note FROM People p, EmployeeTardies x" + string.Format(tWhere, "Date") + (typeID == 0 || typeID == TardyType ? "" : " AND 1 = 0") +
-				" UNION ALL SELECT p.ID, p.ListAs, x.Date, NULL, 'Earned', t.Name, x.Hours, x.Note FROM People p, EmployeeLeaveEarned x LEFT JOIN LeaveTypes t ON t.ID = x.TypeID" + string.Format(tWhere, "Date") + tLeave + (typeID > 0 ? " AND x.TypeID = @Type" : "") + (showEarned ? "" : " AND 1 = 0") +
+				" UNION ALL SELECT x.PersonID, p.ListAs, x.Start, x.Stop, 'FMLA', q.Name, x.Hours, x.Note FROM People p, EmployeeFMLA x LEFT JOIN QualifyingEvents q ON q.ID = x.EventID" + string.Format(tWhere, "Start") + (typeID == 0 || typeID == FMLAType ? "" : " AND 1 = 0") +
+				" UNION ALL SELECT x.PersonID, p.ListAs, x.Date, NULL, 'Tardy', '', x.Minutes / 60.0, x.Note FROM People p, EmployeeTardies x" + string.Format(tWhere, "Date") + (typeID == 0 || typeID == TardyType ? "" : " AND 1 = 0") +
+				" UNION ALL SELECT x.PersonID, p.ListAs, x.Date, NULL, 'Earned', t.Name, x.Hours, x.Note FROM People p, EmployeeLeaveEarned x LEFT JOIN LeaveTypes t ON t.ID = x.TypeID" + string.Format(tWhere, "Date") + tLeave + (typeID > 0 ? " AND x.TypeID = @Type" : "") + (showEarned ? "" : " AND 1 = 0") +
 				" ORDER BY 3, 2";
 			return Data.Table(connection, tSql, "@All", personID.IsNull ? 1 : 0, "@ID", personID, "@Start", start, "@Stop", stop, "@Type", typeID);
 		}
