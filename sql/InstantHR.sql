@@ -296,3 +296,7 @@ INSERT INTO LeaveTypes (Name) VALUES ('Personal');
 INSERT INTO QualifyingEvents (Name) VALUES ('Birth or adoption of a child');
 INSERT INTO QualifyingEvents (Name) VALUES ('Care of a seriously ill family member');
 INSERT INTO QualifyingEvents (Name) VALUES ('Own serious health condition');
+
+-- REPORTS-A: the EEOC job category of each position, set in Reports > Employment > EEO-1; an
+-- employee's is that of the latest position.
+CREATE TABLE PositionJobCategories (PositionID INT, JobCategoryID INT);

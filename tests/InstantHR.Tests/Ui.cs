@@ -2,7 +2,9 @@ using System;
 using System.Collections;
 using System.Diagnostics;
 using System.IO;
+using System.Data;
 using System.Windows.Forms;
+using ApexReports;
 using ApexSecurity;
 using Mono.Data.Sqlite;
 using Xunit;
@@ -183,6 +185,51 @@ namespace InstantHR.Tests
 				}
 				throw new Exception("No button " + buttons[0] + " on " + oBox.GetType().Name + " " + oBox.Text);
 			});
+		}
+
+		/// <summary>
+		/// Runs a report: clicks the menu item; where a filter opens, lets fill set it and clicks
+		/// Preview. Returns the viewer's rows, or the caption of the message shown instead (the
+		/// filter then closed).
+		/// </summary>
+		public static object Preview(Form main, string menuPath, Action<frmReportFilter> fill)
+		{
+			return Preview(delegate { Menu(main, menuPath.Split('|')).PerformClick(); }, fill);
+		}
+
+		/// <summary>
+		/// The same, the report started by start (a window's button).
+		/// </summary>
+		public static object Preview(MethodInvoker start, Action<frmReportFilter> fill)
+		{
+			object oResult = null;
+			Action<Form> actShown = null;
+			actShown = delegate(Form oShown)
+			{
+				if (oShown is frmReportFilter)
+				{
+					fill((frmReportFilter) oShown);
+					WhenShown<Form>(actShown);
+					Find<Button>(oShown, "btnPreview").PerformClick();
+					return;
+				}
+				oResult = oShown is frmReportViewer ? (object) ((frmReportViewer) oShown).Rows : oShown.Text;
+				oShown.Close();
+				foreach (Form oForm in new ArrayList(Application.OpenForms))
+				{
+					if (oForm is frmReportFilter)
+					{
+						oForm.Close();
+					}
+				}
+			};
+			WhenShown<Form>(actShown);
+			start();
+			while (oResult == null && s_oFailure == null)
+			{
+				Application.DoEvents();
+			}
+			return oResult;
 		}
 
 		/// <summary>
