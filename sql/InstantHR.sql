@@ -248,3 +248,11 @@ CREATE TABLE EmployeeLeavePlans (ID INTEGER PRIMARY KEY, PersonID INT, PlanID IN
 -- EQUIP: the company's equipment. A piece is checked out to the person PersonID since the date
 -- CheckedOut; both are NULL while it is available.
 CREATE TABLE Equipment (ID INTEGER PRIMARY KEY, Description VARCHAR(100), SerialNumber VARCHAR(50) DEFAULT '', Value DECIMAL(19,4) DEFAULT 0, PurchaseDate DATETIME, PersonID INT, CheckedOut DATETIME);
+
+-- TIME: timecards and tasks. Timecards: one entry a row, a person's Date with the time of day
+-- they came in and left (TimeIn, TimeOut: only their time part counts; null when only the hours
+-- were given) and the Hours worked (out less in where both are given). Tasks: a Subject due on
+-- a Due date, about a person (PersonID, null for none), added by the login AssignedBy for
+-- AssignedTo (a login or a name); Completed 1 is closed, 0 open.
+CREATE TABLE Timecards (ID INTEGER PRIMARY KEY, PersonID INT, Date DATETIME, TimeIn DATETIME, TimeOut DATETIME, Hours DECIMAL(19,4));
+CREATE TABLE Tasks (ID INTEGER PRIMARY KEY, Subject VARCHAR(200), Due DATETIME, PersonID INT, AssignedBy VARCHAR(100), AssignedTo VARCHAR(100), Completed BIT DEFAULT 0);
