@@ -256,3 +256,15 @@ CREATE TABLE Equipment (ID INTEGER PRIMARY KEY, Description VARCHAR(100), Serial
 -- AssignedTo (a login or a name); Completed 1 is closed, 0 open.
 CREATE TABLE Timecards (ID INTEGER PRIMARY KEY, PersonID INT, Date DATETIME, TimeIn DATETIME, TimeOut DATETIME, Hours DECIMAL(19,4));
 CREATE TABLE Tasks (ID INTEGER PRIMARY KEY, Subject VARCHAR(200), Due DATETIME, PersonID INT, AssignedBy VARCHAR(100), AssignedTo VARCHAR(100), Completed BIT DEFAULT 0);
+
+-- BENEFITS: the company's benefits, each employee's enrolment in them and COBRA continuation.
+-- A benefit is standard (TDRP 0: EmployeeCost and EmployerCost are amounts a month in the
+-- company's currency) or a tax-deferred retirement plan (TDRP 1: they are contributions in
+-- percent of pay). An employee's pay is not kept here: it is the latest EmployeePositions row
+-- (Pay per PeriodID), and those rows are the compensation history; People.Salaried is the basis.
+-- EmployeeCOBRA holds at most one row a person; EmployeeCOBRABenefits the benefits it continues,
+-- each with its premium a month.
+CREATE TABLE Benefits (ID INTEGER PRIMARY KEY, Name VARCHAR(100), Provider VARCHAR(100) DEFAULT '', TDRP BIT DEFAULT 0, EmployeeCost DECIMAL(19,4) DEFAULT 0, EmployerCost DECIMAL(19,4) DEFAULT 0);
+CREATE TABLE EmployeeBenefits (ID INTEGER PRIMARY KEY, PersonID INT, BenefitID INT, Enrolled BIT DEFAULT 0, Started DATETIME);
+CREATE TABLE EmployeeCOBRA (ID INTEGER PRIMARY KEY, PersonID INT, QualifyingEvent VARCHAR(100), EventDate DATETIME, CoverageBegins DATETIME, CoverageEnds DATETIME);
+CREATE TABLE EmployeeCOBRABenefits (ID INTEGER PRIMARY KEY, PersonID INT, BenefitID INT, Continued BIT DEFAULT 0, Premium DECIMAL(19,4) DEFAULT 0);
