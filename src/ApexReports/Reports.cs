@@ -9,9 +9,17 @@ namespace ApexReports
 	/// </summary>
 	public class Reports
 	{
+		/// <summary>
+		/// The employees enrolled in COBRA: the qualifying event, the coverage, and each benefit
+		/// continued with its premium a month.
+		/// </summary>
 		public static void RunCOBRAReport(Form owner, SqlConnection connection)
 		{
-			throw new NotImplementedException();
+			ReportBase oReport = new ReportBase("COBRA Enrollment");
+			oReport.Run(connection, "SELECT p.ListAs AS Employee, c.QualifyingEvent AS [Qualifying Event], c.EventDate AS [Event Date], c.CoverageBegins AS [Coverage Begins],"
+				+ " c.CoverageEnds AS [Coverage Ends], b.Name AS Benefit, cb.Premium FROM EmployeeCOBRA c JOIN People p ON p.ID = c.PersonID"
+				+ " LEFT JOIN EmployeeCOBRABenefits cb ON cb.PersonID = c.PersonID AND cb.Continued = 1 LEFT JOIN Benefits b ON b.ID = cb.BenefitID ORDER BY p.ListAs, b.Name");
+			oReport.Show(owner);
 		}
 
 		public static void RunExpiredCertificationsReport(Form owner, SqlConnection connection)

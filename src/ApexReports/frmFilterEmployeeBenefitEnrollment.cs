@@ -1,18 +1,14 @@
-using System;
-using System.Data.SqlClient;
-using System.Windows.Forms;
-using ApexBaseClasses;
-
 namespace ApexReports
 {
 	/// <summary>
-	/// Filter for the benefit enrollment of one employee. Currency is set before ShowDialog.
+	/// Filter for the benefit enrollment of one employee: each benefit the employee is enrolled
+	/// in, since when, and its costs. Currency is set before ShowDialog.
 	/// </summary>
-	public class frmFilterEmployeeBenefitEnrollment : System.Windows.Forms.Form
+	public class frmFilterEmployeeBenefitEnrollment : frmReportFilter
 	{
 		private string m_tCurrency = "";
 
-		public frmFilterEmployeeBenefitEnrollment()
+		public frmFilterEmployeeBenefitEnrollment() : base("Benefit Enrollment", FilterFieldsEnum.Person)
 		{
 		}
 
@@ -22,9 +18,17 @@ namespace ApexReports
 			set { m_tCurrency = value; }
 		}
 
-		public DialogResult ShowDialog(IWin32Window owner, SqlConnection connection, NullableID personID)
+		protected override string Sql
 		{
-			throw new NotImplementedException();
+			get { return "SELECT b.Name AS Benefit, b.Provider, eb.Started AS Since, b.TDRP, b.EmployeeCost AS [Employee Cost], b.EmployerCost AS [Employer Cost]"
+				+ " FROM EmployeeBenefits eb JOIN Benefits b ON b.ID = eb.BenefitID WHERE eb.Enrolled = 1 AND eb.PersonID = @PersonID ORDER BY b.Name"; }
+		}
+
+		protected override ReportBase Run()
+		{
+			ReportBase oReport = Query(Sql);
+			oReport.Run(ReportText.Money(oReport.Rows, m_tCurrency, "Employee Cost", "Employer Cost"));
+			return oReport;
 		}
 	}
 }

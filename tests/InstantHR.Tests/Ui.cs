@@ -187,6 +187,14 @@ namespace InstantHR.Tests
 		/// </summary>
 		public static object Preview(Form main, string menuPath, Action<frmReportFilter> fill)
 		{
+			return Preview(delegate { Menu(main, menuPath.Split('|')).PerformClick(); }, fill);
+		}
+
+		/// <summary>
+		/// The same, the filter opened by open (a window's button).
+		/// </summary>
+		public static object Preview(MethodInvoker open, Action<frmReportFilter> fill)
+		{
 			object oResult = null;
 			WhenShown<frmReportFilter>(delegate(frmReportFilter oFilter)
 			{
@@ -202,7 +210,7 @@ namespace InstantHR.Tests
 				});
 				Find<Button>(oFilter, "btnPreview").PerformClick();
 			});
-			Menu(main, menuPath.Split('|')).PerformClick();
+			open();
 			while (oResult == null && s_oFailure == null)
 			{
 				Application.DoEvents();
