@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using ApexBaseClasses;
+using ApexBaseCtls;
 using ApexBOs;
 using ApexReports;
 
@@ -15,17 +16,15 @@ namespace ApexActivitiesCtls
 	/// </summary>
 	public class frmTaskFilter : frmReportFilter
 	{
-		private ComboBox cboStatus;
-		private ComboBox cboAssignedBy;
+		private ctlAxCombo cboStatus;
+		private ctlAxCombo cboAssignedBy;
 
 		public frmTaskFilter() : base("Tasks and Reminders", FilterFieldsEnum.Period)
 		{
-			cboStatus = new ComboBox();
-			cboStatus.DropDownStyle = ComboBoxStyle.DropDownList;
+			cboStatus = new ctlAxCombo();
 			cboStatus.Items.AddRange(new object[] {"All", "Open", "Completed"});
 			cboStatus.Name = "cboStatus";
-			cboAssignedBy = new ComboBox();
-			cboAssignedBy.DropDownStyle = ComboBoxStyle.DropDownList;
+			cboAssignedBy = new ctlAxCombo();
 			cboAssignedBy.Items.Add("(anyone)");
 			cboAssignedBy.Name = "cboAssignedBy";
 			AddField("&Status:", cboStatus);
@@ -90,7 +89,7 @@ namespace ApexActivitiesCtls
 			DateTime dtDue = Convert.ToDateTime(row["Due"]);
 			if (dtDue >= dtpFrom.Value.Date && dtDue <= dtpTo.Value.Date)
 			{
-				table.Rows.Add(new object[] {dtDue, row["Kind"], row["Subject"], row["Person"], assignedBy, assignedTo, status});
+				table.Rows.Add(new object[] {dtDue, row["Kind"], row["Subject"], Convert.ToString(row["Person"]), assignedBy, assignedTo, status});
 			}
 		}
 	}

@@ -2,6 +2,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using ApexBaseClasses;
+using ApexBaseCtls;
 using ApexBOs;
 using ApexHRClasses;
 using ApexReports;
@@ -14,13 +15,12 @@ namespace ApexCompanyCtls
 	/// </summary>
 	public class frmEquipmentFilterForm : frmReportFilter
 	{
-		private ComboBox cboAvailability;
+		private ctlAxCombo cboAvailability;
 		private UserSettings m_oSettings;
 
 		public frmEquipmentFilterForm() : base("Equipment", FilterFieldsEnum.Person)
 		{
-			cboAvailability = new ComboBox();
-			cboAvailability.DropDownStyle = ComboBoxStyle.DropDownList;
+			cboAvailability = new ctlAxCombo();
 			cboAvailability.Items.AddRange(new object[] {"All", "Available", "Checked out"});
 			cboAvailability.Name = "cboAvailability";
 			AddField("&Show:", cboAvailability);
