@@ -268,3 +268,7 @@ CREATE TABLE Benefits (ID INTEGER PRIMARY KEY, Name VARCHAR(100), Provider VARCH
 CREATE TABLE EmployeeBenefits (ID INTEGER PRIMARY KEY, PersonID INT, BenefitID INT, Enrolled BIT DEFAULT 0, Started DATETIME);
 CREATE TABLE EmployeeCOBRA (ID INTEGER PRIMARY KEY, PersonID INT, QualifyingEvent VARCHAR(100), EventDate DATETIME, CoverageBegins DATETIME, CoverageEnds DATETIME);
 CREATE TABLE EmployeeCOBRABenefits (ID INTEGER PRIMARY KEY, PersonID INT, BenefitID INT, Continued BIT DEFAULT 0, Premium DECIMAL(19,4) DEFAULT 0);
+
+-- REPORTS-A: the EEOC job category of each position, set in Reports > Employment > EEO-1; an
+-- employee's is that of the latest position.
+CREATE TABLE PositionJobCategories (PositionID INT, JobCategoryID INT);
