@@ -45,7 +45,6 @@ namespace ApexBaseCtls
 		private NullableID m_nID = new NullableID();
 		private bool m_fDirty;
 		private bool m_fQuiet;
-		private int m_iTables;
 
 		/// <summary>
 		/// Raised when the user changes, adds or deletes a row of a person's list.
@@ -282,14 +281,12 @@ namespace ApexBaseCtls
 		}
 
 		/// <summary>
-		/// Starts an empty table with no columns and no column styles. Each table has its own
-		/// name: Mono's grid keeps showing through the style it last used while the new table
-		/// has that style's name, and that style has lost its columns.
+		/// Starts an empty table with no columns and no column styles.
 		/// </summary>
 		public void NewTable()
 		{
 			Clear();
-			m_oTable = new DataTable("Rows" + (++m_iTables));
+			m_oTable = new DataTable("Rows");
 			m_oTableStyle = new DataGridTableStyle();
 			m_oTableStyle.MappingName = m_oTable.TableName;
 		}
