@@ -174,6 +174,7 @@ namespace InstantHR.Tests
 				ListView lvPeople = Ui.Find<ListView>(oFind, "lvPeople");
 				lvPeople.Items[0].Selected = true;
 				Raise(lvPeople, "OnDoubleClick", EventArgs.Empty);
+				oFind.Dispose();
 				oPerson = Person(oMain);
 				Assert.Equal("tpCobra", Shown(oPerson));
 				Ui.Find<CheckBox>(oPerson, "chkEnrolled").Checked = true;

@@ -85,6 +85,7 @@ namespace InstantHR.Tests
 					frmPerson oPerson = PersonTests.Open(oMain, personID);
 					PersonTests.Tab(oPerson, path.Split('|')[1]);
 					oRows = Ui.Preview(delegate { PersonTests.Click(oPerson, path.Split('|')[2]); }, fnFill);
+					PersonTests.Click(oPerson, "btnClose");
 				}
 				else
 				{
