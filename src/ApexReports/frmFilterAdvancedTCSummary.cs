@@ -24,11 +24,11 @@ namespace ApexReports
 
 		protected override string Sql
 		{
-			get { return "SELECT p.ListAs AS Employee, SUM(t.Hours) AS Hours, ep.Pay AS Rate, pr.Name AS Per, ROUND(SUM(t.Hours) * ep.Pay / CASE pr.Name WHEN 'Hour' THEN 1"
+			get { return "SELECT p.ListAs AS Employee, SUM(t.Hours) AS Hours, e.Pay AS Rate, pr.Name AS Per, ROUND(SUM(t.Hours) * e.Pay / CASE pr.Name WHEN 'Hour' THEN 1"
 				+ " WHEN 'Day' THEN 8 WHEN 'Week' THEN 40 WHEN 'Two Weeks' THEN 80 WHEN 'Half Month' THEN 2080.0 / 24 WHEN 'Month' THEN 2080.0 / 12 WHEN 'Year' THEN 2080 END, 2) AS Pay"
-				+ " FROM Timecards t JOIN People p ON p.ID = t.PersonID LEFT JOIN EmployeePositions ep ON ep.ID = (SELECT MAX(e.ID) FROM EmployeePositions e WHERE e.PersonID = p.ID"
-				+ " AND e.Date = (SELECT MAX(d.Date) FROM EmployeePositions d WHERE d.PersonID = p.ID)) LEFT JOIN Periods pr ON pr.ID = ep.PeriodID"
-				+ " WHERE t.Date BETWEEN @From AND @To AND " + ApexBOs.EmployeeOrgFilter.Where + " GROUP BY p.ID, p.ListAs, ep.Pay, pr.Name ORDER BY p.ListAs"; }
+				+ " FROM Timecards t JOIN People p ON p.ID = t.PersonID LEFT JOIN EmployeePositions e ON e.PersonID = p.ID AND " + ReportBase.LatestPosition
+				+ " LEFT JOIN Periods pr ON pr.ID = e.PeriodID WHERE t.Date BETWEEN @From AND @To AND " + ApexBOs.EmployeeOrgFilter.Where
+				+ " GROUP BY p.ID, p.ListAs, e.Pay, pr.Name ORDER BY p.ListAs"; }
 		}
 
 		protected override ReportBase Run()
