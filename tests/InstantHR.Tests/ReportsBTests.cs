@@ -58,8 +58,9 @@ namespace InstantHR.Tests
 		}
 
 		/// <summary>
-		/// Each report with a filter, from its menu item or the person window's Print button
-		/// ("Person|tab|button"), for Ann or Bob: her entries, or the empty message for his none.
+		/// Each report, from its menu item or the person window's Print button ("Person|tab|button",
+		/// which lies on its tab page), its filter set to Ann or Bob: her entries, or the empty
+		/// message for his none.
 		/// </summary>
 		[Theory]
 		[InlineData("Reports|Timecards|Timecard Detail for Employee...", 1, "Date={today};Time In={09:00};Hours=8")]
@@ -74,7 +75,9 @@ namespace InstantHR.Tests
 		[InlineData("Reports|Equipment...", 1, "Description=Laptop;Checked Out To=Lee, Ann")]
 		[InlineData("Reports|Employee Detail|Equipment Checked Out by Employee...", 2, "Empty Report")]
 		[InlineData("Person|tpEquipment|btnPrintCheckedOutEquipment", 1, "Description=Laptop")]
-		public void FilteredReportShowsTheEntriesOrSaysEmpty(string path, int personID, string expected)
+		[InlineData("Reports|Benefits|List of Benefits...", 1, "Benefit=Dental;Employee Cost=$12.50;Enrolled=1")]
+		[InlineData("Reports|Benefits|COBRA Enrollment...", 1, "Employee=Lee, Ann;Qualifying Event=Termination")]
+		public void ReportShowsTheEntriesOrSaysEmpty(string path, int personID, string expected)
 		{
 			object oRows = null;
 			Start(delegate(frmMain oMain)
@@ -84,6 +87,7 @@ namespace InstantHR.Tests
 				{
 					frmPerson oPerson = PersonTests.Open(oMain, personID);
 					PersonTests.Tab(oPerson, path.Split('|')[1]);
+					Assert.InRange(Ui.Find<Button>(oPerson, path.Split('|')[2]).Right, 0, Ui.Find<TabPage>(oPerson, path.Split('|')[1]).ClientSize.Width);
 					oRows = Ui.Preview(delegate { PersonTests.Click(oPerson, path.Split('|')[2]); }, fnFill);
 					PersonTests.Click(oPerson, "btnClose");
 				}
@@ -93,25 +97,6 @@ namespace InstantHR.Tests
 				}
 			});
 			expected = expected.Replace("{today}", DateTime.Today.ToShortDateString()).Replace("{09:00}", DateTime.Today.AddHours(9).ToShortTimeString());
-			Assert.Equal(expected, Shown(oRows, expected));
-		}
-
-		/// <summary>
-		/// The reports without a filter open in the viewer straight from the menu.
-		/// </summary>
-		[Theory]
-		[InlineData("Reports|Benefits|List of Benefits...", "Benefit=Dental;Employee Cost=$12.50;Enrolled=1")]
-		[InlineData("Reports|Benefits|COBRA Enrollment...", "Employee=Lee, Ann;Qualifying Event=Termination")]
-		public void ReportWithoutFilterOpensInTheViewer(string path, string expected)
-		{
-			object oRows = null;
-			Start(delegate(frmMain oMain)
-			{
-				Ui.Menu(oMain, path.Split('|')).PerformClick();
-				frmReportViewer oViewer = (frmReportViewer) oMain.ActiveMdiChild;
-				oRows = oViewer.Rows;
-				oViewer.Close();
-			});
 			Assert.Equal(expected, Shown(oRows, expected));
 		}
 	}
