@@ -264,9 +264,9 @@ CREATE TABLE Accounts (ID INTEGER PRIMARY KEY, Name VARCHAR(100), Number VARCHAR
 CREATE TABLE PayrollChecks (ID INTEGER PRIMARY KEY, PersonID INT, PayDate DATETIME, Amount DECIMAL(19,4));
 CREATE TABLE ApplicantStages (ID INTEGER PRIMARY KEY, Name VARCHAR(100));
 
--- ADMIN: a new database opens the company setup wizard until it is finished. Each export
--- interface has a separator and its People columns (Field) in order (Position).
+-- ADMIN: the People columns (Field) of each export interface, in order (Position).
 CREATE TABLE ExportFields (ExportID INT, Position INT, Field VARCHAR(50));
+
 
 -- BENEFITS: the company's benefits, each employee's enrolment in them and COBRA continuation.
 -- A benefit is standard (TDRP 0: EmployeeCost and EmployerCost are amounts a month in the
@@ -296,6 +296,7 @@ INSERT INTO LeaveTypes (Name) VALUES ('Personal');
 INSERT INTO QualifyingEvents (Name) VALUES ('Birth or adoption of a child');
 INSERT INTO QualifyingEvents (Name) VALUES ('Care of a seriously ill family member');
 INSERT INTO QualifyingEvents (Name) VALUES ('Own serious health condition');
+
 
 -- REPORTS-A: the EEOC job category of each position, set in Reports > Employment > EEO-1; an
 -- employee's is that of the latest position.
