@@ -34,6 +34,19 @@ namespace ApexReports
 			m_oReport = report;
 			Text = report.Title;
 			lblTitle.Text = report.Title;
+			// Columns styled here show an empty value as a blank, not as "(null)".
+			DataGridTableStyle oStyle = new DataGridTableStyle();
+			oStyle.MappingName = Rows.TableName;
+			foreach (DataColumn oColumn in Rows.Columns)
+			{
+				DataGridTextBoxColumn oColumnStyle = new DataGridTextBoxColumn();
+				oColumnStyle.MappingName = oColumn.ColumnName;
+				oColumnStyle.HeaderText = oColumn.ColumnName;
+				oColumnStyle.NullText = "";
+				oColumnStyle.Width = grdRows.PreferredColumnWidth;
+				oStyle.GridColumnStyles.Add(oColumnStyle);
+			}
+			grdRows.TableStyles.Add(oStyle);
 			grdRows.DataSource = Rows;
 			MdiParent = owner;
 			base.Show();
