@@ -242,16 +242,14 @@ namespace ApexReports
 		/// </summary>
 		protected void SetPeriod(PeriodOptionEnum period)
 		{
-			DateTime dtToday = DateTime.Today;
-			DateTime dtWeek = dtToday.AddDays(-(int) dtToday.DayOfWeek);
-			DateTime dtMonth = dtToday.AddDays(1 - dtToday.Day);
-			DateTime dtYear = dtMonth.AddMonths(1 - dtToday.Month);
-			DateTime[] rgStarts = { new DateTime(1900, 1, 1), dtWeek, dtWeek.AddDays(-7), dtMonth, dtMonth.AddMonths(-1), dtYear, dtYear.AddYears(-1) };
-			DateTime[] rgStops = { new DateTime(2099, 12, 31), dtWeek.AddDays(6), dtWeek.AddDays(-1), dtMonth.AddMonths(1).AddDays(-1), dtMonth.AddDays(-1), dtYear.AddYears(1).AddDays(-1), dtYear.AddDays(-1) };
-			if ((int) period < rgStarts.Length)
+			foreach (PeriodOption oOption in PeriodOption.Standard())
 			{
-				dtpFrom.Value = rgStarts[(int) period];
-				dtpTo.Value = rgStops[(int) period];
+				if (oOption.Option == period)
+				{
+					// All dates are shown as the widest span the date fields take.
+					dtpFrom.Value = oOption.Start < new DateTime(1900, 1, 1) ? new DateTime(1900, 1, 1) : oOption.Start;
+					dtpTo.Value = oOption.Stop > new DateTime(2099, 12, 31) ? new DateTime(2099, 12, 31) : oOption.Stop;
+				}
 			}
 		}
 
