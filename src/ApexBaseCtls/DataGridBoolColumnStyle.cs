@@ -14,6 +14,11 @@ namespace ApexBaseCtls
 
 		protected override void Edit(CurrencyManager source, int rowNum, Rectangle bounds, bool readOnly, string displayText, bool cellIsVisible)
 		{
+			if (readOnly || ReadOnly)
+			{
+				// Mono's column would otherwise tick a read-only box, unsaved, on a second click.
+				return;
+			}
 			m_fEdited = true;
 			base.Edit(source, rowNum, bounds, readOnly, displayText, cellIsVisible);
 		}

@@ -75,6 +75,9 @@ namespace ApexBaseCtls
 				if (m_oCombo.SelectedIndex >= 0 && (oValue is DBNull || Convert.ToInt32(oValue) != m_oCombo.SelectedInt))
 				{
 					SetColumnValueAtRow(dataSource, rowNum, m_oCombo.SelectedInt);
+					// Mono's grid keeps a new row only once its own text box was typed in, and
+					// drops it when the cursor leaves it: a pick ends the row's edit itself.
+					dataSource.EndCurrentEdit();
 				}
 			}
 			return true;

@@ -62,7 +62,21 @@ namespace ApexBaseCtls
 			Controls.Add(dataGrid1);
 			Controls.Add(lblTitle);
 			dataGrid1.Enter += new EventHandler(dataGrid1_Enter);
+			dataGrid1.MouseDown += new MouseEventHandler(dataGrid1_MouseDown);
 			NewTable();
+		}
+
+		/// <summary>
+		/// Mono's grid ticks a check box only when the click falls on the current cell: a click on
+		/// another check-box cell makes it current first, so that the grid ticks it at once.
+		/// </summary>
+		private void dataGrid1_MouseDown(object sender, MouseEventArgs e)
+		{
+			DataGrid.HitTestInfo oHit = dataGrid1.HitTest(e.X, e.Y);
+			if (oHit.Type == DataGrid.HitTestType.Cell && dataGrid1.DataSource == m_oTable && !ReadOnly && ColumnStyles[oHit.Column] is DataGridBoolColumn && !ColumnStyles[oHit.Column].ReadOnly)
+			{
+				dataGrid1.CurrentCell = new DataGridCell(oHit.Row, oHit.Column);
+			}
 		}
 
 		/// <summary>

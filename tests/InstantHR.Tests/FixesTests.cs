@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using ApexBaseCtls;
 using ApexSecurity;
@@ -107,6 +109,51 @@ namespace InstantHR.Tests
 				}
 			});
 			Assert.Equal("Maximized 8,7;Maximized 8,7;", tSeen);
+		}
+
+		[Fact]
+		public void PickInANewRowIsKeptWhenTheCursorMovesToAnotherRow()
+		{
+			object oCount = null;
+			PersonTests.WithAnn(false, delegate(frmMain oMain, frmPerson oPerson, int nID)
+			{
+				Ui.Sql("INSERT INTO EmployeeSuccessors (PersonID, SuccessorID) VALUES (" + nID + ", " + nID + ")");
+				PersonTests.Click(oPerson, "btnRefresh");
+				PersonTests.Tab(oPerson, "tpSuccessors");
+				DataGrid oGrid = Ui.Find<ctlAxGrid>(oPerson, "ctlSucceeding").DataGrid;
+				oGrid.CurrentCell = new DataGridCell(1, 0);
+				foreach (Control oCombo in oGrid.Controls)
+				{
+					if (oCombo is ComboBox && oCombo.Visible)
+					{
+						((ComboBox) oCombo).SelectedIndex = 0;
+					}
+				}
+				oGrid.CurrentCell = new DataGridCell(0, 0);
+				PersonTests.Click(oPerson, "btnSave");
+				oCount = Ui.Sql("SELECT COUNT(*) FROM EmployeeSuccessors WHERE PersonID = " + nID);
+			});
+			Assert.Equal(2, Convert.ToInt32(oCount));
+		}
+
+		[Fact]
+		public void CheckBoxTicksOnTheFirstClick()
+		{
+			object oDone = null;
+			PersonTests.WithAnn(false, delegate(frmMain oMain, frmPerson oPerson, int nID)
+			{
+				Ui.Sql("INSERT INTO ChecklistExitItems (Name) VALUES ('Keys'); INSERT INTO ChecklistExitItems (Name) VALUES ('Laptop')");
+				PersonTests.Click(oPerson, "btnRefresh");
+				PersonTests.Tab(oPerson, "tpPreemployment");
+				DataGrid oGrid = Ui.Find<ctlAxGrid>(oPerson, "ctlExitChecklist").DataGrid;
+				Rectangle oCell = oGrid.GetCellBounds(0, 1);
+				MouseEventArgs oArgs = new MouseEventArgs(MouseButtons.Left, 1, oCell.X + oCell.Width / 2, oCell.Y + oCell.Height / 2, 0);
+				typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oGrid, new object[] { oArgs });
+				oGrid.CurrentCell = new DataGridCell(1, 2);
+				PersonTests.Click(oPerson, "btnSave");
+				oDone = Ui.Sql("SELECT Done FROM EmployeeChecklistExit WHERE PersonID = " + nID);
+			});
+			Assert.Equal(1, Convert.ToInt32(oDone));
 		}
 	}
 }
