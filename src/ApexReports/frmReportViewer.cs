@@ -48,6 +48,9 @@ namespace ApexReports
 			}
 			grdRows.TableStyles.Add(oStyle);
 			grdRows.DataSource = Rows;
+			// Mono's grid fails when it loses the focus on a table with no rows: an empty report
+			// shows its title alone.
+			grdRows.Visible = Rows.Rows.Count > 0;
 			MdiParent = owner;
 			base.Show();
 		}

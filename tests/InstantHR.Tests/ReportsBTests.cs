@@ -99,5 +99,35 @@ namespace InstantHR.Tests
 			expected = expected.Replace("{today}", DateTime.Today.ToShortDateString()).Replace("{09:00}", DateTime.Today.AddHours(9).ToShortTimeString());
 			Assert.Equal(expected, Shown(oRows, expected));
 		}
+
+		/// <summary>
+		/// List of Benefits opens its viewer even with no benefits (the main window does not ask
+		/// first); Mono's grid failed on the empty table as the viewer took the focus.
+		/// </summary>
+		[Fact]
+		public void ListOfBenefitsWithNoBenefitsOpensAnEmptyViewer()
+		{
+			int nRows = -1;
+			bool fError = false;
+			Ui.NewDataFolder();
+			Ui.StartMain(delegate(frmMain oMain)
+			{
+				Timer oCloseErrors = new Timer();
+				oCloseErrors.Tick += delegate
+				{
+					foreach (Form oForm in new System.Collections.ArrayList(Application.OpenForms))
+					{
+						fError |= oForm is frmError;
+						if (oForm is frmError) oForm.Close();
+					}
+				};
+				oCloseErrors.Start();
+				Ui.Menu(oMain, "Reports", "Benefits", "List of Benefits...").PerformClick();
+				oCloseErrors.Stop();
+				nRows = ((frmReportViewer) oMain.ActiveMdiChild).Rows.Rows.Count;
+			});
+			Assert.False(fError);
+			Assert.Equal(0, nRows);
+		}
 	}
 }
