@@ -159,6 +159,12 @@ namespace InstantHR
 		public frmPerson()
 		{
 			InitializeComponent();
+			// Mono lays the bottom-right buttons out against the scrolled area, and scales the
+			// form when it is restored from maximized, which leaves them past its edge.
+#pragma warning disable 618
+			AutoScale = false;
+#pragma warning restore 618
+			AutoScroll = false;
 		}
 
 		/// <summary>

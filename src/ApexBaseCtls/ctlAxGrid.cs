@@ -63,6 +63,7 @@ namespace ApexBaseCtls
 			Controls.Add(lblTitle);
 			dataGrid1.Enter += new EventHandler(dataGrid1_Enter);
 			dataGrid1.MouseDown += new MouseEventHandler(dataGrid1_MouseDown);
+			dataGrid1.MouseUp += new MouseEventHandler(dataGrid1_MouseUp);
 			NewTable();
 		}
 
@@ -73,10 +74,30 @@ namespace ApexBaseCtls
 		private void dataGrid1_MouseDown(object sender, MouseEventArgs e)
 		{
 			DataGrid.HitTestInfo oHit = dataGrid1.HitTest(e.X, e.Y);
-			if (oHit.Type == DataGrid.HitTestType.Cell && dataGrid1.DataSource == m_oTable && !ReadOnly && ColumnStyles[oHit.Column] is DataGridBoolColumn && !ColumnStyles[oHit.Column].ReadOnly)
+			if (IsCheckBox(oHit))
 			{
 				dataGrid1.CurrentCell = new DataGridCell(oHit.Row, oHit.Column);
 			}
+		}
+
+		/// <summary>
+		/// Mono keeps a tick inside the check-box column's own edit until the cursor leaves the
+		/// row, so the list would not be marked changed: the tick is written to the row at once,
+		/// and the box is edited again for the next click.
+		/// </summary>
+		private void dataGrid1_MouseUp(object sender, MouseEventArgs e)
+		{
+			DataGrid.HitTestInfo oHit = dataGrid1.HitTest(e.X, e.Y);
+			if (IsCheckBox(oHit) && dataGrid1.CurrentCell.Equals(new DataGridCell(oHit.Row, oHit.Column)))
+			{
+				EndCurrentEdit();
+				dataGrid1.BeginEdit(ColumnStyles[oHit.Column], oHit.Row);
+			}
+		}
+
+		private bool IsCheckBox(DataGrid.HitTestInfo hit)
+		{
+			return hit.Type == DataGrid.HitTestType.Cell && dataGrid1.DataSource == m_oTable && !ReadOnly && ColumnStyles[hit.Column] is DataGridBoolColumn && !ColumnStyles[hit.Column].ReadOnly;
 		}
 
 		/// <summary>

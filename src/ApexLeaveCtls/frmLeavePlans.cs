@@ -64,18 +64,29 @@ namespace ApexLeaveCtls
 		}
 
 		/// <summary>
-		/// The names come from the choices, which are left showing the row's.
+		/// The names come from the choices, whose selection is left as it is.
 		/// </summary>
 		protected override string[] ExtraTexts(DataRow row)
 		{
-			cboType.SelectedInt = Convert.ToInt32(row["TypeID"]);
-			cboPeriod.SelectedInt = Convert.ToInt32(row["PeriodID"]);
-			return new string[] { cboType.Text, Convert.ToDecimal(row["Hours"]).ToString("0.##") + " per " + cboPeriod.Text };
+			return new string[] { CaptionOf(cboType, row["TypeID"]), Convert.ToDecimal(row["Hours"]).ToString("0.##") + " per " + CaptionOf(cboPeriod, row["PeriodID"]) };
+		}
+
+		private static string CaptionOf(ctlAxCombo combo, object key)
+		{
+			foreach (ListItem oItem in combo.Items)
+			{
+				if (oItem.Key == Convert.ToInt32(key))
+				{
+					return oItem.Text;
+				}
+			}
+			return "";
 		}
 
 		protected override void ShowExtras(DataRow row)
 		{
-			ExtraTexts(row);
+			cboType.SelectedInt = Convert.ToInt32(row["TypeID"]);
+			cboPeriod.SelectedInt = Convert.ToInt32(row["PeriodID"]);
 			nudHours.Value = Convert.ToDecimal(row["Hours"]);
 		}
 

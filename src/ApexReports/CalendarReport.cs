@@ -6,7 +6,7 @@ namespace ApexReports
 	/// <summary>
 	/// The people whose date (birthday, seniority date, review) falls in one month: as a calendar,
 	/// a row each day of the month with the people on it, or as a list by day. With everyYear the
-	/// date recurs each year (the year is that of the month asked for).
+	/// date recurs each year after its own (the year is that of the month asked for).
 	/// </summary>
 	public class CalendarReport : ReportBase
 	{
@@ -60,7 +60,7 @@ namespace ApexReports
 		}
 
 		/// <summary>
-		/// The rows whose Date falls in the month (in any year, with everyYear).
+		/// The rows whose Date falls in the month (in a year before the month's, with everyYear).
 		/// </summary>
 		private static DataRow[] On(DataTable dates, DateTime month, bool everyYear)
 		{
@@ -68,7 +68,7 @@ namespace ApexReports
 			foreach (DataRow oRow in dates.Rows)
 			{
 				DateTime dtDate = (DateTime) oRow["Date"];
-				if (dtDate.Month == month.Month && (everyYear || dtDate.Year == month.Year))
+				if (dtDate.Month == month.Month && (everyYear ? dtDate.Year < month.Year : dtDate.Year == month.Year))
 				{
 					rgRows.Add(oRow);
 				}

@@ -131,6 +131,7 @@ namespace ApexReports
 			this.lblTitle.Location = new System.Drawing.Point(8, 8);
 			this.lblTitle.Name = "lblTitle";
 			this.lblTitle.Size = new System.Drawing.Size(576, 24);
+			this.lblTitle.UseMnemonic = false;
 			// 
 			// grdRows
 			// 

@@ -4,13 +4,14 @@ using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using ApexBaseCtls;
+using ApexLeaveCtls;
 using ApexSecurity;
 using Xunit;
 
 namespace InstantHR.Tests
 {
 	/// <summary>
-	/// Faults seen when the delivered jobs were run as a user would (issue 11).
+	/// Faults seen when the delivered jobs were run as a user would (issues 11 and 22).
 	/// </summary>
 	public class FixesTests
 	{
@@ -136,8 +137,11 @@ namespace InstantHR.Tests
 			Assert.Equal(2, Convert.ToInt32(oCount));
 		}
 
+		/// <summary>
+		/// One click ticks a list's check box and lights Apply; one click on Apply saves the tick.
+		/// </summary>
 		[Fact]
-		public void CheckBoxTicksOnTheFirstClick()
+		public void CheckBoxTickedOnceIsSavedByOneApply()
 		{
 			object oDone = null;
 			PersonTests.WithAnn(false, delegate(frmMain oMain, frmPerson oPerson, int nID)
@@ -145,15 +149,98 @@ namespace InstantHR.Tests
 				Ui.Sql("INSERT INTO ChecklistExitItems (Name) VALUES ('Keys'); INSERT INTO ChecklistExitItems (Name) VALUES ('Laptop')");
 				PersonTests.Click(oPerson, "btnRefresh");
 				PersonTests.Tab(oPerson, "tpPreemployment");
-				DataGrid oGrid = Ui.Find<ctlAxGrid>(oPerson, "ctlExitChecklist").DataGrid;
-				Rectangle oCell = oGrid.GetCellBounds(0, 1);
-				MouseEventArgs oArgs = new MouseEventArgs(MouseButtons.Left, 1, oCell.X + oCell.Width / 2, oCell.Y + oCell.Height / 2, 0);
-				typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oGrid, new object[] { oArgs });
-				oGrid.CurrentCell = new DataGridCell(1, 2);
+				ClickCell(Ui.Find<ctlAxGrid>(oPerson, "ctlExitChecklist").DataGrid, 0, 1);
+				Assert.True(Ui.Find<Button>(oPerson, "btnSave").Enabled);
 				PersonTests.Click(oPerson, "btnSave");
 				oDone = Ui.Sql("SELECT Done FROM EmployeeChecklistExit WHERE PersonID = " + nID);
 			});
 			Assert.Equal(1, Convert.ToInt32(oDone));
+		}
+
+		private static void ClickCell(DataGrid oGrid, int row, int column)
+		{
+			Rectangle oCell = oGrid.GetCellBounds(row, column);
+			MouseEventArgs oArgs = new MouseEventArgs(MouseButtons.Left, 1, oCell.X + oCell.Width / 2, oCell.Y + oCell.Height / 2, 0);
+			foreach (string tEvent in new string[] { "OnMouseDown", "OnMouseUp" })
+			{
+				typeof(Control).GetMethod(tEvent, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oGrid, new object[] { oArgs });
+			}
+		}
+
+		/// <summary>
+		/// Once the leave grid's rows are refilled (a Period change), Open Person opens the row clicked.
+		/// </summary>
+		[Fact]
+		public void LeaveGridOpensTheRowClickedAfterARefill()
+		{
+			int nClicked = 0, nOpened = 0;
+			Ui.NewDataFolder();
+			Ui.StartMain(delegate(frmMain oMain)
+			{
+				string tToday = DateTime.Today.ToString("\\'yyyy-MM-dd HH:mm:ss\\'");
+				Ui.Sql("INSERT INTO People (FirstName, LastName, ListAs, RoleMask, ActiveEmployee) VALUES ('Ann', 'Lee', 'Lee, Ann', 1, 1), ('Carol', 'Clark', 'Clark, Carol', 1, 1);"
+					+ "INSERT INTO EmployeeLeave (PersonID, TypeID, Start, Stop, Hours) VALUES (1, 1, " + tToday + ", " + tToday + ", 8), (2, 1, " + tToday + ", " + tToday + ", 8)");
+				Ui.Menu(oMain, "Leave", "Leave Grid...").PerformClick();
+				Form oGrid = oMain.ActiveMdiChild;
+				ComboBox cboPeriod = Ui.Find<ComboBox>(oGrid, "cboPeriod");
+				cboPeriod.SelectedIndex = 0;
+				cboPeriod.SelectedIndex = 3;
+				ctlLeaveList oList = Ui.Find<ctlLeaveList>(oGrid, "ctlLeave");
+				ClickCell(oList.DataGrid, 1, 0);
+				nClicked = Convert.ToInt32(oList.Table.Rows[1]["PersonID"]);
+				Ui.WhenShown<frmTipNoAccrual>(delegate(frmTipNoAccrual oTip) { PersonTests.Click(oTip, "btnNo"); });
+				PersonTests.Click(oGrid, "btnOpen");
+				nOpened = ((frmPerson) oMain.ActiveMdiChild).PersonID;
+			});
+			Assert.Equal(nClicked, nOpened);
+		}
+
+		/// <summary>
+		/// Two Changes of only the hours of one plan keep its own type and period.
+		/// </summary>
+		[Fact]
+		public void LeavePlanChangedTwiceKeepsItsTypeAndPeriod()
+		{
+			Ui.NewDataFolder();
+			Ui.StartMain(delegate(frmMain oMain)
+			{
+				Ui.Sql("INSERT INTO LeavePlans (Name, TypeID, Hours, PeriodID) VALUES ('Standard Vacation', 1, 8, 6), ('Sick Time', 2, 4, 4)");
+				Ui.WhenShown<frmLeavePlans>(delegate(frmLeavePlans oPlans)
+				{
+					Ui.Find<ListView>(oPlans, "lvwItems").Items[0].Selected = true;
+					for (int i = 5; i <= 6; i++)
+					{
+						Ui.Find<NumericUpDown>(oPlans, "nudHours").Value = i;
+						PersonTests.Click(oPlans, "btnChange");
+					}
+					oPlans.Close();
+				});
+				Ui.Menu(oMain, "Leave", "Leave Accrual Plans...").PerformClick();
+			});
+			Assert.Equal("2|6|4", Ui.Sql("SELECT TypeID || '|' || CAST(Hours AS INT) || '|' || PeriodID FROM LeavePlans WHERE Name = 'Sick Time'"));
+		}
+
+		[Fact]
+		public void SetupWizardsHireStepOpensThePeopleGrid()
+		{
+			bool fGridShown = false;
+			Ui.NewDataFolder(true);
+			Ui.WhenShown<ApexWizards.frmCWizard>(delegate(ApexWizards.frmCWizard oWizard)
+			{
+				Ui.Find<RadioButton>(oWizard, "rbHire_Employees").Checked = true;
+				for (int i = 0; i < 4; i++)
+				{
+					Ui.Find<Button>(oWizard, "btnNext").PerformClick();
+				}
+			});
+			Ui.StartMain(delegate(frmMain oMain)
+			{
+				foreach (Form oForm in oMain.MdiChildren)
+				{
+					fGridShown |= oForm is frmPeopleGrid && oForm.Visible;
+				}
+			});
+			Assert.True(fGridShown);
 		}
 	}
 }

@@ -136,5 +136,19 @@ namespace InstantHR.Tests
 				return Ui.Preview(oMain, "Reports|Holidays...", delegate(frmReportFilter oFilter) { });
 			}));
 		}
+
+		/// <summary>
+		/// An anniversary falls only in the years after the date: not in its own year nor before.
+		/// </summary>
+		[Theory]
+		[InlineData("Seniority Anniversary Calendar, One Month...", "2020")]
+		[InlineData("List of Seniority Anniversaries...", "2019")]
+		public void AnniversaryIsNotShownUpToTheDatesOwnYear(string report, string year)
+		{
+			Assert.Equal("Empty Report", Report("UPDATE People SET SeniorityBegins = @D WHERE ID = 1", new DateTime(2020, 3, 15), delegate(frmMain oMain)
+			{
+				return Ui.Preview(oMain, "Reports|Seniority Anniversaries|" + report, delegate(frmReportFilter oFilter) { Fill(oFilter, "cboMonth=3;nudYear=" + year); });
+			}));
+		}
 	}
 }
