@@ -168,23 +168,6 @@ namespace InstantHR
 		}
 
 		/// <summary>
-		/// Mono scales the form (AutoScaleBaseSize) as its control is created; the tab pages wait
-		/// to lay out until their controls are scaled, else each anchored control moves twice.
-		/// </summary>
-		protected override void OnCreateControl()
-		{
-			foreach (TabPage oPage in tabControl1.TabPages)
-			{
-				oPage.SuspendLayout();
-			}
-			base.OnCreateControl();
-			foreach (TabPage oPage in tabControl1.TabPages)
-			{
-				oPage.ResumeLayout();
-			}
-		}
-
-		/// <summary>
 		/// Read-only. It is set only by Show.
 		/// </summary>
 		public int PersonID
