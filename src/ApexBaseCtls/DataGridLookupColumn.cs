@@ -30,17 +30,8 @@ namespace ApexBaseCtls
 		protected override object GetColumnValueAtRow(CurrencyManager source, int rowNum)
 		{
 			object oValue = base.GetColumnValueAtRow(source, rowNum);
-			if (!(oValue is DBNull))
-			{
-				foreach (ListItem oItem in m_oCombo.Items)
-				{
-					if (oItem.Key == Convert.ToInt32(oValue))
-					{
-						return oItem.Text;
-					}
-				}
-			}
-			return oValue;
+			string tCaption = oValue is DBNull ? null : m_oCombo.CaptionOf(Convert.ToInt32(oValue));
+			return tCaption != null ? tCaption : oValue;
 		}
 
 		protected override void SetDataGridInColumn(DataGrid value)

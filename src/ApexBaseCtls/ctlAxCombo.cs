@@ -35,19 +35,29 @@ namespace ApexBaseCtls
 				ListItem oItem = SelectedItem as ListItem;
 				return oItem == null ? 0 : oItem.Key;
 			}
-			set
+			set { SelectedIndex = IndexOf(value); }
+		}
+
+		/// <summary>
+		/// The caption that carries the int, or null when none does; the selection is left as it is.
+		/// </summary>
+		public string CaptionOf(int value)
+		{
+			int i = IndexOf(value);
+			return i < 0 ? null : Items[i].ToString();
+		}
+
+		private int IndexOf(int value)
+		{
+			for (int i = 0; i < Items.Count; i++)
 			{
-				for (int i = 0; i < Items.Count; i++)
+				ListItem oItem = Items[i] as ListItem;
+				if (oItem != null && oItem.Key == value)
 				{
-					ListItem oItem = Items[i] as ListItem;
-					if (oItem != null && oItem.Key == value)
-					{
-						SelectedIndex = i;
-						return;
-					}
+					return i;
 				}
-				SelectedIndex = -1;
 			}
+			return -1;
 		}
 	}
 }

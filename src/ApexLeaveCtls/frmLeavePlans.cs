@@ -68,19 +68,7 @@ namespace ApexLeaveCtls
 		/// </summary>
 		protected override string[] ExtraTexts(DataRow row)
 		{
-			return new string[] { CaptionOf(cboType, row["TypeID"]), Convert.ToDecimal(row["Hours"]).ToString("0.##") + " per " + CaptionOf(cboPeriod, row["PeriodID"]) };
-		}
-
-		private static string CaptionOf(ctlAxCombo combo, object key)
-		{
-			foreach (ListItem oItem in combo.Items)
-			{
-				if (oItem.Key == Convert.ToInt32(key))
-				{
-					return oItem.Text;
-				}
-			}
-			return "";
+			return new string[] { cboType.CaptionOf(Convert.ToInt32(row["TypeID"])) ?? "", Convert.ToDecimal(row["Hours"]).ToString("0.##") + " per " + cboPeriod.CaptionOf(Convert.ToInt32(row["PeriodID"])) };
 		}
 
 		protected override void ShowExtras(DataRow row)

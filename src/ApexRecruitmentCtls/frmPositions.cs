@@ -61,18 +61,10 @@ namespace ApexRecruitmentCtls
 
 		protected override string[] ExtraTexts(DataRow row)
 		{
-			string tPeriod = "";
-			foreach (ListItem oItem in cboPeriod.Items)
-			{
-				if (oItem.Key == Convert.ToInt32(row["PeriodID"]))
-				{
-					tPeriod = oItem.Text;
-				}
-			}
 			return new string[]
 				{
 					m_tCurrency + Convert.ToDecimal(row["PayMin"]).ToString("N2") + " - " + m_tCurrency + Convert.ToDecimal(row["PayMax"]).ToString("N2"),
-					tPeriod
+					cboPeriod.CaptionOf(Convert.ToInt32(row["PeriodID"])) ?? ""
 				};
 		}
 

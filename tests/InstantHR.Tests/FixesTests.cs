@@ -149,22 +149,12 @@ namespace InstantHR.Tests
 				Ui.Sql("INSERT INTO ChecklistExitItems (Name) VALUES ('Keys'); INSERT INTO ChecklistExitItems (Name) VALUES ('Laptop')");
 				PersonTests.Click(oPerson, "btnRefresh");
 				PersonTests.Tab(oPerson, "tpPreemployment");
-				ClickCell(Ui.Find<ctlAxGrid>(oPerson, "ctlExitChecklist").DataGrid, 0, 1);
+				GridTests.ClickCell(Ui.Find<ctlAxGrid>(oPerson, "ctlExitChecklist").DataGrid, 0, 1);
 				Assert.True(Ui.Find<Button>(oPerson, "btnSave").Enabled);
 				PersonTests.Click(oPerson, "btnSave");
 				oDone = Ui.Sql("SELECT Done FROM EmployeeChecklistExit WHERE PersonID = " + nID);
 			});
 			Assert.Equal(1, Convert.ToInt32(oDone));
-		}
-
-		private static void ClickCell(DataGrid oGrid, int row, int column)
-		{
-			Rectangle oCell = oGrid.GetCellBounds(row, column);
-			MouseEventArgs oArgs = new MouseEventArgs(MouseButtons.Left, 1, oCell.X + oCell.Width / 2, oCell.Y + oCell.Height / 2, 0);
-			foreach (string tEvent in new string[] { "OnMouseDown", "OnMouseUp" })
-			{
-				typeof(Control).GetMethod(tEvent, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oGrid, new object[] { oArgs });
-			}
 		}
 
 		/// <summary>
@@ -186,7 +176,7 @@ namespace InstantHR.Tests
 				cboPeriod.SelectedIndex = 0;
 				cboPeriod.SelectedIndex = 3;
 				ctlLeaveList oList = Ui.Find<ctlLeaveList>(oGrid, "ctlLeave");
-				ClickCell(oList.DataGrid, 1, 0);
+				GridTests.ClickCell(oList.DataGrid, 1, 0);
 				nClicked = Convert.ToInt32(oList.Table.Rows[1]["PersonID"]);
 				Ui.WhenShown<frmTipNoAccrual>(delegate(frmTipNoAccrual oTip) { PersonTests.Click(oTip, "btnNo"); });
 				PersonTests.Click(oGrid, "btnOpen");

@@ -111,15 +111,15 @@ namespace InstantHR.Tests
 		}
 
 		/// <summary>
-		/// Clicks a cell of the grid: 1 is the row's open button.
+		/// Clicks the middle of a cell (on the people grid, column 1 is the row's open button).
 		/// </summary>
-		private static void Click(ctlPeopleGrid oGrid, int row, int column)
+		internal static void ClickCell(DataGrid oGrid, int row, int column)
 		{
-			Rectangle oCell = oGrid.DataGrid.GetCellBounds(row, column);
+			Rectangle oCell = oGrid.GetCellBounds(row, column);
 			MouseEventArgs oArgs = new MouseEventArgs(MouseButtons.Left, 1, oCell.X + oCell.Width / 2, oCell.Y + oCell.Height / 2, 0);
 			foreach (string tEvent in new string[] { "OnMouseDown", "OnMouseUp" })
 			{
-				typeof(Control).GetMethod(tEvent, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oGrid.DataGrid, new object[] { oArgs });
+				typeof(Control).GetMethod(tEvent, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oGrid, new object[] { oArgs });
 			}
 		}
 
@@ -345,7 +345,7 @@ namespace InstantHR.Tests
 				ctlPeopleGrid oGrid = Ui.Find<ctlPeopleGrid>(oForm, "ctlPeopleGrid1");
 				Type(oGrid, 0, "Work Email", "ann@example.com");
 				Answer("No");
-				Click(oGrid, 0, 1);
+				ClickCell(oGrid.DataGrid, 0, 1);
 				fDirty = Ui.Find<Button>(oForm, "btnSave").Enabled;
 				tAsked = m_tAsked;
 				// Closing the program asks again.
