@@ -218,18 +218,18 @@ namespace InstantHR.Tests
 			Ui.WhenShown<ApexWizards.frmCWizard>(delegate(ApexWizards.frmCWizard oWizard)
 			{
 				Ui.Find<RadioButton>(oWizard, "rbHire_Employees").Checked = true;
+				Ui.WhenShown<frmPeopleGrid>(delegate(frmPeopleGrid oGrid)
+				{
+					fGridShown = true;
+					oGrid.MdiParent.Close();
+				});
 				for (int i = 0; i < 4; i++)
 				{
 					Ui.Find<Button>(oWizard, "btnNext").PerformClick();
 				}
 			});
-			Ui.StartMain(delegate(frmMain oMain)
-			{
-				foreach (Form oForm in oMain.MdiChildren)
-				{
-					fGridShown |= oForm is frmPeopleGrid && oForm.Visible;
-				}
-			});
+			// The main window shows before the wizard over it is done: the grid's action closes it.
+			Ui.RunMain(delegate(frmMain oMain) { });
 			Assert.True(fGridShown);
 		}
 	}
