@@ -258,6 +258,10 @@ namespace InstantHR
 			AddOrRemoveTabPage(false, tpApplicant);
 			GotoTab(tab);
 			Show();
+			// Mono puts a reused window first in the window list before it shows, where it is not
+			// raised; moving it in the list once it shows raises it.
+			SendToBack();
+			BringToFront();
 		}
 		
 		/// <summary>
