@@ -423,7 +423,9 @@ namespace InstantHR
 		//------------------------------------------------------------------------
 		private void tpLeave_VisibleChanged(object sender, System.EventArgs e)
 		{
-			if (!ctlLeaveEmployee1.EmployeeID.Equals(m_iPersonID))
+			// Mono also raises this when the page of a hidden window is deselected, before the
+			// window loads its person.
+			if (tpLeave.Visible && !ctlLeaveEmployee1.EmployeeID.Equals(m_iPersonID))
 			{
 				// Leave totals depend on the seniority start, so ctlSeniority1 must already hold
 				// this person's value.

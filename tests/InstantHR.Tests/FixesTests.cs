@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Data;
 using System.Drawing;
 using System.Reflection;
@@ -11,7 +12,7 @@ using Xunit;
 namespace InstantHR.Tests
 {
 	/// <summary>
-	/// Faults seen when the delivered jobs were run as a user would (issues 11 and 22).
+	/// Faults seen when the delivered jobs were run as a user would (issues 11, 22 and 25).
 	/// </summary>
 	public class FixesTests
 	{
@@ -167,11 +168,7 @@ namespace InstantHR.Tests
 			Ui.NewDataFolder();
 			Ui.StartMain(delegate(frmMain oMain)
 			{
-				string tToday = DateTime.Today.ToString("\\'yyyy-MM-dd HH:mm:ss\\'");
-				Ui.Sql("INSERT INTO People (FirstName, LastName, ListAs, RoleMask, ActiveEmployee) VALUES ('Ann', 'Lee', 'Lee, Ann', 1, 1), ('Carol', 'Clark', 'Clark, Carol', 1, 1);"
-					+ "INSERT INTO EmployeeLeave (PersonID, TypeID, Start, Stop, Hours) VALUES (1, 1, " + tToday + ", " + tToday + ", 8), (2, 1, " + tToday + ", " + tToday + ", 8)");
-				Ui.Menu(oMain, "Leave", "Leave Grid...").PerformClick();
-				Form oGrid = oMain.ActiveMdiChild;
+				Form oGrid = OpenLeaveGrid(oMain);
 				ComboBox cboPeriod = Ui.Find<ComboBox>(oGrid, "cboPeriod");
 				cboPeriod.SelectedIndex = 0;
 				cboPeriod.SelectedIndex = 3;
@@ -183,6 +180,76 @@ namespace InstantHR.Tests
 				nOpened = ((frmPerson) oMain.ActiveMdiChild).PersonID;
 			});
 			Assert.Equal(nClicked, nOpened);
+		}
+
+		/// <summary>
+		/// Ann's and Carol's leave of today, in the leave grid.
+		/// </summary>
+		private static Form OpenLeaveGrid(frmMain oMain)
+		{
+			string tToday = DateTime.Today.ToString("\\'yyyy-MM-dd HH:mm:ss\\'");
+			Ui.Sql("INSERT INTO People (FirstName, LastName, ListAs, RoleMask, ActiveEmployee) VALUES ('Ann', 'Lee', 'Lee, Ann', 1, 1), ('Carol', 'Clark', 'Clark, Carol', 1, 1);"
+				+ "INSERT INTO EmployeeLeave (PersonID, TypeID, Start, Stop, Hours) VALUES (1, 1, " + tToday + ", " + tToday + ", 8), (2, 1, " + tToday + ", " + tToday + ", 8)");
+			Ui.Menu(oMain, "Leave", "Leave Grid...").PerformClick();
+			return oMain.ActiveMdiChild;
+		}
+
+		/// <summary>
+		/// A cell clicked before the leave grid was closed leaves nothing over its rows, which
+		/// would take the next click on them, when the grid shows again.
+		/// </summary>
+		[Fact]
+		public void LeaveGridShownAgainKeepsNoOldCellOverItsRows()
+		{
+			Control oOver = null;
+			Ui.NewDataFolder();
+			Ui.StartMain(delegate(frmMain oMain)
+			{
+				Form oGrid = OpenLeaveGrid(oMain);
+				DataGrid oList = Ui.Find<ctlLeaveList>(oGrid, "ctlLeave").DataGrid;
+				GridTests.ClickCell(oList, 1, 1);
+				oGrid.Close();
+				Ui.Menu(oMain, "Leave", "Leave Grid...").PerformClick();
+				Rectangle oCell = oList.GetCellBounds(1, 1);
+				oOver = oList.GetChildAtPoint(new Point(oCell.X + oCell.Width / 2, oCell.Y + oCell.Height / 2));
+			});
+			Assert.Null(oOver);
+		}
+
+		/// <summary>
+		/// A person window reused for another person shows the no-accrual tip once, with that
+		/// person's name, when that person's Leave tab shows.
+		/// </summary>
+		[Fact]
+		public void NoAccrualTipNamesThePersonWhoseLeaveTabShows()
+		{
+			string tTips = "";
+			PersonTests.WithAnn(false, delegate(frmMain oMain, frmPerson oAnn, int nID)
+			{
+				int nBob = Convert.ToInt32(Ui.Sql("INSERT INTO People (FirstName, LastName, ListAs, FullName, RoleMask, ActiveEmployee) VALUES ('Bob', 'Brown', 'Brown, Bob', 'Bob Brown', 1, 1); SELECT last_insert_rowid()"));
+				ArrayList rgSeen = new ArrayList();
+				Timer oTimer = new Timer();
+				oTimer.Interval = 50;
+				oTimer.Tick += delegate
+				{
+					foreach (Form oForm in Application.OpenForms)
+					{
+						if (oForm is frmTipNoAccrual && oForm.Visible && !rgSeen.Contains(oForm))
+						{
+							rgSeen.Add(oForm);
+							tTips += Ui.Find<Label>(oForm, "lblTip").Text.Split(' ')[0] + ";";
+							PersonTests.Click(oForm, "btnNo");
+							return;
+						}
+					}
+				};
+				oTimer.Start();
+				PersonTests.Tab(oAnn, "tpLeave");
+				oAnn.Close();
+				PersonTests.Tab(PersonTests.Open(oMain, nBob), "tpLeave");
+				oTimer.Stop();
+			});
+			Assert.Equal("Ann;Bob;", tTips);
 		}
 
 		/// <summary>
