@@ -44,7 +44,7 @@ namespace InstantHR
 		{
 			RefreshGrid(Template());
 			base.MdiParent = parent;
-			base.Show();
+			ApexBaseCtls.WindowOrder.ShowInFront(this);
 		}
 
 		/// <summary>

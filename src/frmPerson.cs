@@ -257,11 +257,7 @@ namespace InstantHR
 			// to the default and lands on General.
 			AddOrRemoveTabPage(false, tpApplicant);
 			GotoTab(tab);
-			Show();
-			// Mono puts a reused window first in the window list before it shows, where it is not
-			// raised; moving it in the list once it shows raises it.
-			SendToBack();
-			BringToFront();
+			WindowOrder.ShowInFront(this);
 		}
 		
 		/// <summary>

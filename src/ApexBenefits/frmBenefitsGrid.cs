@@ -36,8 +36,7 @@ namespace ApexBenefits
 			m_fnOpenPersonBenefits = fnOpenPersonBenefits;
 			Reload();
 			MdiParent = owner;
-			base.Show();
-			BringToFront();
+			WindowOrder.ShowInFront(this);
 		}
 
 		/// <summary>

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using ApexBaseClasses;
+using ApexBaseCtls;
 using ApexBOs;
 using ApexHRClasses;
 
@@ -44,7 +45,7 @@ namespace ApexLeaveCtls
 		{
 			Requery();
 			MdiParent = mdiParent;
-			base.Show();
+			WindowOrder.ShowInFront(this);
 		}
 
 		public PeriodOption LeaveFilterPeriod
