@@ -168,13 +168,13 @@ namespace InstantHR
 					ctlPeopleExplorer1.Requery();
 				AddEmployee();
 			}
-			else if(oWizard.NextAction == CWizardNextActionEnum.Hire_Employees)
-			{
-				OpenPeopleGrid();
-			}
 			else if(oWizard.NextAction != CWizardNextActionEnum.Hire_Employees && ctlPeopleExplorer1.Visible)
 			{
 				ctlPeopleExplorer1.Requery();
+			}
+			else if(oWizard.NextAction == CWizardNextActionEnum.Hire_Employees)
+			{
+				OpenPeopleGrid();
 			}
 			return bTooSmallToFit;
 		}
