@@ -311,6 +311,15 @@ namespace ApexBaseCtls
 		public void Clear()
 		{
 			EndEdit(true);
+			// Mono's grid hides a cell's edit box only while its window shows, so one left open as
+			// the window hid would stay over the next rows: the old columns' boxes go.
+			foreach (Control oControl in new ArrayList(dataGrid1.Controls))
+			{
+				if (oControl is DataGridTextBox)
+				{
+					dataGrid1.Controls.Remove(oControl);
+				}
+			}
 			dataGrid1.DataSource = new DataTable();
 			dataGrid1.TableStyles.Clear();
 		}

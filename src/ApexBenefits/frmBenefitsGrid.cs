@@ -117,8 +117,6 @@ namespace ApexBenefits
 			if (e.CloseReason == CloseReason.UserClosing)
 			{
 				e.Cancel = true;
-				// Mono's grid hides a cell's edit box only while the window shows.
-				ctlGrid.EndCurrentEdit();
 				Hide();
 			}
 		}

@@ -94,8 +94,6 @@ namespace ApexLeaveCtls
 			if (!(e is FormClosingEventArgs && ((FormClosingEventArgs) e).CloseReason == CloseReason.MdiFormClosing))
 			{
 				e.Cancel = true;
-				// Mono's grid hides a cell's edit box only while the window shows.
-				ctlLeave.EndCurrentEdit();
 				Hide();
 			}
 		}

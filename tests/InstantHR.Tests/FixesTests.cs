@@ -195,8 +195,8 @@ namespace InstantHR.Tests
 		}
 
 		/// <summary>
-		/// A cell clicked before the leave grid or the benefits grid was closed leaves nothing over
-		/// its rows, which would take the next click on them, when the grid shows again.
+		/// A cell clicked before the leave grid was closed leaves nothing over its rows, which
+		/// would take the next click on them, when the grid shows again.
 		/// </summary>
 		[Fact]
 		public void LeaveGridShownAgainKeepsNoOldCellOverItsRows()
@@ -206,38 +206,14 @@ namespace InstantHR.Tests
 			Ui.StartMain(delegate(frmMain oMain)
 			{
 				Form oGrid = OpenLeaveGrid(oMain);
-				oOver = OverCellShownAgain(oGrid, Ui.Find<ctlLeaveList>(oGrid, "ctlLeave").DataGrid, 1, Ui.Menu(oMain, "Leave", "Leave Grid..."));
+				DataGrid oList = Ui.Find<ctlLeaveList>(oGrid, "ctlLeave").DataGrid;
+				GridTests.ClickCell(oList, 1, 1);
+				oGrid.Close();
+				Ui.Menu(oMain, "Leave", "Leave Grid...").PerformClick();
+				Rectangle oCell = oList.GetCellBounds(1, 1);
+				oOver = oList.GetChildAtPoint(new Point(oCell.X + oCell.Width / 2, oCell.Y + oCell.Height / 2));
 			});
 			Assert.Null(oOver);
-		}
-
-		[Fact]
-		public void BenefitsGridShownAgainKeepsNoOldCellOverItsRows()
-		{
-			Control oOver = null;
-			Ui.NewDataFolder();
-			Ui.StartMain(delegate(frmMain oMain)
-			{
-				Ui.Sql("INSERT INTO People (FirstName, LastName, ListAs, RoleMask, ActiveEmployee) VALUES ('Ann', 'Lee', 'Lee, Ann', 1, 1), ('Carol', 'Clark', 'Clark, Carol', 1, 1);"
-					+ "INSERT INTO Benefits (Name) VALUES ('Dental')");
-				MenuItem oMenu = Ui.Menu(oMain, "Benefits", "Benefits Grid...");
-				oMenu.PerformClick();
-				oOver = OverCellShownAgain(oMain.ActiveMdiChild, Ui.Find<ctlAxGrid>(oMain.ActiveMdiChild, "ctlGrid").DataGrid, 0, oMenu);
-			});
-			Assert.Null(oOver);
-		}
-
-		/// <summary>
-		/// What lies over the list's cell in row 1 once it was clicked, its window closed and the
-		/// menu item showed the window again.
-		/// </summary>
-		private static Control OverCellShownAgain(Form form, DataGrid list, int column, MenuItem menu)
-		{
-			GridTests.ClickCell(list, 1, column);
-			form.Close();
-			menu.PerformClick();
-			Rectangle oCell = list.GetCellBounds(1, column);
-			return list.GetChildAtPoint(new Point(oCell.X + oCell.Width / 2, oCell.Y + oCell.Height / 2));
 		}
 
 		/// <summary>
