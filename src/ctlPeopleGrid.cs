@@ -81,7 +81,8 @@ namespace InstantHR
 		{
 			bool aIDIsLocked = m_oPersonIDsLockedByGrid.Contains(personID);
 
-			if (!aIDIsLocked)
+			// A person opened again while his form is open is listed once, so closing it unlocks the row.
+			if (!aIDIsLocked && !m_oPersonIDsInGridLockedByPersonForm.Contains(personID))
 			{
 				m_oPersonIDsInGridLockedByPersonForm.Add(personID);
 			}

@@ -9,7 +9,7 @@ namespace ApexBaseCtls
 	/// <summary>
 	/// The base of the people grid's column styles. Each cell holds a PossibleReadOnlyCell. A
 	/// cell whose person is locked, or whose behaviour is not Normal, refuses edits with a message;
-	/// an edited cell is added to AddToListOnChange, and the first edit raises BeganEdit. A click
+	/// an edited cell is added to AddToListOnChange, and typing or an edit raises BeganEdit. A click
 	/// on a cell goes to OnClick, once (the grid may call Edit twice for one click).
 	/// </summary>
 	public class DataGridAxColumnStyle : DataGridTextBoxColumn
@@ -91,10 +91,24 @@ namespace ApexBaseCtls
 			{
 				m_rgLockedByGrid.Add(oCell.RowID);
 			}
+			RaiseBeganEdit();
+		}
+
+		private void RaiseBeganEdit()
+		{
 			if (m_fnBeganEdit != null)
 			{
 				m_fnBeganEdit(this, EventArgs.Empty);
 			}
+		}
+
+		/// <summary>
+		/// The first typing in the edit box raises BeganEdit, before the cell is committed.
+		/// </summary>
+		private void TextBox_TextChanged(object sender, EventArgs e)
+		{
+			TextBox.TextChanged -= new EventHandler(TextBox_TextChanged);
+			RaiseBeganEdit();
 		}
 
 		protected override void SetDataGridInColumn(DataGrid value)
@@ -133,8 +147,10 @@ namespace ApexBaseCtls
 			{
 				return;
 			}
+			TextBox.TextChanged -= new EventHandler(TextBox_TextChanged);
 			base.Edit(source, rowNum, bounds, readOnly, instantText, cellIsVisible);
 			TextBox.Text = oCell.Value == null || oCell.Value is DBNull ? "" : FormatValue(oCell.Value);
+			TextBox.TextChanged += new EventHandler(TextBox_TextChanged);
 		}
 
 		protected override bool Commit(CurrencyManager dataSource, int rowNum)

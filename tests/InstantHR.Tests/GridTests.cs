@@ -99,15 +99,18 @@ namespace InstantHR.Tests
 		}
 
 		/// <summary>
-		/// Types text into a cell of the grid as its user does, and leaves the cell.
+		/// Types text into a cell of the grid as its user does, and leaves the cell unless told to stay.
 		/// </summary>
-		private static void Type(ctlPeopleGrid oGrid, int row, string header, string text)
+		private static void Type(ctlPeopleGrid oGrid, int row, string header, string text, bool stay = false)
 		{
 			int iColumn = Array.IndexOf(Headers(oGrid), header);
 			DataGridTextBoxColumn oStyle = (DataGridTextBoxColumn) oGrid.ColumnStyles[iColumn];
 			oGrid.DataGrid.CurrentCell = new DataGridCell(row, iColumn);
 			oStyle.TextBox.Text = text;
-			oGrid.DataGrid.CurrentCell = new DataGridCell(row, 0);
+			if (!stay)
+			{
+				oGrid.DataGrid.CurrentCell = new DataGridCell(row, 0);
+			}
 		}
 
 		/// <summary>
@@ -158,12 +161,13 @@ namespace InstantHR.Tests
 			{
 				frmPeopleGrid oForm = OpenGrid(oMain);
 				ctlPeopleGrid oGrid = Ui.Find<ctlPeopleGrid>(oForm, "ctlPeopleGrid1");
-				Type(oGrid, 0, "Work Email", "ann@example.com");
+				// Apply lights while the cell is still being typed in, so the close box asks too.
+				Type(oGrid, 0, "Work Email", "ann@example.com", true);
 				fDirty = Ui.Find<Button>(oForm, "btnSave").Enabled;
 				if (closeInstead)
 				{
 					Answer("Yes");
-					Ui.Find<Button>(oForm, "btnClose").PerformClick();
+					oForm.Close();
 				}
 				else
 				{
@@ -330,6 +334,24 @@ namespace InstantHR.Tests
 			Assert.Equal("Close Person", m_tAsked);
 			Assert.False(fDirty);
 			Assert.Equal("", Sql("SELECT WorkEmail FROM People"));
+		}
+
+		[Fact]
+		public void PersonOpenedTwiceAndClosedLeavesItsRowEditable()
+		{
+			m_tFolder = Ui.NewDataFolder();
+			int nPersonID = AddEmployee("Ann", "Baker", true);
+			Ui.StartMain(delegate(frmMain oMain)
+			{
+				PersonTests.Open(oMain, nPersonID);
+				PersonTests.Click(PersonTests.Open(oMain, nPersonID), "btnClose");
+				frmPeopleGrid oForm = OpenGrid(oMain);
+				// A refused edit would warn "Close Person", which has no Yes.
+				Answer("Yes");
+				Type(Ui.Find<ctlPeopleGrid>(oForm, "ctlPeopleGrid1"), 0, "Work Email", "ann@example.com");
+				Ui.Find<Button>(oForm, "btnClose").PerformClick();
+			});
+			Assert.Equal("ann@example.com", Sql("SELECT WorkEmail FROM People"));
 		}
 
 		[Fact]
