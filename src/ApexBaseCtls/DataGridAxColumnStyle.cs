@@ -94,7 +94,7 @@ namespace ApexBaseCtls
 			RaiseBeganEdit();
 		}
 
-		private void RaiseBeganEdit()
+		protected void RaiseBeganEdit()
 		{
 			if (m_fnBeganEdit != null)
 			{

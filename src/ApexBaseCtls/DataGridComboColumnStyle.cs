@@ -19,6 +19,15 @@ namespace ApexBaseCtls
 		{
 			m_oCombo.Visible = false;
 			m_oCombo.DropDownStyle = ComboBoxStyle.DropDownList;
+			m_oCombo.SelectionChangeCommitted += new EventHandler(Combo_SelectionChangeCommitted);
+		}
+
+		/// <summary>
+		/// The user's pick raises BeganEdit, before the cell is committed.
+		/// </summary>
+		private void Combo_SelectionChangeCommitted(object sender, EventArgs e)
+		{
+			RaiseBeganEdit();
 		}
 
 		public ComboBoxStyle DropDownStyle

@@ -179,6 +179,32 @@ namespace InstantHR.Tests
 		}
 
 		[Fact]
+		public void DepartmentPickedLightsApplySoTheCloseBoxAsksToSave()
+		{
+			m_tFolder = Ui.NewDataFolder();
+			AddEmployee("Ann", "Baker", true);
+			Sql("INSERT INTO Departments (Name) VALUES ('Sales')");
+			Ui.StartMain(delegate(frmMain oMain)
+			{
+				frmPeopleGrid oForm = OpenGrid(oMain);
+				ctlPeopleGrid oGrid = Ui.Find<ctlPeopleGrid>(oForm, "ctlPeopleGrid1");
+				oGrid.DataGrid.CurrentCell = new DataGridCell(0, Array.IndexOf(Headers(oGrid), "Department"));
+				foreach (Control oCombo in oGrid.DataGrid.Controls)
+				{
+					if (oCombo is ComboBox && oCombo.Visible)
+					{
+						// Picked from the list, as its user does.
+						((ComboBox) oCombo).SelectedIndex = 0;
+						typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oCombo, new object[] { EventArgs.Empty });
+					}
+				}
+				Answer("Yes");
+				oForm.Close();
+			});
+			Assert.Equal(1, Convert.ToInt32(Sql("SELECT DepartmentID FROM People")));
+		}
+
+		[Fact]
 		public void SelectColumnsShowsTheChosenTemplate()
 		{
 			m_tFolder = Ui.NewDataFolder();
