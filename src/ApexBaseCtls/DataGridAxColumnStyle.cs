@@ -10,7 +10,8 @@ namespace ApexBaseCtls
 	/// The base of the people grid's column styles. Each cell holds a PossibleReadOnlyCell. A
 	/// cell whose person is locked, or whose behaviour is not Normal, refuses edits with a message;
 	/// an edited cell is added to AddToListOnChange, and typing or an edit raises BeganEdit. A click
-	/// on a cell goes to OnClick, once (the grid may call Edit twice for one click).
+	/// on a cell goes to OnClick, once, and a refused cell warns once for it (the grid may call Edit
+	/// twice for one click).
 	/// </summary>
 	public class DataGridAxColumnStyle : DataGridTextBoxColumn
 	{
@@ -20,6 +21,7 @@ namespace ApexBaseCtls
 		private ArrayList m_rgChanged;
 		private EventHandler m_fnBeganEdit;
 		private DataGrid m_oClickGrid;
+		private static PossibleReadOnlyCell s_oWarnedCell;
 
 		public DataGridAxColumnStyle(string headerText)
 		{
@@ -66,15 +68,29 @@ namespace ApexBaseCtls
 			}
 			if (m_rgLockedByPersonForm.Contains(oCell.RowID))
 			{
-				StandardMsgs.Warn(DataGridTableStyle.DataGrid, m_tLockedWarning, "Close Person");
+				Warn(oCell, m_tLockedWarning, "Close Person");
 				return false;
 			}
 			if (oCell.Behavior == CellBehaviorEnum.ReadOnly)
 			{
-				StandardMsgs.Warn(DataGridTableStyle.DataGrid, oCell.MessageOnWriteAttempt, "Read Only");
+				Warn(oCell, oCell.MessageOnWriteAttempt, "Read Only");
 				return false;
 			}
+			s_oWarnedCell = null;
 			return true;
+		}
+
+		/// <summary>
+		/// Warns why the cell is refused, unless it was the last cell refused, with no cell allowed
+		/// and no mouse press since.
+		/// </summary>
+		private void Warn(PossibleReadOnlyCell oCell, string message, string title)
+		{
+			if (oCell != s_oWarnedCell)
+			{
+				s_oWarnedCell = oCell;
+				StandardMsgs.Warn(DataGridTableStyle.DataGrid, message, title);
+			}
 		}
 
 		/// <summary>
@@ -118,7 +134,16 @@ namespace ApexBaseCtls
 			{
 				m_oClickGrid = value;
 				value.MouseUp += new MouseEventHandler(Grid_MouseUp);
+				value.MouseDown += new MouseEventHandler(Grid_MouseDown);
 			}
+		}
+
+		/// <summary>
+		/// Each press of the mouse is a new try at editing, which may warn again.
+		/// </summary>
+		private void Grid_MouseDown(object sender, MouseEventArgs e)
+		{
+			s_oWarnedCell = null;
 		}
 
 		/// <summary>
@@ -150,6 +175,8 @@ namespace ApexBaseCtls
 			TextBox.TextChanged -= new EventHandler(TextBox_TextChanged);
 			base.Edit(source, rowNum, bounds, readOnly, instantText, cellIsVisible);
 			TextBox.Text = oCell.Value == null || oCell.Value is DBNull ? "" : FormatValue(oCell.Value);
+			// base.Edit may call Edit again as it focuses the box: hook the handler once only.
+			TextBox.TextChanged -= new EventHandler(TextBox_TextChanged);
 			TextBox.TextChanged += new EventHandler(TextBox_TextChanged);
 		}
 

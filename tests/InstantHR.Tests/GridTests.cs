@@ -179,6 +179,27 @@ namespace InstantHR.Tests
 		}
 
 		[Fact]
+		public void ClickingFromCellToCellOfAColumnLeavesApplyGrey()
+		{
+			m_tFolder = Ui.NewDataFolder();
+			AddEmployee("Ann", "Baker", true);
+			AddEmployee("Bob", "Brown", true);
+			Sql("UPDATE People SET WorkPhone = '555-010' || ID");
+			bool fDirty = true;
+			Ui.StartMain(delegate(frmMain oMain)
+			{
+				frmPeopleGrid oForm = OpenGrid(oMain);
+				ctlPeopleGrid oGrid = Ui.Find<ctlPeopleGrid>(oForm, "ctlPeopleGrid1");
+				ClickCell(oGrid.DataGrid, 0, Array.IndexOf(Headers(oGrid), "Work Phone"));
+				ClickCell(oGrid.DataGrid, 1, Array.IndexOf(Headers(oGrid), "Work Phone"));
+				fDirty = Ui.Find<Button>(oForm, "btnSave").Enabled;
+				// Where Apply is lit, closing the program would ask.
+				Ui.Find<Button>(oForm, "btnSave").PerformClick();
+			});
+			Assert.False(fDirty);
+		}
+
+		[Fact]
 		public void DepartmentPickedLightsApplySoTheCloseBoxAsksToSave()
 		{
 			m_tFolder = Ui.NewDataFolder();
@@ -360,6 +381,38 @@ namespace InstantHR.Tests
 			Assert.Equal("Close Person", m_tAsked);
 			Assert.False(fDirty);
 			Assert.Equal("", Sql("SELECT WorkEmail FROM People"));
+		}
+
+		[Fact]
+		public void ClickOnALockedCellWarnsOnce()
+		{
+			m_tFolder = Ui.NewDataFolder();
+			int nPersonID = AddEmployee("Ann", "Baker", true);
+			int nWarned = 0;
+			Ui.StartMain(delegate(frmMain oMain)
+			{
+				frmPeopleGrid oForm = OpenGrid(oMain);
+				oForm.LockRowInGrid(nPersonID);
+				ctlPeopleGrid oGrid = Ui.Find<ctlPeopleGrid>(oForm, "ctlPeopleGrid1");
+				// Each warning is counted and answered; the box shown after the click ends the answering.
+				MethodInvoker fnAnswer = null;
+				fnAnswer = delegate
+				{
+					Ui.WhenShown<Form>(delegate(Form oBox)
+					{
+						if (oBox.Text == "Close Person")
+						{
+							nWarned++;
+							fnAnswer();
+						}
+						((Button) Control(oBox, "OK")).PerformClick();
+					});
+				};
+				fnAnswer();
+				ClickCell(oGrid.DataGrid, 0, Array.IndexOf(Headers(oGrid), "Work Phone"));
+				MessageBox.Show("Clicked");
+			});
+			Assert.Equal(1, nWarned);
 		}
 
 		[Fact]
