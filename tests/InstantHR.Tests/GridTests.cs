@@ -190,8 +190,9 @@ namespace InstantHR.Tests
 			{
 				frmPeopleGrid oForm = OpenGrid(oMain);
 				ctlPeopleGrid oGrid = Ui.Find<ctlPeopleGrid>(oForm, "ctlPeopleGrid1");
-				ClickCell(oGrid.DataGrid, 0, Array.IndexOf(Headers(oGrid), "Work Phone"));
-				ClickCell(oGrid.DataGrid, 1, Array.IndexOf(Headers(oGrid), "Work Phone"));
+				int iColumn = Array.IndexOf(Headers(oGrid), "Work Phone");
+				ClickCell(oGrid.DataGrid, 0, iColumn);
+				ClickCell(oGrid.DataGrid, 1, iColumn);
 				fDirty = Ui.Find<Button>(oForm, "btnSave").Enabled;
 				// Where Apply is lit, closing the program would ask.
 				Ui.Find<Button>(oForm, "btnSave").PerformClick();
