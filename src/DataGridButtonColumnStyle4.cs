@@ -201,6 +201,11 @@ namespace InstantHR
 					DrawImage(m_oMouseDown.InactiveImage, m_oMouseDown.Rect);
 				}
 			}
+			else if (!m_oMouseDown.Rect.IsEmpty)
+			{
+				// Released off this column: the pressed button is drawn inactive too.
+				DrawImage(m_oMouseDown.InactiveImage, m_oMouseDown.Rect);
+			}
 
 			// Ends any press, even one released off this column.
 			m_oMouseDown.Rect = Rectangle.Empty;
@@ -287,7 +292,10 @@ namespace InstantHR
 			// Matches the alternating row colour. A point off this column yields row -1, and -1 %
 			// 2 is -1, which picks BackColor.
 			Color c = (GetRowFromPosition(rect.Left, rect.Top)%2 == 1) ? this.DataGridTableStyle.AlternatingBackColor : this.DataGridTableStyle.BackColor;			
-			g.FillRectangle(new SolidBrush(c), rect);
+			using (SolidBrush oBrush = new SolidBrush(c))
+			{
+				g.FillRectangle(oBrush, rect);
+			}
 			g.DrawImage(img, rect);
 			g.Dispose();
 		}		
@@ -370,6 +378,12 @@ namespace InstantHR
 						}
 					}
 				}
+			}
+			else if (!m_oActivated.Rect.IsEmpty)
+			{
+				// Off this column's rows: the hovered button is put back as well.
+				DrawImage(m_oActivated.InactiveImage, m_oActivated.Rect);
+				m_oActivated.Rect = Rectangle.Empty;
 			}
 		}
 

@@ -513,10 +513,10 @@ namespace InstantHR
 			}
 
 			this.lvPeople.Items.Clear();
-			this.btnFind.Enabled = false;
 			// The connection is open only for the query. The finally block closes it and
-			// re-enables the button even if Find throws.
+			// re-enables the button even if Find throws; a failed open leaves it enabled.
 			this.m_oConnection.Open();
+			this.btnFind.Enabled = false;
 
 			PersonFindItem [] aFindItem;
 			try

@@ -1618,7 +1618,9 @@ namespace InstantHR
 				// the "Male" and "Female" combo items in Requery.
 				oCell.Type = typeof(bool);
 
-				if (oRow.Work.Male) 
+				if (oRow.Work == null)
+					oCell.Value = DBNull.Value;
+				else if (oRow.Work.Male) 
 					oCell.Value = 1;
 				else
 					oCell.Value = 0;

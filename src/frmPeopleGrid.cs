@@ -179,6 +179,7 @@ namespace InstantHR
 				ApexCompanyCtls.frmGridTemplate oForm = new ApexCompanyCtls.frmGridTemplate();
 				oForm.ShowDialog(this, m_oConnection);
 				RefreshGrid(oForm.Template);
+				oForm.Dispose();
 			}
 		}
 
@@ -194,7 +195,6 @@ namespace InstantHR
 			}
 			if (!btnSave.Enabled)
 			{
-				ApexReports.frmTabularReportFilter oForm = new ApexReports.frmTabularReportFilter();
 				bool b = false;
                 // When no fields are chosen, no report is run.
                 if (m_oTemplate.FieldIDs.Count < 1)
@@ -215,7 +215,7 @@ namespace InstantHR
 				}
 				else
 				{
-					if (oForm.GetAdvancedFilter.AdvancedMode )
+					if (m_oTemplate is ApexBOs.ReportTemplateAdvanced)
 						MessageBox.Show("Please select employee first!", "No employee selected");
 					else
 						MessageBox.Show("No employee matches the selected criteria. Please select another criteria!", "No employee found");

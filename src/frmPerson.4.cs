@@ -569,10 +569,9 @@ namespace InstantHR
                         }
                         else
                         {
-                            // A hidden compensation control is marked Dirty instead of reloaded.
-                            // Other controls are reset by nulling their EmployeeID, which makes
-                            // the next VisibleChanged check fail and reload them.
-                            ctlCompensation.Dirty = true;
+                            // Nulling EmployeeID makes the visibility check fail, so the tab
+                            // reloads the next time it is shown instead of now.
+                            ctlCompensation.EmployeeID.IsNull = true;
                         }
                     }
                     if (frm.Position)

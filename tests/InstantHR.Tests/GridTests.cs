@@ -226,16 +226,23 @@ namespace InstantHR.Tests
 			Assert.Equal(1, Convert.ToInt32(Sql("SELECT DepartmentID FROM People")));
 		}
 
-		[Fact]
-		public void SelectColumnsShowsTheChosenTemplate()
+		/// <summary>
+		/// Each column shows its header and the field of the cell under it.
+		/// </summary>
+		[Theory]
+		[InlineData("27 15", "Mobile Phone=15 Home Phone=27")]
+		[InlineData("41 42 66 67 68", "Insurance Expires=42 Military Service Mask=41 Compensation=66 Commission Employee=67 Successor Names=68")]
+		public void SelectColumnsShowsTheChosenTemplate(string fieldIDs, string expected)
 		{
 			m_tFolder = Ui.NewDataFolder();
 			AddEmployee("Ann", "Baker", true);
 			Sql("INSERT INTO ReportTemplates (ID, Template) VALUES (2, 'Phones')");
-			Sql("INSERT INTO ReportTemplateFields (TemplateID, FieldID) VALUES (2, 27)");
-			Sql("INSERT INTO ReportTemplateFields (TemplateID, FieldID) VALUES (2, 15)");
+			foreach (string tID in fieldIDs.Split(' '))
+			{
+				Sql("INSERT INTO ReportTemplateFields (TemplateID, FieldID) VALUES (2, @F)", "@F", int.Parse(tID));
+			}
 			string tTitle = null;
-			string[] rgHeaders = null;
+			string tSeen = "";
 			Ui.StartMain(delegate(frmMain oMain)
 			{
 				frmPeopleGrid oForm = OpenGrid(oMain);
@@ -247,10 +254,36 @@ namespace InstantHR.Tests
 				});
 				Ui.Find<Button>(oForm, "Custom").PerformClick();
 				tTitle = oForm.Text;
-				rgHeaders = Headers(Ui.Find<ctlPeopleGrid>(oForm, "ctlPeopleGrid1"));
+				ctlPeopleGrid oGrid = Ui.Find<ctlPeopleGrid>(oForm, "ctlPeopleGrid1");
+				for (int i = 3; i < oGrid.ColumnStyles.Count; i++)
+				{
+					DataGridColumnStyle oStyle = oGrid.ColumnStyles[i];
+					tSeen += " " + oStyle.HeaderText + "=" + ((ApexBaseClasses.PossibleReadOnlyCell) oGrid.Rows[0][oStyle.MappingName]).ColumnID;
+				}
 			});
 			Assert.Equal("People Grid - Phones", tTitle);
-			Assert.Equal(new string[] { "", "", "", "Mobile Phone", "Home Phone" }, rgHeaders);
+			Assert.Equal(expected, tSeen.Trim());
+		}
+
+		[Fact]
+		public void EmployeeProfileFromTheGridNamesTheCurrentRowsPerson()
+		{
+			m_tFolder = Ui.NewDataFolder();
+			AddEmployee("Ann", "Baker", true);
+			int nID = AddEmployee("Bob", "Brown", true);
+			int nSeen = 0;
+			Ui.StartMain(delegate(frmMain oMain)
+			{
+				ctlPeopleGrid oGrid = Ui.Find<ctlPeopleGrid>(OpenGrid(oMain), "ctlPeopleGrid1");
+				oGrid.DataGrid.CurrentCell = new DataGridCell(1, Array.IndexOf(Headers(oGrid), "Work Email"));
+				Ui.WhenShown<frmFilterEmployeeProfile>(delegate(frmFilterEmployeeProfile oFilter)
+				{
+					nSeen = Ui.Find<ctlAxCombo>(oFilter, "cboPerson").SelectedInt;
+					oFilter.Close();
+				});
+				Ui.Menu(oMain, "Reports", "Employee Profile...").PerformClick();
+			});
+			Assert.Equal(nID, nSeen);
 		}
 
 		[Theory]

@@ -144,14 +144,15 @@ namespace InstantHR.Tests
 		}
 
 		[Theory]
-		[InlineData(false, "Instant Pro", "")]
-		[InlineData(true, "Instant HR", "Close Open Windows: You cannot reconnect until you close all the open windows.")]
+		[InlineData(false, "Instant Pro|Evaluation Salary Per Year (EUR/yr)", "")]
+		[InlineData(true, "Instant HR|Evaluation Salary Per Year ($/yr)", "Close Open Windows: You cannot reconnect until you close all the open windows.")]
 		public void ReconnectReloadsCompanyUnlessAWindowIsOpen(bool fWindowOpen, string tTitle, string tMessage)
 		{
 			string tSeen = null;
 			Start(delegate(frmMain oMain)
 			{
-				Sql(oMain, "UPDATE Company SET Product = 'Pro'");
+				// The people grid, opened after, shows the currency in the salary column's header.
+				Sql(oMain, "UPDATE Company SET Product = 'Pro', Currency = 'EUR'; INSERT INTO ReportTemplateFields (TemplateID, FieldID) VALUES (1, 65)");
 				if (fWindowOpen)
 				{
 					Form oChild = new Form();
@@ -165,6 +166,9 @@ namespace InstantHR.Tests
 				}
 				Click(oMain, "File/Reconnect to Database...");
 				tSeen = oMain.Text;
+				Ui.Menu(oMain, "Employees", "People Grid...").PerformClick();
+				ctlPeopleGrid oGrid = Ui.Find<ctlPeopleGrid>(oMain.ActiveMdiChild, "ctlPeopleGrid1");
+				tSeen += "|" + oGrid.ColumnStyles[oGrid.ColumnStyles.Count - 1].HeaderText;
 			});
 			Assert.Equal(tMessage + tTitle, m_tMessage + tSeen);
 		}
@@ -266,15 +270,16 @@ namespace InstantHR.Tests
 				oMain.Size = new System.Drawing.Size(700, 500);
 				oMain.CompanySettings.Company = "Acme";
 				Click(oMain, "File/Exit");
+				tSeen = oMain.IsDisposed + "|";
 			});
 			Ui.StartMain(delegate(frmMain oMain)
 			{
-				tSeen = Ui.Find<ToolBar>(oMain, "toolBar1").Visible + "|" + Tree(oMain) + "|" + oMain.Size + "|" + oMain.CompanySettings.Company;
+				tSeen += Ui.Find<ToolBar>(oMain, "toolBar1").Visible + "|" + Tree(oMain) + "|" + oMain.Size + "|" + oMain.CompanySettings.Company;
 				Click(oMain, "Picture/picX");
 				Click(oMain, "File/Exit");
 			});
 			Ui.StartMain(delegate(frmMain oMain) { tSeen += "|" + Ui.Find<Control>(oMain, "ctlPeopleExplorer1").Visible; });
-			Assert.Equal("False|East[Adams, Ann]|{Width=700, Height=500}|Acme|False", tSeen);
+			Assert.Equal("True|False|East[Adams, Ann]|{Width=700, Height=500}|Acme|False", tSeen);
 		}
 
 		// Starts on a new database: three active employees (two under Cole), one inactive.
