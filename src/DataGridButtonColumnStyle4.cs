@@ -196,18 +196,14 @@ namespace InstantHR
 					m_oMouseDown.Rect  = Rectangle.Empty;
                     m_oMouseDown.OnClick(obCell.EmployeeID);
 				}
-				else if (!m_oMouseDown.Rect.IsEmpty)
-				{
-					DrawImage(m_oMouseDown.InactiveImage, m_oMouseDown.Rect);
-				}
-			}
-			else if (!m_oMouseDown.Rect.IsEmpty)
-			{
-				// Released off this column: the pressed button is drawn inactive too.
-				DrawImage(m_oMouseDown.InactiveImage, m_oMouseDown.Rect);
 			}
 
-			// Ends any press, even one released off this column.
+			// Ends any press, even one released off this column: a button not clicked is drawn
+			// inactive.
+			if (!m_oMouseDown.Rect.IsEmpty)
+			{
+				DrawImage(m_oMouseDown.InactiveImage, m_oMouseDown.Rect);
+			}
 			m_oMouseDown.Rect = Rectangle.Empty;
 		}
 
