@@ -206,7 +206,7 @@ INSERT INTO Periods (Name) VALUES ('Half Month');
 INSERT INTO Periods (Name) VALUES ('Month');
 INSERT INTO Periods (Name) VALUES ('Year');
 
--- PERSON: an employee's status history and position history, keyed by the person. A status
+-- An employee's status history and position history, keyed by the person. A status
 -- that is not Active ends employment (the hire wizard offers the active ones, termination
 -- records the first that is not).
 CREATE TABLE EmploymentStatuses (ID INTEGER PRIMARY KEY, Name VARCHAR(100), Active BIT DEFAULT 1);
@@ -218,7 +218,7 @@ INSERT INTO EmploymentStatuses (Name, Active) VALUES ('Part-time', 1);
 INSERT INTO EmploymentStatuses (Name, Active) VALUES ('Temporary', 1);
 INSERT INTO EmploymentStatuses (Name, Active) VALUES ('Terminated', 0);
 
--- PERSON-TABS: the person window's list tabs, each a table of rows keyed by the person. The
+-- The person window's list tabs, each a table of rows keyed by the person. The
 -- custom fields for people are defined in PersonCustomFields; a person's values are in
 -- PersonCustomFieldValues. A succession row says that SuccessorID succeeds PersonID. An exit
 -- checklist row records one of the company's ChecklistExitItems for the person.
@@ -238,19 +238,19 @@ CREATE TABLE PersonCertifications (ID INTEGER PRIMARY KEY, PersonID INT, Certifi
 CREATE TABLE PersonContinuingEducation (ID INTEGER PRIMARY KEY, PersonID INT, Date DATETIME, Course VARCHAR(100), Credits DECIMAL(19,4), Note VARCHAR(200));
 CREATE TABLE EmployeeChecklistExit (ID INTEGER PRIMARY KEY, PersonID INT, ItemID INT, Done BIT, Date DATETIME, Note VARCHAR(200));
 
--- GRID: batches. A batch is a numbered set of person IDs (BAMUtilities.Batch) that the people
+-- Batches. A batch is a numbered set of person IDs (BAMUtilities.Batch) that the people
 -- grid and the tabular reports then read.
 CREATE TABLE Batches (ID INTEGER PRIMARY KEY, Created DATETIME);
 CREATE TABLE BatchPeople (BatchID INT, PersonID INT);
 
--- LEAVE (start): the leave accrual plans each employee is in.
+-- The leave accrual plans each employee is in.
 CREATE TABLE EmployeeLeavePlans (ID INTEGER PRIMARY KEY, PersonID INT, PlanID INT);
 
--- EQUIP: the company's equipment. A piece is checked out to the person PersonID since the date
+-- The company's equipment. A piece is checked out to the person PersonID since the date
 -- CheckedOut; both are NULL while it is available.
 CREATE TABLE Equipment (ID INTEGER PRIMARY KEY, Description VARCHAR(100), SerialNumber VARCHAR(50) DEFAULT '', Value DECIMAL(19,4) DEFAULT 0, PurchaseDate DATETIME, PersonID INT, CheckedOut DATETIME);
 
--- TIME: timecards and tasks. Timecards: one entry a row, a person's Date with the time of day
+-- Timecards and tasks. Timecards: one entry a row, a person's Date with the time of day
 -- they came in and left (TimeIn, TimeOut: only their time part counts; null when only the hours
 -- were given) and the Hours worked (out less in where both are given). Tasks: a Subject due on
 -- a Due date, about a person (PersonID, null for none), added by the login AssignedBy for
@@ -258,17 +258,17 @@ CREATE TABLE Equipment (ID INTEGER PRIMARY KEY, Description VARCHAR(100), Serial
 CREATE TABLE Timecards (ID INTEGER PRIMARY KEY, PersonID INT, Date DATETIME, TimeIn DATETIME, TimeOut DATETIME, Hours DECIMAL(19,4));
 CREATE TABLE Tasks (ID INTEGER PRIMARY KEY, Subject VARCHAR(200), Due DATETIME, PersonID INT, AssignedBy VARCHAR(100), AssignedTo VARCHAR(100), Completed BIT DEFAULT 0);
 
--- HIDDEN: the forms only the hidden Todo menu reaches. The chart of accounts; the payroll checks
+-- The forms only the hidden Todo menu reaches. The chart of accounts; the payroll checks
 -- cut for a pay date; the applicant stages an applicant's record picks from.
 CREATE TABLE Accounts (ID INTEGER PRIMARY KEY, Name VARCHAR(100), Number VARCHAR(20), AccountType VARCHAR(20));
 CREATE TABLE PayrollChecks (ID INTEGER PRIMARY KEY, PersonID INT, PayDate DATETIME, Amount DECIMAL(19,4));
 CREATE TABLE ApplicantStages (ID INTEGER PRIMARY KEY, Name VARCHAR(100));
 
--- ADMIN: the People columns (Field) of each export interface, in order (Position).
+-- The People columns (Field) of each export interface, in order (Position).
 CREATE TABLE ExportFields (ExportID INT, Position INT, Field VARCHAR(50));
 
 
--- BENEFITS: the company's benefits, each employee's enrolment in them and COBRA continuation.
+-- The company's benefits, each employee's enrolment in them and COBRA continuation.
 -- A benefit is standard (TDRP 0: EmployeeCost and EmployerCost are amounts a month in the
 -- company's currency) or a tax-deferred retirement plan (TDRP 1: they are contributions in
 -- percent of pay). An employee's pay is not kept here: it is the latest EmployeePositions row
@@ -280,7 +280,7 @@ CREATE TABLE EmployeeBenefits (ID INTEGER PRIMARY KEY, PersonID INT, BenefitID I
 CREATE TABLE EmployeeCOBRA (ID INTEGER PRIMARY KEY, PersonID INT, QualifyingEvent VARCHAR(100), EventDate DATETIME, CoverageBegins DATETIME, CoverageEnds DATETIME);
 CREATE TABLE EmployeeCOBRABenefits (ID INTEGER PRIMARY KEY, PersonID INT, BenefitID INT, Continued BIT DEFAULT 0, Premium DECIMAL(19,4) DEFAULT 0);
 
--- LEAVE: types of leave, accrual plans (Hours of TypeID earned each completed PeriodID since the
+-- Types of leave, accrual plans (Hours of TypeID earned each completed PeriodID since the
 -- person's SeniorityBegins), FMLA qualifying events; per person: leave taken or scheduled
 -- (Start to Stop, Hours in all), FMLA leave, tardies (Minutes late) and earned adjustments.
 CREATE TABLE LeaveTypes (ID INTEGER PRIMARY KEY, Name VARCHAR(100));
@@ -298,6 +298,6 @@ INSERT INTO QualifyingEvents (Name) VALUES ('Care of a seriously ill family memb
 INSERT INTO QualifyingEvents (Name) VALUES ('Own serious health condition');
 
 
--- REPORTS-A: the EEOC job category of each position, set in Reports > Employment > EEO-1; an
+-- The EEOC job category of each position, set in Reports > Employment > EEO-1; an
 -- employee's is that of the latest position.
 CREATE TABLE PositionJobCategories (PositionID INT, JobCategoryID INT);

@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 namespace ApexBOs
 {
 	/// <summary>
-	/// The company's benefits, the employees' enrolments and COBRA continuation (the BENEFITS
+	/// The company's benefits, the employees' enrolments and COBRA continuation (the benefit
 	/// tables of sql/InstantHR.sql).
 	/// </summary>
 	public class Benefits

@@ -13,7 +13,7 @@ namespace ApexBOs
 	{
 		/// <summary>
 		/// The tables of a person's lists, each keyed by PersonID: deleting a person deletes
-		/// their rows. An area that adds such a table adds its name here.
+		/// their rows.
 		/// </summary>
 		private static readonly string[] s_rgPersonTables = new string[] { "EmployeeStatusHistory", "EmployeePositions", "EmergencyContacts", "EmployeeCommunications", "PersonCustomFieldValues", "PersonEmployers", "PersonSkills", "PersonUnions",
 			"EmployeeSuccessors", "EmployeeReviews", "PersonTests", "PersonTrainings", "PersonEducation", "PersonCertifications", "PersonContinuingEducation", "EmployeeChecklistExit", "EmployeeLeavePlans" };

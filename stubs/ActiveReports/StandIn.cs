@@ -1,4 +1,4 @@
-// ActiveReports stand-in: the first commit also writes `using ActiveReports;` (frmPerson.cs),
+// ActiveReports stand-in: the program also writes `using ActiveReports;` (frmPerson.cs),
 // the engine's namespace without its vendor prefix, so that namespace exists too. Its report
 // classes are in DataDynamics.ActiveReports.
 namespace ActiveReports

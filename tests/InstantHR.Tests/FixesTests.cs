@@ -12,7 +12,7 @@ using Xunit;
 namespace InstantHR.Tests
 {
 	/// <summary>
-	/// Faults seen when the delivered jobs were run as a user would (issues 11, 22 and 25).
+	/// Faults seen when the program was run as a user would.
 	/// </summary>
 	public class FixesTests
 	{
