@@ -12,7 +12,7 @@ namespace ApexBOs
 		public static ApplicantSelect Select(SqlConnection connection, int personID)
 		{
 			ApplicantSelect oApplicant = new ApplicantSelect();
-			oApplicant.ActiveApplicant = (Convert.ToInt32(Data.Scalar(connection, "SELECT RoleMask FROM People WHERE ID = @ID", "@ID", personID)) & 2) != 0;
+			oApplicant.ActiveApplicant = (Convert.ToInt32(Data.Scalar(connection, "SELECT RoleMask FROM People WHERE ID = @ID", "@ID", personID)) & (int) PersonRoleEnum.Applicant) != 0;
 			return oApplicant;
 		}
 	}

@@ -42,7 +42,7 @@ namespace ApexBaseCtls
 		private RequerySync m_oChoicesSync;
 		private bool m_fSaveEachChange;
 		private SqlConnection m_oConnection;
-		private NullableID m_nID = new NullableID();
+		private NullableID m_nPersonID = new NullableID();
 		private bool m_fDirty;
 		private bool m_fQuiet;
 
@@ -521,7 +521,7 @@ namespace ApexBaseCtls
 		/// </summary>
 		public NullableID PersonID
 		{
-			get { return m_nID; }
+			get { return m_nPersonID; }
 		}
 
 		/// <summary>
@@ -529,7 +529,7 @@ namespace ApexBaseCtls
 		/// </summary>
 		public NullableID EmployeeID
 		{
-			get { return m_nID; }
+			get { return m_nPersonID; }
 		}
 
 		/// <summary>
@@ -562,7 +562,7 @@ namespace ApexBaseCtls
 
 		public void Requery(int personID)
 		{
-			m_nID.ID = personID;
+			m_nPersonID.ID = personID;
 			Requery();
 		}
 
@@ -615,7 +615,7 @@ namespace ApexBaseCtls
 			{
 				tFrom = m_tChoicesTable + " c LEFT JOIN " + m_tListTable + " t ON t." + m_tChoiceColumn + " = c.ID AND t." + m_tKeyColumn + " = @ID ORDER BY c.Name, c.ID";
 			}
-			if (!m_nID.IsNull)
+			if (!m_nPersonID.IsNull)
 			{
 				m_oConnection.Open();
 				try
@@ -623,7 +623,7 @@ namespace ApexBaseCtls
 					FillChoices();
 					ArrayList rgArgs = new ArrayList(m_rgWhereArgs);
 					rgArgs.Add("@ID");
-					rgArgs.Add(m_nID.ID);
+					rgArgs.Add(m_nPersonID.ID);
 					using (IDataReader oReader = Data.Reader(m_oConnection, "SELECT " + tSelect + " FROM " + tFrom, rgArgs.ToArray()))
 					{
 						while (oReader.Read())
@@ -690,7 +690,7 @@ namespace ApexBaseCtls
 					ArrayList rgArgs = new ArrayList();
 					string tNames = m_tKeyColumn, tValues = "@" + m_tKeyColumn, tSets = "";
 					rgArgs.Add("@" + m_tKeyColumn);
-					rgArgs.Add(m_nID.ID);
+					rgArgs.Add(m_nPersonID.ID);
 					if (oRow.RowState == DataRowState.Deleted)
 					{
 						Data.Execute(transaction, "DELETE FROM " + m_tListTable + " WHERE ID = @ID", "@ID", oRow["ID", DataRowVersion.Original]);

@@ -45,7 +45,7 @@ namespace ApexCompanyCtls
 
 		protected override string ReportTitle
 		{
-			get { return Text + ": " + cboAvailability.Text + (cboAvailability.SelectedIndex == 2 && !PersonID.IsNull ? " to " + cboPerson.Text : ""); }
+			get { return Text + ": " + cboAvailability.Text + (cboAvailability.SelectedIndex == (int) EquipmentAvailabilityEnum.CheckedOutOnly && !PersonID.IsNull ? " to " + cboPerson.Text : ""); }
 		}
 
 		protected override ReportBase Run()

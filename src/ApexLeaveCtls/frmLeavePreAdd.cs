@@ -32,20 +32,20 @@ namespace ApexLeaveCtls
 			ctlFields.Fill("TypeID", Lookups.List(openConnection, "LeaveTypes"), false);
 		}
 
-		private decimal Left(SqlConnection openConnection)
+		private decimal HoursLeft(SqlConnection openConnection)
 		{
 			return EmployeeLeave.Available(openConnection, PersonID, (int) ctlFields.Get("TypeID"), (DateTime) ctlFields.Get("Start"));
 		}
 
 		protected override string Available(SqlConnection openConnection)
 		{
-			return "Available: " + Left(openConnection).ToString("0.##") + " hours of " + cboType.Text + ". Asked: " + Asked(openConnection).ToString("0.##") + " hours.";
+			return "Available: " + HoursLeft(openConnection).ToString("0.##") + " hours of " + cboType.Text + ". Asked: " + Asked(openConnection).ToString("0.##") + " hours.";
 		}
 
 		protected override bool Save(SqlConnection openConnection)
 		{
 			decimal nAsked = Asked(openConnection);
-			if (!ConfirmWithin(Left(openConnection), nAsked, cboType.Text))
+			if (!ConfirmWithin(HoursLeft(openConnection), nAsked, cboType.Text))
 			{
 				return false;
 			}
