@@ -163,8 +163,7 @@ namespace InstantHR
             // Needs m_oGrid, which SetDataGridInColumn sets. The cast throws if the column value
             // is not a ButtonCell2.
             CurrencyManager obCurrencyMgr = (CurrencyManager)m_oGrid.BindingContext[m_oGrid.DataSource];
-            ButtonCell2 obCell = (ButtonCell2)(base.GetColumnValueAtRow(obCurrencyMgr, row));
-            return obCell;
+            return (ButtonCell2)(base.GetColumnValueAtRow(obCurrencyMgr, row));
         }
 
 		protected override void SetDataGridInColumn(DataGrid grid)
@@ -183,12 +182,12 @@ namespace InstantHR
 		{
 			if (m_iCurrentRow >= 0)
 			{
-				Rectangle MouseDnPos = new Rectangle(e.X, e.Y, 1, 1);
+				Rectangle MouseUpPos = new Rectangle(e.X, e.Y, 1, 1);
 
 				// A click fires only when the release lands inside the pressed button. State is
 				// cleared before the callback, so a callback that reloads the grid finds no press
 				// pending.
-				if (m_oMouseDown.Rect.Contains(MouseDnPos))
+				if (m_oMouseDown.Rect.Contains(MouseUpPos))
 				{
 					DrawImage(m_oMouseDown.InactiveImage, m_oMouseDown.Rect);
 					ButtonCell2 obCell = GetCell(m_iCurrentRow);

@@ -913,7 +913,7 @@ namespace InstantHR
 
 		private void mnuOrganization_Click(object sender, System.EventArgs e)
 		{
-			// Career and Organization both open the Job tab.
+			// Career and Organization both open the Career tab.
 			OpenSelection(PersonTabEnum.Career);	
 		}
 

@@ -291,9 +291,9 @@ namespace InstantHR
 			thrd.Start();
 
 			// A true result means the thread finished within 750 ms, so no busy dialog is needed.
-			bool somethingInTheWay = thrd.Join(TimeSpan.FromMilliseconds(750));
+			bool fFinished = thrd.Join(TimeSpan.FromMilliseconds(750));
 
-			if (!somethingInTheWay)
+			if (!fFinished)
 			{
 				frmBusyMessage aForm = new frmBusyMessage();
 
@@ -4124,9 +4124,9 @@ namespace InstantHR
 		{
 			this.EndCurrentEdit();
 
-			int barIndex;
-			string personHeight;
-			string sFt, sIn;
+			int iXIndex;
+			string tWorkPhone;
+			string tPhone, tXtn;
 			foreach (ApexBaseClasses.PossibleReadOnlyCell anUpdate in m_oEditedCells)
 			{
 				// The combined work-phone column is saved as two fields. The text is split at the
@@ -4135,29 +4135,29 @@ namespace InstantHR
 				// as an empty string.
 				if (anUpdate.ColumnID == (int)PeopleFieldEnum.CombinedPhonesWorkPhone)
 				{
-					barIndex = -1;
-					personHeight = anUpdate.CastedValue.ToString() ;
-					sFt = personHeight;
-					sIn = "";
+					iXIndex = -1;
+					tWorkPhone = anUpdate.CastedValue.ToString() ;
+					tPhone = tWorkPhone;
+					tXtn = "";
 
-					if ((barIndex = personHeight.IndexOf('x')) != -1)
+					if ((iXIndex = tWorkPhone.IndexOf('x')) != -1)
 					{
-						// barIndex now points just past the 'x', so the extension keeps everything
+						// iXIndex now points just past the 'x', so the extension keeps everything
 						// after it, trimmed.
-						barIndex += 1;
-						sFt = personHeight.Substring(0, personHeight.IndexOf('x')).Trim();
-						sIn = anUpdate.CastedValue.ToString().Substring(barIndex, personHeight.Length - personHeight.IndexOf('x') - 1).Trim();
+						iXIndex += 1;
+						tPhone = tWorkPhone.Substring(0, tWorkPhone.IndexOf('x')).Trim();
+						tXtn = anUpdate.CastedValue.ToString().Substring(iXIndex, tWorkPhone.Length - tWorkPhone.IndexOf('x') - 1).Trim();
 					}
 
 					People.PersonUpdateField(oTransaction,
 						anUpdate.RowID,
 						PeopleFieldEnum.WorkPhone,
-						sFt);
+						tPhone);
 
 					People.PersonUpdateField(oTransaction,
 						anUpdate.RowID,
 						PeopleFieldEnum.WorkXtn,
-						sIn);
+						tXtn);
 				}
 				else
 				{

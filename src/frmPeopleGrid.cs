@@ -132,17 +132,17 @@ namespace InstantHR
 			{
 				Text = "People Grid - " + template.Template;
 				m_oConnection.Open();
-				int iIOB;
+				int iBatchID;
 				try
 				{
 					m_oTemplate = template;
 					// An advanced template batches its explicit person list. Any other template
 					// batches from its manager, department, division, shift and location filters.
 					if (template is ApexBOs.ReportTemplateAdvanced)
-						iIOB = ApexBOs.BAMUtilities.Batch(m_oConnection,
+						iBatchID = ApexBOs.BAMUtilities.Batch(m_oConnection,
 							((ApexBOs.ReportTemplateAdvanced)template).PersonIDs);
 					else
-						iIOB = ApexBOs.BAMUtilities.Batch(m_oConnection,
+						iBatchID = ApexBOs.BAMUtilities.Batch(m_oConnection,
 							template.ManagerID,
 							template.NoManager,
 							new ApexBaseClasses.NullableID(),
@@ -157,7 +157,7 @@ namespace InstantHR
 					m_oConnection.Close();
 				}
 
-				ctlPeopleGrid1.Requery(template.FieldIDs, iIOB);
+				ctlPeopleGrid1.Requery(template.FieldIDs, iBatchID);
 				btnSave.Enabled = false;
 			}
 		}
