@@ -13,7 +13,7 @@ namespace InstantHR.Tests
 	/// The timecard, task, benefit and equipment reports, on two active employees, Ann Lee (ID 1,
 	/// all entries today) and Bob Roe (ID 2, none).
 	/// </summary>
-	public class ReportsBTests
+	public class TimeBenefitEquipmentReportsTests
 	{
 		private static void Start(Action<frmMain> act)
 		{

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace InstantHR.Tests
 {
-	public class ReportsATests
+	public class PeopleReportsTests
 	{
 		/// <summary>
 		/// An entry in each lookup list the reports name, and the employees Ann Baker (ID 1) and
