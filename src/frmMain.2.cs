@@ -1257,7 +1257,7 @@ namespace InstantHR
             // 
             this.menuItem324.Index = 6;
             this.menuItem324.Text = "E&xit Checklist for Employee...";
-            this.menuItem324.Click += new System.EventHandler(this.mnReportsExitInterviewForEmployee);
+            this.menuItem324.Click += new System.EventHandler(this.mnuReportsExitInterviewForEmployee);
             // 
             // mnuReportsFMLAHistoryForEmployee
             // 

@@ -800,21 +800,21 @@ namespace InstantHR {
         /// the leave grid nor a person window is active.
         /// </summary>
         private ApexHRClasses.PeriodOptionEnum GetPeriodOptionFromForm() {
-            PeriodOptionEnum eField;
+            PeriodOptionEnum ePeriod;
             Form oForm = this.ActiveMdiChild;
             // The period comes from the active leave grid or person window. It falls back to the
             // user's saved leave history setting when neither is active.
             if (oForm == m_oLeaveGridForm) {
-                eField = m_oLeaveGridForm.LeaveFilterPeriod.Option;
+                ePeriod = m_oLeaveGridForm.LeaveFilterPeriod.Option;
             }
             else if (oForm != null && oForm is frmPerson) {
-                eField = ((frmPerson)oForm).LeaveFilterPeriod.Option;
+                ePeriod = ((frmPerson)oForm).LeaveFilterPeriod.Option;
             }
             else {
-                eField = m_oUserSettings.LeaveHistoryFilterPeriod;
+                ePeriod = m_oUserSettings.LeaveHistoryFilterPeriod;
             }
 
-            return eField;
+            return ePeriod;
         }
 
         /// <summary>

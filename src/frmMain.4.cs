@@ -69,19 +69,19 @@ namespace InstantHR
 		private void ListTasks()
 		{
 			// If the tasks list is already open, bring it to the front.
-			frmTasks oEmps = null;
+			frmTasks oTasks = null;
 			foreach(Form oForm in MdiChildren)
 			{
 				if(oForm is frmTasks)
 				{
-					oEmps = (frmTasks)oForm;
+					oTasks = (frmTasks)oForm;
 					break;
 				}
 			}
-			if(oEmps == null)
+			if(oTasks == null)
 			{
-				oEmps = new frmTasks();
-                oEmps.Show(
+				oTasks = new frmTasks();
+                oTasks.Show(
                     m_oConnection,
                     m_oRequerySyncs.TasksSync,
                     this,
@@ -95,8 +95,8 @@ namespace InstantHR
 			}
 			else
 			{
-				oEmps.BringToFront();
-				oEmps.Focus();
+				oTasks.BringToFront();
+				oTasks.Focus();
 			}
 		}
 
@@ -131,27 +131,27 @@ namespace InstantHR
 		/// </summary>
 		private bool OpenCompanySetupWizard()
 		{
-			bool bTooSmallToFit = false;
+			bool bReset = false;
 			// The people grid may be hidden rather than closed, so it is offered for closing
 			// first. After that, any visible MDI child blocks the wizard.
 			MaybeClosePeopleGrid("open the Company Setup Wizard");
 			if(IsChildOpen())
 			{
 				StandardMsgs.Inform(this, "You must close everything before you open the Company Setup Wizard.", "Cannot Open Company Setup Wizard");
-				return bTooSmallToFit;
+				return bReset;
 			}
 			frmCWizard oWizard = new frmCWizard();
 			oWizard.ShowDialog(this,m_oConnection,m_oCompanySettings,m_oUserSettings,m_oRequerySyncs,m_oGlobal.Help);
-			bTooSmallToFit = oWizard.Reset;
+			bReset = oWizard.Reset;
 			if(oWizard.NextAction == CWizardNextActionEnum.LeaveWizard_Open)
 			{
 				OpenLeaveWizard();
-				return bTooSmallToFit;
+				return bReset;
 			}
 			else if(oWizard.NextAction == CWizardNextActionEnum.CompanySettings)
 			{
 				OpenCompanySettings();
-				return bTooSmallToFit;
+				return bReset;
 			}
 			else if(oWizard.NextAction == CWizardNextActionEnum.Employees_Import)
 			{
@@ -176,7 +176,7 @@ namespace InstantHR
 			{
 				OpenPeopleGrid();
 			}
-			return bTooSmallToFit;
+			return bReset;
 		}
 
 		/// <summary>
@@ -775,14 +775,14 @@ namespace InstantHR
             int iBatchID;
             // Starts as OK so that the no-filter path always goes on to show the export. Only the
             // filter dialog can cancel.
-            DialogResult iRes = System.Windows.Forms.DialogResult.OK;
+            DialogResult oRes = System.Windows.Forms.DialogResult.OK;
 
             ExportSelect oExport = (ExportSelect)m_oMenuExportHash[sender];
             if (oExport.ShowFilter)
             {
                 frmExportFilter oFilter = new frmExportFilter();
                 oFilter.ShowDialog(this, m_oConnection, oExport.ExportID);
-                iRes = oFilter.DialogResult;
+                oRes = oFilter.DialogResult;
                 iBatchID = oFilter.BatchID;
             }
             else
@@ -800,10 +800,10 @@ namespace InstantHR
                     m_oConnection.Close();
                 }
             }
-            if (iRes == System.Windows.Forms.DialogResult.OK)
+            if (oRes == System.Windows.Forms.DialogResult.OK)
             {
-                frmHugeTextBox frmHic = new frmHugeTextBox();
-                frmHic.Show(this, m_oConnection, oExport.ExportID, iBatchID);
+                frmHugeTextBox oForm = new frmHugeTextBox();
+                oForm.Show(this, m_oConnection, oExport.ExportID, iBatchID);
             }
         }
 

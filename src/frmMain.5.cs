@@ -133,7 +133,7 @@ namespace InstantHR
 			oForm.ShowDialog(this, m_oConnection);
 		}
 
-		private void mnReportsExitInterviewForEmployee(object sender, System.EventArgs e)
+		private void mnuReportsExitInterviewForEmployee(object sender, System.EventArgs e)
 		{
 			AskEmployee(ApexReports.EmployeeProfileReportSectionEnum.Checklist, "Exit Checklist");
 		}

@@ -285,22 +285,22 @@ namespace InstantHR
 		/// </summary>
 		private bool IsEmployee()
 		{
-			return ((int)m_iRoleMask & 1) > 0;
+			return (m_iRoleMask & PersonRoleEnum.Employee) > 0;
 		}
 
 		private bool IsRecruiter()
 		{
-			return ((int)m_iRoleMask & 4) > 0;
+			return (m_iRoleMask & PersonRoleEnum.Recruiter) > 0;
 		}
 
 		private bool IsPhysician()
 		{
-			return ((int)m_iRoleMask & 8) > 0;
+			return (m_iRoleMask & PersonRoleEnum.Physician) > 0;
 		}
 
 		private bool IsApplicant()
 		{
-			return ((int)m_iRoleMask & 2) > 0;
+			return (m_iRoleMask & PersonRoleEnum.Applicant) > 0;
 		}
 
 		#region "hacked helper methods"
@@ -789,13 +789,13 @@ namespace InstantHR
 
 		private void btnDelete_Click(object sender, System.EventArgs e)
 		{
-			string f = People.GetFullName(this.ctlName1.First, this.ctlName1.Middle, this.ctlName1.Last, this.ctlName1.Suffix);
+			string tFullName = People.GetFullName(this.ctlName1.First, this.ctlName1.Middle, this.ctlName1.Last, this.ctlName1.Suffix);
 
 			// The form is hidden while the confirmation, owned by this form's owner, is shown, and
 			// it is shown again if the user declines.
 			this.Visible = false;
 
-			if (StandardMsgs.ConfirmDelete(this.Owner, f))
+			if (StandardMsgs.ConfirmDelete(this.Owner, tFullName))
 			{
 				m_oPeopleExplorer.DeleteAndRefresh(m_iPersonID);
 
@@ -804,7 +804,7 @@ namespace InstantHR
 				this.btnSave.Enabled = false;
 
 				Close();
-				StandardMsgs.Inform("Deleted " + f, "Deleted Person");
+				StandardMsgs.Inform("Deleted " + tFullName, "Deleted Person");
 			}
 			else
 			{
