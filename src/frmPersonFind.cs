@@ -1,19 +1,9 @@
 using System;
 using System.Windows.Forms;
-using System.Drawing;
 using System.Data.SqlClient;
 using ApexBaseClasses;
 using ApexBaseCtls;
 using ApexBOs;
-using ApexSelectBoxes;
-using ApexEmployeeCtls;
-using ApexLedgerCtls;
-using ApexPeopleCtls;
-using ApexRecruitmentCtls;
-using ApexCompanyCtls;
-using ApexActivitiesCtls;
-using ApexBenefits;
-using ApexReports;
 
 namespace InstantHR
 {
