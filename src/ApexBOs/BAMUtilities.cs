@@ -24,7 +24,7 @@ namespace ApexBOs
 
 		/// <summary>
 		/// A batch of the employees that every criterion given matches; a null criterion matches
-		/// all. There is no position table yet, so positionID is not applied.
+		/// all. positionID is not applied.
 		/// </summary>
 		public static int Batch(SqlConnection connection, NullableID managerID, bool noManager, NullableID positionID, NullableID departmentID, NullableID divisionID, NullableID shiftID, NullableID locationID, TriState activeEmployee)
 		{

@@ -9,8 +9,7 @@ namespace ApexBOs
 {
 	/// <summary>
 	/// Reads People rows as people-grid rows, with the current user's rights on each part.
-	/// Compensation, succession, review rating and applicant parts have no tables yet: they stay
-	/// empty.
+	/// Compensation, succession, review rating and applicant parts are not read: they stay empty.
 	/// </summary>
 	public class PersonRows
 	{
