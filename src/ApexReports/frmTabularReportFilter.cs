@@ -52,11 +52,6 @@ namespace ApexReports
 			get { return m_fSaved; }
 		}
 
-		public AdvancedFilter GetAdvancedFilter
-		{
-			get { return m_oAdvancedFilter; }
-		}
-
 		/// <summary>
 		/// Opens on a saved template. The roster (template 1) keeps its name and is not deleted.
 		/// </summary>
