@@ -424,6 +424,21 @@ namespace ApexBaseCtls
 		}
 
 		/// <summary>
+		/// Mono sends a Tab's character to the edit box that the Tab left, once the grid has hidden
+		/// it; the box would then count as typed in, and write its last text into the cell of its
+		/// column that is clicked next: a key sent to a hidden edit box is dropped.
+		/// </summary>
+		protected override bool ProcessKeyPreview(ref Message m)
+		{
+			Control oTarget = Control.FromHandle(m.HWnd);
+			if (oTarget is DataGridTextBox && !oTarget.Visible)
+			{
+				return true;
+			}
+			return base.ProcessKeyPreview(ref m);
+		}
+
+		/// <summary>
 		/// The grid lists the rows of table whose keyColumn holds the person's ID; each has an
 		/// integer ID column.
 		/// </summary>

@@ -31,6 +31,57 @@ namespace InstantHR.Tests
 			});
 		}
 
+		/// <summary>
+		/// A cell typed in and left with Tab keeps its text when the cell of its column in another
+		/// row is clicked next, though Mono sends the Tab's character to the box the Tab left.
+		/// </summary>
+		[Fact]
+		public void CellLeftWithTabKeepsItsTextWhenItsColumnIsClickedInAnotherRow()
+		{
+			object oStored = null;
+			PersonTests.WithAnn(false, delegate(frmMain oMain, frmPerson oPerson, int nID)
+			{
+				PersonTests.Tab(oPerson, "tpEmployers");
+				DataGrid oGrid = Ui.Find<ctlAxGrid>(oPerson, "ctlEmployers1").DataGrid;
+				foreach (string[] rgRow in new string[][] { new string[] { "Acme Corp", "Clerk" }, new string[] { "Globex", "Analyst" } })
+				{
+					GridTests.ClickCell(oGrid, oGrid.VisibleRowCount - 1, 0);
+					foreach (string tText in rgRow)
+					{
+						TypeAndTab(oGrid, tText);
+					}
+				}
+				GridTests.ClickCell(oGrid, 0, 0);
+				GridTests.ClickCell(oGrid, 1, 3);
+				PersonTests.Click(oPerson, "btnSave");
+				oStored = Ui.Sql("SELECT GROUP_CONCAT(Employer || '|' || Title, ';') FROM (SELECT * FROM PersonEmployers ORDER BY ID)");
+			});
+			Assert.Equal("Acme Corp|Clerk;Globex|Analyst", oStored);
+		}
+
+		/// <summary>
+		/// Types text into the grid's shown edit box, then presses Tab as Mono delivers it: the key
+		/// moves the grid on, and its character then reaches the same box.
+		/// </summary>
+		private static void TypeAndTab(DataGrid grid, string text)
+		{
+			Control oBox = null;
+			foreach (Control oControl in grid.Controls)
+			{
+				if (oControl is DataGridTextBox && oControl.Visible)
+				{
+					oBox = oControl;
+				}
+			}
+			MethodInfo oWndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+			foreach (char cKey in text)
+			{
+				oWndProc.Invoke(oBox, new object[] { Message.Create(oBox.Handle, 0x102, (IntPtr) cKey, IntPtr.Zero) });
+			}
+			oWndProc.Invoke(oBox, new object[] { Message.Create(oBox.Handle, 0x100, (IntPtr) Keys.Tab, IntPtr.Zero) });
+			oWndProc.Invoke(oBox, new object[] { Message.Create(oBox.Handle, 0x102, (IntPtr) '\t', IntPtr.Zero) });
+		}
+
 		[Fact]
 		public void FailedReconnectCancelledKeepsTheConnection()
 		{
