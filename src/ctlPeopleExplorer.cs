@@ -257,7 +257,10 @@ namespace InstantHR
 			Dirty = false;
 		}
 
-		public void DeleteAndRefresh(int personID)
+		/// <summary>
+		/// Deletes the person once the user confirms and has delete permission; says whether it did.
+		/// </summary>
+		public bool DeleteAndRefresh(int personID)
 		{	
 			m_oConnection.Open();
 			string tFullName;
@@ -296,12 +299,14 @@ namespace InstantHR
 					{
 						m_oConnection.Close();
 					}
+					return true;
 				}
 			}
 			else
 			{
 				ApexBaseCtls.StandardMsgs.Warn(this,"You lack delete permission on " + tFullName + ".","Permission Denied");
 			}
+			return false;
 		}
 
 		/// <summary>

@@ -795,10 +795,8 @@ namespace InstantHR
 			// it is shown again if the user declines.
 			this.Visible = false;
 
-			if (StandardMsgs.ConfirmDelete(this.Owner, tFullName))
+			if (StandardMsgs.ConfirmDelete(this.Owner, tFullName) && m_oPeopleExplorer.DeleteAndRefresh(m_iPersonID))
 			{
-				m_oPeopleExplorer.DeleteAndRefresh(m_iPersonID);
-
 				// Disabling save before Close marks the deleted record as having nothing left to
 				// save.
 				this.btnSave.Enabled = false;

@@ -8,6 +8,6 @@ namespace ApexHRClasses
 	public interface IPeopleExplorer
 	{
 		void Update(SqlConnection openConnection, int personID, string listAs, int departmentID, int locationID);
-		void DeleteAndRefresh(int personID);
+		bool DeleteAndRefresh(int personID);
 	}
 }

@@ -184,13 +184,20 @@ namespace InstantHR.Tests
 			});
 		}
 
+		/// <summary>
+		/// A No to the second question deletes nothing, says nothing and shows the window again;
+		/// Yes to both deletes.
+		/// </summary>
 		[Fact]
 		public void DeleteRemovesThePersonAfterConfirming()
 		{
 			WithAnn(false, delegate(frmMain oMain, frmPerson oPerson, int nID)
 			{
 				Assert.Equal("Lee, Ann;", Explorer(oMain));
-				Ui.Answer("Yes", "Yes", "OK");
+				Ui.Answer("Yes", "No", "Yes", "Yes", "OK");
+				Click(oPerson, "btnDelete");
+				Assert.True(oPerson.Visible);
+				Assert.Equal("Lee, Ann;", Explorer(oMain));
 				Click(oPerson, "btnDelete");
 				Assert.False(oPerson.Visible);
 				Assert.Equal(0L, Ui.Sql("SELECT COUNT(*) FROM People WHERE ID = " + nID));
